@@ -132,7 +132,8 @@ namespace CDispatch
             {
                 string url = DropBoxStorageProviderTools.GetDropBoxAuthorizationUrl(config, requestToken);
 
-                Process.Start( url );
+                // Mono's shell execute no longer hands a URL to the desktop's opener, so on Linux xdg-open is started with it.
+                if ( Environment.OSVersion.Platform == PlatformID.Unix ) Process.Start( "xdg-open", url ); else Process.Start( url );
 
                 bool bok = false;
                 int secs = 0;
