@@ -45,7 +45,7 @@ internal partial class Module1
     internal static unsafe void* aiz;
 
     // Methods
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MessageBoxA([In] HWND__* HWnd, [In] sbyte* lpText, [In] sbyte* lpCaption, [In] uint uType);
     
@@ -372,7 +372,7 @@ internal partial class Module1
         return hCopy;
     }
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* @new(ulong count);
     
@@ -1215,453 +1215,453 @@ internal partial class Module1
         return result;
     }
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern _iobuf* fopen([In] sbyte* FileName, [In] sbyte* Mode);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern ulong fread([In] void* DstBuf, [In] ulong ElementSize, [In] ulong Count, [In] _iobuf* File);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern uint GetEnhMetaFileHeader([In] HENHMETAFILE__* emf, [In] uint cbBuffer, [In][Out] tagENHMETAHEADER* lpemh);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HENHMETAFILE__* CopyEnhMetaFileA([In] HENHMETAFILE__* hemfSrc, [In] sbyte* lpszFile);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern uint GetTempFileNameA([In] sbyte* lpPathName, [In] sbyte* lpPrefixString, [In] uint uUnique, [Out] sbyte* lpTempFileName);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int unlink([In] sbyte* _FileName);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern _iobuf* tmpfile();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern uint GetTempPathA([In] uint nBufferLength, [Out] sbyte* lpBuffer);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int fclose([In][Out] _iobuf* File);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int fseek([In] _iobuf* File, [In] int Offset, [In] int Origin);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int ftell([In] _iobuf* File);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HENHMETAFILE__* GetEnhMetaFileA([In] sbyte* lpszMetaFile);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern ulong fwrite([In] void* DstBuf, [In] ulong ElementSize, [In] ulong Count, [In] _iobuf* File);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int ReleaseDC([In] HWND__* hWnd, [In] HDC__* hDC);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int MulDiv([In] int nNumber, [In] int nNumerator, [In] int nDenominator);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HENHMETAFILE__* CopyEnhMetaFileW([In] HENHMETAFILE__* hemfSrc, [In] char* lpszFile);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern ulong GlobalSize([In] void* hMem);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* GlobalReAlloc([In] void* hMem, [In] ulong dwBytes, [In] uint uFlags);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int PlayMetaFile([In] HDC__* hdc, [In] HMETAFILE__* hmf);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HMETAFILE__* SetMetaFileBitsEx([In] uint cbBuffer, [In] byte* lpData);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int DeleteDC([In] HDC__* hdc);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetLastError();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int DeleteObject([In] void* ho);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HDC__* CreateCompatibleDC([In] HDC__* hdc);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HPALETTE__* SelectPalette([In] HDC__* hdc, [In] HPALETTE__* hpal, [In] int bForceBkgd);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int _lclose([In] int hFile);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern uint _lread([In] int hFile, [In] void* lpBuffer, [In] uint uBytes);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* GlobalHandle([In] void* pMem);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* strrchr([In] sbyte* _Str, [In] int _Ch);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int StretchBlt([In] HDC__* hdcDest, [In] int nXOriginDest, [In] int nYOriginDest, [In] int nWidthDest, [In] int nHeightDest, [In] HDC__* hdcSrc, [In] int nXOriginSrc, [In] int nYOriginSrc, [In] int nWidthSrc, [In] int nHeightSrc, [In] uint dwRop);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int lstrcmpiA([In] sbyte* lpString1, [In] sbyte* lpString2);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* strncpy([In] sbyte* _Dest, [In] sbyte* _Source, [In] ulong _Count);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetRect([In] tagRECT* lprc, [In] int xLeft, [In] int yTop, [In] int xRight, [In] int yBottom);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int StretchDIBits([In] HDC__* hdc, [In] int XDest, [In] int YDest, [In] int nDestWidth, [In] int nDestHeight, [In] int XSrc, [In] int YSrc, [In] int nSrcWidth, [In] int nSrcHeight, [In] void* lpBits, [In] tagBITMAPINFO* lpBitsInfo, [In] uint iUsage, [In] uint dwRop);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GetClipBox([In] HDC__* hdc, [In] tagRECT* lprc);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* memmove([In][Out] void* _Dst, [In] void* _Src, [In] ulong _Size);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int _llseek([In] int hFile, [In] int lOffset, [In] int iOrigin);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int OpenFile([In] sbyte* lpFileName, [In][Out] _OFSTRUCT* lpReOpenBuff, [In] uint uStyle);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int IntersectClipRect([In] HDC__* hdc, [In] int xLeft, [In] int yTop, [In] int xRight, [In] int yBottom);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int IntersectRect([In][Out] tagRECT* lprcDst, [In] tagRECT* lprcSrc1, [In] tagRECT* lprcSrc2);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* lstrcpyA([In] sbyte* lpString1, [In] sbyte* lpString2);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int _strcmpi([In] sbyte* _String1, [In] sbyte* _String2);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* malloc([In] ulong _Size);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void free([In] void* _Block);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* lstrcpynA([In] sbyte* lpString1, [In] sbyte* lpString2, [In] int iMaxLength);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int lstrlenA([In] sbyte* lpString);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* memset([In] void* _Dst, [In] int _Val, [In] ulong _Size);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* memcpy([In][Out] void* _Dst, [In] void* _Src, [In] ulong _Size);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void exit([In] int _Code);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern _iobuf* __iob_func();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* getenv([In] sbyte* _VarName);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* calloc([In] ulong _Count, [In] ulong _Size);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void _cexit();
     
     [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* _getFiberPtrId();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int __FrameUnwindFilter([In] _EXCEPTION_POINTERS* epointers);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* _encode_pointer([In] void* v);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* _decode_pointer([In] void* v);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* _encoded_null();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int _stricmp([In] sbyte* lpString1, [In] sbyte* lpString2);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* GetStockObject([In] int fnObject);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void Sleep([In] uint dwMilliseconds);
     
     [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void __security_init_cookie();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* GlobalLock([In] void* hMem);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetStretchBltMode([In] HDC__* hdc, [In] int iStretchMode);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetWorldTransform([In] HDC__* hdc, [In] tagXFORM* lpXform);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetViewportExtEx([In] HDC__* hdc, [In] int XExtent, [In] int YExtent, [In][Out] tagSIZE* lpSize);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetWindowOrgEx([In] HDC__* hdc, [In] int X, [In] int Y, [In][Out] tagPOINT* lpPoint);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int UpdateWindow([In] HWND__* hWnd);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int DeleteEnhMetaFile([In] HENHMETAFILE__* hemf);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int LPtoDP([In] HDC__* hdc, [In][Out] tagPOINT* lpPoints, [In] int nCount);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetWindowExtEx([In] HDC__* hdc, [In] int XExtent, [In] int YExtent, [In][Out] tagSIZE* lpSize);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GetWindowExtEx([In] HDC__* hdc, [In][Out] tagSIZE* lpSize);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GetDeviceCaps([In] HDC__* hdc, [In] int index);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* GlobalFree([In] void* hMem);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void __CxxUnregisterExceptionObject([In] void* pExcept, [In] int frameInfo);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GetClientRect([In] HWND__* hWnd, [In] tagRECT* lpRect);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void delete([In] void* ptr);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetScrollRange([In] HWND__* hWnd, [In] int nBar, [In] int nMinPos, [In] int nMaxPos, [In] int bRedraw);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GlobalUnlock([In] void* hMem);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* SelectObject([In] HDC__* hdc, [In] void* hgdiobj);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int DeleteMetaFile([In] HMETAFILE__* hmf);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetScrollPos([In] HWND__* hWnd, [In] int nBar, [In] int nPos, [In] int bRedraw);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* GlobalAlloc([In] uint uFlags, [In] ulong dwBytes);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int ScrollWindow([In] HWND__* hWnd, [In] int XAmount, [In] int YAmount, [In] tagRECT* lpRect, [In] tagRECT* lpClipRect);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int __CxxRegisterExceptionObject([In] void* pExcept, [In] void* frameInfo);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* strstr([In] sbyte* _Str, [In] sbyte* _SubStr);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void _amsg_exit([In] int _Code);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* TlsGetValue([In] uint dwTlsIndex);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void bny([In] string message, [In] Exception innerException);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void bnz();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void boa([In] Exception exception, [In] Exception exceptionToThrow);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void bob([In] EventHandler handler);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint TlsAlloc();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("kernel32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int TlsSetValue([In] uint dwTlsIndex, [In] void* lpTlsValue);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void bny([In] string message);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int __CxxQueryExceptionSize();
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int __CxxDetectRethrow([In] void* pExcept);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern sbyte* strupr([In] sbyte* _Str);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetGraphicsMode([In] HDC__* hdc, [In] int iMode);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern void _CxxThrowException([In] void* pExceptionObject, [In] _s__ThrowInfo* pThrowInfo);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetViewportOrgEx([In] HDC__* hdc, [In] int X, [In] int Y, [In][Out] tagPOINT* lpPoint);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern HDC__* GetDC([In] HWND__* hWnd);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GetWorldTransform([In] HDC__* hdc, [In][Out] tagXFORM* lpXform);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int __CxxExceptionFilter([In] void* pExcept, [In] void* pType, [In] int adjectives, [In] void* pBuildObj);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int InflateRect([In][Out] tagRECT* lprc, [In] int dx, [In] int dy);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int OffsetRect([In][Out] tagRECT* lprc, [In] int dx, [In] int dy);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int PlayEnhMetaFile([In] HDC__* hdc, [In] HENHMETAFILE__* hmf, [In] tagRECT* lprect);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SetMapMode([In] HDC__* hdc, [In] int iMode);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int Rectangle([In] HDC__* hdc, [In] int left, [In] int top, [In] int right, [In] int bottom);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SaveDC([In] HDC__* hdc);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int GetScrollPos([In] HWND__* hWnd, [In] int nBar);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("user32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int CopyRect([In][Out] tagRECT* lprcDst, [In] tagRECT* lprcSrc);
     
-    [DllImport("", EntryPoint = "",
+    [DllImport("gdi32",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static unsafe extern int RestoreDC([In] HDC__* hdc, [In] int nSavedDC);
 }

@@ -17,3 +17,19 @@ int strcpy_s(char *dst, size_t n, const char *src)
     memcpy(dst, src, len + 1);
     return 0;
 }
+
+/* kernel32 global memory, fixed blocks: the handle is the block itself (GMEM_ZEROINIT 0x40 zeroes it). */
+#include <stdlib.h>
+#include <unistd.h>
+void *GlobalAlloc(unsigned flags, size_t n) { return (flags & 0x40) ? calloc(1, n ? n : 1) : malloc(n ? n : 1); }
+/* GlobalLock: the block's address. */
+void *GlobalLock(void *h) { return h; }
+/* GlobalUnlock: nothing to unlock; 0 means no longer locked. */
+int GlobalUnlock(void *h) { (void)h; return 0; }
+/* GlobalFree: frees the block; NULL means success. */
+void *GlobalFree(void *h) { free(h); return NULL; }
+
+/* _llseek: moves an open file's position (origin 0 begin, 1 current, 2 end); the new position or -1. */
+int _llseek(int f, int off, int origin) { return (int)lseek(f, (off_t)off, origin); }
+/* _lread: reads up to n bytes; the count read, or (UINT)-1 on error. */
+unsigned _lread(int f, void *buf, unsigned n) { ssize_t r = read(f, buf, n); return r < 0 ? (unsigned)-1 : (unsigned)r; }
