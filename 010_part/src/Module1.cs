@@ -95,7 +95,7 @@ internal partial class Module1
     /// Fills p2 bytes at p0 with the low byte of p1 and returns p0; png_info_init_3 uses it to zero
     /// the info struct.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* memset( 
@@ -110,28 +110,28 @@ internal partial class Module1
     /// Turns a 64-bit seconds count into a broken-down UTC tm; the result points at storage owned
     /// by the runtime.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe tm* _gmtime64( 
     long* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* malloc( 
     ulong p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void free( 
     void* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* memcpy( 
@@ -146,7 +146,7 @@ internal partial class Module1
     /// Returns the number of whole items written, not bytes, so callers that pass a count of 1 get
     /// 1 on success and 0 on a short write.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe ulong fwrite( 
@@ -159,14 +159,14 @@ internal partial class Module1
     _iobuf* p3
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int fflush( 
     _iobuf* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* strcpy( 
@@ -175,14 +175,14 @@ internal partial class Module1
     sbyte* p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe ulong strlen( 
     sbyte* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int memcmp( 
@@ -196,26 +196,26 @@ internal partial class Module1
     /// <summary>
     /// Returns the runtime's standard stream array, the base for stdin, stdout and stderr.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe _iobuf* __iob_func( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void abort( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* @new( 
     ulong p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static int __CxxQueryExceptionSize( 
@@ -224,28 +224,28 @@ internal partial class Module1
     /// <summary>
     /// Returns the current time in seconds and also stores it at p0 when p0 is not null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe long _time64( 
     long* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __CxxDetectRethrow( 
     void* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int fclose( 
     _iobuf* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int fseek( 
@@ -259,7 +259,7 @@ internal partial class Module1
     /// <summary>
     /// Switches the current drive; the drive is given as a number, not a letter.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static int _chdrive( 
@@ -270,7 +270,7 @@ internal partial class Module1
     /// Writes the current directory into p0, which holds p1 bytes, and returns p0 or null on
     /// failure.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* _getcwd( 
@@ -279,7 +279,7 @@ internal partial class Module1
     int p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void _CxxThrowException( 
@@ -292,21 +292,21 @@ internal partial class Module1
     /// Returns the current file offset as a 32-bit int, so offsets past the int range cannot be
     /// reported.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int ftell( 
     _iobuf* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static int toupper( 
     int p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* strrchr( 
@@ -319,7 +319,7 @@ internal partial class Module1
     /// Opens a directory search and returns a handle that must go to _findnext64i32 and, at the
     /// end, to _findclose.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe long _findfirst64i32( 
@@ -328,14 +328,14 @@ internal partial class Module1
     _finddata64i32_t* p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _fileno( 
     _iobuf* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void __CxxUnregisterExceptionObject( 
@@ -344,14 +344,14 @@ internal partial class Module1
     int p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void delete( 
     void* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __CxxExceptionFilter( 
@@ -367,7 +367,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the number of whole items read, so a partial trailing item is not counted.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe ulong fread( 
@@ -380,28 +380,28 @@ internal partial class Module1
     _iobuf* p3
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "free", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void FreeMemory( 
     void* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _chdir( 
     sbyte* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _mkdir( 
     sbyte* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe _iobuf* fopen( 
@@ -414,7 +414,7 @@ internal partial class Module1
     /// Keeps its position between calls: pass the string first, then null to get each further
     /// token, and the string is changed in place.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* strtok( 
@@ -427,7 +427,7 @@ internal partial class Module1
     /// Reads at most p1 - 1 characters, stops after a newline, and always ends the buffer with a
     /// terminator.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* fgets( 
@@ -438,14 +438,14 @@ internal partial class Module1
     _iobuf* p2
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static int _findclose( 
     long p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _findnext64i32( 
@@ -457,7 +457,7 @@ internal partial class Module1
     /// <summary>
     /// Backs strchr below; returns a pointer to the first p1 in p0, or null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "strchr", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* FindFirstChar( 
@@ -466,7 +466,7 @@ internal partial class Module1
     int p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _access( 
@@ -475,7 +475,7 @@ internal partial class Module1
     int p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __CxxRegisterExceptionObject( 
@@ -487,7 +487,7 @@ internal partial class Module1
     /// <summary>
     /// Backs strstr below; returns a pointer to the first occurrence of p1 in p0, or null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "strstr", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* FindSubstring( 
@@ -496,7 +496,7 @@ internal partial class Module1
     sbyte* p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int fputs( 
@@ -505,7 +505,7 @@ internal partial class Module1
     _iobuf* p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _fstat64i32( 
@@ -518,14 +518,14 @@ internal partial class Module1
     /// Allocator paired with FreeMemory; newStr and SetZipEntryName get their copies here, and
     /// ClearZipEntry and FreeXpsError free them with FreeMemory.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "malloc", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* AllocateMemory( 
     ulong p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* memmove( 
@@ -539,7 +539,7 @@ internal partial class Module1
     /// <summary>
     /// Sets the access and modification times of the open file whose descriptor is p0.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _futime64( 
@@ -548,21 +548,21 @@ internal partial class Module1
     __utimbuf64* p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static int _filelength( 
     int p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe long _mktime64( 
     tm* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* calloc( 
@@ -576,7 +576,7 @@ internal partial class Module1
     public extern static unsafe void* _getFiberPtrId( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void _amsg_exit( 
@@ -588,14 +588,14 @@ internal partial class Module1
     public extern static void __security_init_cookie( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("kernel32", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void Sleep( 
     uint p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void ThrowModuleLoadException( 
@@ -604,20 +604,20 @@ internal partial class Module1
     System.Exception p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void ThrowModuleLoadException( 
     string p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void AbortHandler( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void ChainExceptions( 
@@ -626,26 +626,26 @@ internal partial class Module1
     System.Exception p1
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void RegisterUnloadHandler( 
     System.EventHandler p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void _cexit( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void terminate( 
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __FrameUnwindFilter( 
@@ -656,21 +656,21 @@ internal partial class Module1
     /// Encoded pointers are stored in the exit-list fields and must go back through _decode_pointer
     /// before use.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* _encode_pointer( 
     void* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* _decode_pointer( 
     void* p0
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* _encoded_null( 
@@ -680,7 +680,7 @@ internal partial class Module1
     /// Millisecond count held in a uint, so it wraps to zero after about 49.7 days and differences
     /// must be taken with unsigned arithmetic.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("kernel32", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static uint GetTickCount( 
@@ -689,7 +689,7 @@ internal partial class Module1
     /// <summary>
     /// Compares two strings ignoring ASCII case; returns 0 when they are equal.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public extern static unsafe int _stricmp( 
