@@ -28,7 +28,7 @@ namespace ODispatch
         /// Asks for an authorization code with the desktop redirect page, so the code comes back in
         /// the query string of a URL that the Navigated handler can inspect.
         /// </summary>
-        private static Uri           signInUrl       = new Uri(String.Format("https://login.live.com/oauth20_authorize.srf?client_id={0}&redirect_uri=https://login.live.com/oauth20_desktop.srf&response_type=code&scope={1}", client_id, scope));
+        private static Uri           signInUrl       = new Uri(String.Format("{2}oauth20_authorize.srf?client_id={0}&redirect_uri={2}oauth20_desktop.srf&response_type=code&scope={1}", client_id, scope, Program.signInBase));
 
         /// <summary>
         /// Stays empty unless a navigated URL contained "code=", and the caller reads empty as a

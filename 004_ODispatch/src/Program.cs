@@ -10,6 +10,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -90,7 +91,9 @@ namespace ODispatch
         /// Shared prefix for both token requests; one grant suffix and its code or token are
         /// appended to it.
         /// </summary>
-        private static string commonUrl = String.Format("https://login.live.com/oauth20_token.srf?client_id={0}&client_secret={1}&redirect_uri=https://login.live.com/oauth20_desktop.srf", client_id, client_secret);
+        // Sign-in and API base URLs: appSettings LiveSignInUrl and LiveApiUrl in ODispatch.exe.config.
+        internal static string signInBase = ConfigurationManager.AppSettings["LiveSignInUrl"] ?? "https://login.live.com/";
+        private static string commonUrl = String.Format("{2}oauth20_token.srf?client_id={0}&client_secret={1}&redirect_uri={2}oauth20_desktop.srf", client_id, client_secret, signInBase);
         private static string grantAuth = "&grant_type=authorization_code&code=";
         private static string grantRefresh = "&grant_type=refresh_token&refresh_token=";
         /// <summary>
@@ -99,7 +102,7 @@ namespace ODispatch
         private static string accessTokenUrl = commonUrl + grantAuth;
 
         // API URLs
-        private static string apiUrl = "https://apis.live.net/v5.0/";
+        private static string apiUrl = ConfigurationManager.AppSettings["LiveApiUrl"] ?? "https://apis.live.net/v5.0/";
 
         public const int    cnSecsTimeout = 60;
 
