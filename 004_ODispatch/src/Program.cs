@@ -87,12 +87,12 @@ namespace ODispatch
         // OAuth stuff -  from https://manage.dev.live.com/Build
         private static string client_id = "YOUR_CLIENT_ID";
         private static string client_secret = "YOUR_CLIENT_SECRET";
+        // Sign-in and API base URLs: appSettings LiveSignInUrl and LiveApiUrl in ODispatch.exe.config.
+        internal static string signInBase = ConfigurationManager.AppSettings["LiveSignInUrl"] ?? "https://login.live.com/";
         /// <summary>
         /// Shared prefix for both token requests; one grant suffix and its code or token are
         /// appended to it.
         /// </summary>
-        // Sign-in and API base URLs: appSettings LiveSignInUrl and LiveApiUrl in ODispatch.exe.config.
-        internal static string signInBase = ConfigurationManager.AppSettings["LiveSignInUrl"] ?? "https://login.live.com/";
         private static string commonUrl = String.Format("{2}oauth20_token.srf?client_id={0}&client_secret={1}&redirect_uri={2}oauth20_desktop.srf", client_id, client_secret, signInBase);
         private static string grantAuth = "&grant_type=authorization_code&code=";
         private static string grantRefresh = "&grant_type=refresh_token&refresh_token=";
