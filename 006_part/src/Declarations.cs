@@ -6,9 +6,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using CrtImplementationDetails;
 
-internal struct HDC__ { }
-internal struct HMENU__ { }
-
 internal partial class Module1
 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]

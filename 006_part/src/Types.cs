@@ -49,6 +49,8 @@ internal struct HWND__ { }
 internal struct HINSTANCE__ { }
 internal struct HKEY__ { }
 internal struct HMETAFILE__ { }
+internal struct HDC__ { }
+internal struct HMENU__ { }
 internal struct tagRECT { }
 internal struct tagCREATESTRUCTA { }
 
