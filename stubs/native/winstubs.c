@@ -4,7 +4,9 @@
  * Directory.Build.targets as libwinstubs.so; each part's .dll.config maps the calls here.
  */
 #include <errno.h>
+#include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
 
 /* strcpy_s: copies src with its terminator into dst of size n; ERANGE (dst emptied) when it does not fit. */
 int strcpy_s(char *dst, size_t n, const char *src)
@@ -19,8 +21,6 @@ int strcpy_s(char *dst, size_t n, const char *src)
 }
 
 /* kernel32 global memory, fixed blocks: the handle is the block itself (GMEM_ZEROINIT 0x40 zeroes it). */
-#include <stdlib.h>
-#include <unistd.h>
 void *GlobalAlloc(unsigned flags, size_t n) { return (flags & 0x40) ? calloc(1, n ? n : 1) : malloc(n ? n : 1); }
 /* GlobalLock: the block's address. */
 void *GlobalLock(void *h) { return h; }
