@@ -1,0 +1,94 @@
+/*
+ * Static fields that Module1 uses and the first commit does not declare, typed by their uses.
+ */
+internal partial class Module1
+{
+    // Filter input, progress and abort state.
+    internal unsafe static _iobuf* yf;
+    internal unsafe static _iobuf* xg;
+    internal static int xq;
+    internal static int xm;
+    internal static int xn;
+    internal static int xj;
+    internal static int xi;
+    internal static int rs;
+    internal static int ww;
+    internal static int wx;
+    internal static int xd;
+    internal static int xw;
+    internal static int ye;
+    internal static int yj;
+
+    // Escape parsing: the parsed number (integer part, fraction over divisor, sign) and the
+    // handlers' state.
+    internal static double hpNum;
+    internal static double hpFrac;
+    internal static double hpDiv;
+    internal static int hpSign;
+    internal static int bMoreEsc;
+    internal unsafe static sbyte* hpEscPtr;
+    internal unsafe static _iobuf* aez;
+    internal static int aex;
+    internal static int aej;
+    internal static int aek;
+    internal static int aep;
+    internal static int aeq;
+    internal static int aer;
+    internal static int aet;
+    internal static int afc;
+    internal static int afe;
+    internal unsafe static inxr* acb;
+    internal unsafe static lookupr* abz;
+
+    // Font selection and the event buffer.
+    internal static int alx;
+    internal static int aly;
+    internal static int amj;
+    internal static int amp;
+    internal static int amq;
+    internal static int amr;
+    internal static int ams;
+    internal static int amx;
+    internal static int amz;
+    internal unsafe static eventR* amt;
+    internal unsafe static void* aou;
+
+    // Encryption and stream checksum state.
+    internal static ushort axb;
+    internal static ushort axd;
+    internal static int axe;
+    internal static uint axf;
+
+    // Font-map database and output session.
+    internal static int bqp;
+    internal static int bqq;
+    internal static int bqr;
+    internal static int bqs;
+    internal static int bqt;
+    internal static int bqu;
+    internal static int bqv;
+    internal static int bqw;
+    internal unsafe static void* bqx;
+    internal unsafe static void* bqz;
+    internal unsafe static void* brb;
+    internal unsafe static _iobuf* brc;
+    internal static int bre;
+    internal static int brf;
+    internal static int bri;
+    internal static int brj;
+    internal unsafe static sbyte* brk;
+    internal unsafe static void* brl;
+    internal unsafe static void* brm;
+
+    // C++/CLI start-up and shutdown state.
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+    internal static bool bse;
+    internal static bool bsh;
+    internal static bool bsl;
+    internal static int bsi;
+    internal static ulong bss;
+    internal unsafe static delegate*<void>* bst;
+    internal unsafe static delegate*<void>* bsu;
+}
