@@ -1,6 +1,7 @@
 extern alias p007;
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using M = p007::Module1;
 using Xunit;
@@ -52,6 +53,29 @@ public unsafe class Part007Tests
         Assert.Equal(0, M.HexDigitValue((sbyte)'G', &v));
         Assert.Equal(0, M.HexDigitValue((sbyte)'@', &v));
         Assert.Equal(15, v);
+        fixed (byte* digits = Encoding.ASCII.GetBytes("20240x\0"))
+        {
+            sbyte* p = (sbyte*)digits;
+            Assert.Equal(1, M.ParseDigits(&p, 4, &v));
+            Assert.Equal(2024, v);
+            Assert.Equal(0, M.ParseDigits(&p, 2, &v));         // "0x": stops, and stays
+            Assert.Equal(2024, v);
+            Assert.True(p == (sbyte*)digits + 4);
+        }
+    }
+
+    [Fact]
+    public void StringCchCopyCopiesOrCutsShort()
+    {
+        var dst = new byte[6];
+        fixed (byte* d = dst, src = Encoding.ASCII.GetBytes("abcdefgh\0"), shortSrc = Encoding.ASCII.GetBytes("abc\0"))
+        {
+            Assert.Equal(0, M.StringCchCopyA((sbyte*)d, 6UL, (sbyte*)shortSrc));
+            Assert.Equal("abc", Marshal.PtrToStringAnsi((IntPtr)d));
+            Assert.Equal(unchecked((int)0x8007007A), M.StringCchCopyA((sbyte*)d, 6UL, (sbyte*)src));
+            Assert.Equal("abcde", Marshal.PtrToStringAnsi((IntPtr)d));
+            Assert.Equal(unchecked((int)0x80070057), M.StringCchCopyA((sbyte*)d, 0UL, (sbyte*)src));
+        }
     }
 
     [Fact]
@@ -129,6 +153,52 @@ public unsafe class Part007Tests
         Assert.Equal(5, M.ClampIncrease(0, 5, 10));
         Assert.Equal(2, M.ClampIncrease(8, 5, 10));
         Assert.Equal(0, M.ClampIncrease(12, 5, 10));
+    }
+
+    [Fact]
+    public void JobFileAppendsAndExists()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "p007_append_" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            fixed (byte* name = Encoding.ASCII.GetBytes(path + "\0"), a = Encoding.ASCII.GetBytes("one\0"), b = Encoding.ASCII.GetBytes("two\0"))
+            {
+                Assert.Equal(0, M.tptmain_file_exists((sbyte*)name));
+                Assert.Equal(1, M.tptmain_file_append_str((sbyte*)name, (sbyte*)a));
+                Assert.Equal(1, M.tptmain_file_append_str((sbyte*)name, (sbyte*)b));
+                Assert.Equal(1, M.tptmain_file_exists((sbyte*)name));
+            }
+            Assert.Equal("onetwo", File.ReadAllText(path));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void TiffArraysAreCopiedAndSwabbed()
+    {
+        ushort* copy = null;
+        ushort[] shorts = { 0x1234, 0xABCD, 0x00FF };
+        fixed (ushort* s = shorts)
+            M._TIFFsetShortArray(&copy, s, 3);
+        Assert.True(copy != null);
+        Assert.Equal(0x1234, copy[0]);
+        Assert.Equal(0x00FF, copy[2]);
+        M._TIFFSwab16BitData(null, (byte*)copy, 6);
+        Assert.Equal(0x3412, copy[0]);
+        Assert.Equal(0xCDAB, copy[1]);
+        Assert.Equal(0xFF00, copy[2]);
+        M._TIFFsetShortArray(&copy, null, 0);               // replaced by none: freed
+        Assert.True(copy == null);
+        uint[] longs = { 0x11223344, 0xA0B0C0D0 };
+        fixed (uint* l = longs)
+        {
+            M._TIFFSwab32BitData(null, (byte*)l, 8);
+            Assert.Equal(0x44332211u, l[0]);
+            Assert.Equal(0xD0C0B0A0u, l[1]);
+        }
     }
 
     [Fact]
