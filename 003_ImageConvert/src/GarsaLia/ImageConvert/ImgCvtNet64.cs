@@ -205,7 +205,7 @@ namespace GarsaLia.ImageConvert
 				size = 0;
 
 			pC = (sbyte *)Module1.allocChrBuf( (ulong)( size + 1 ) );	// always make room for NULL
-			pR = Module1.string_to_cb( pC, pS, size + 1 );
+			pR = Module1.copyManagedString( pC, pS, size + 1 );
 
 			return ( pR );
 		}
