@@ -20,7 +20,7 @@ using Microsoft.Win32;
 /// Holds no instance state; every member is static and the class is internal, so only code in this
 /// assembly reaches these declarations directly.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
 	/// <summary>
 	/// PreviousState, PendingState, SavedState and LastState are four slots of one state type.
@@ -97,22 +97,22 @@ internal class Module1
 	/// last Win32 error so Marshal.GetLastWin32Error can read it. SuppressUnmanagedCodeSecurity
 	/// drops the per-call stack walk for unmanaged-code permission.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern Buffer* JoinBuffers(Buffer* p0, Buffer* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ReleaseBuffer(Buffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* BufferData(Buffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern SharedRecord* JoinRanges(SharedRecord* p0, SharedRecord* p1);
@@ -121,7 +121,7 @@ internal class Module1
 	/// Copies until the source's terminating zero with no length limit, so p0 must already hold
 	/// strlen(p1) + 1 bytes; it returns p0, or null if the copy faults.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* lstrcpyA(sbyte* p0, sbyte* p1);
@@ -131,7 +131,7 @@ internal class Module1
 	/// signatures use. Storage from it goes back through delete, never free, since the two need not
 	/// share a heap.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* @new(ulong p0);
@@ -140,7 +140,7 @@ internal class Module1
 	/// A null p0 returns the handle of the process executable. The module's reference count is not
 	/// raised, so this handle must never be passed to FreeLibrary.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HINSTANCE__* GetModuleHandleA(sbyte* p0);
@@ -149,7 +149,7 @@ internal class Module1
 	/// Accepts null and then does nothing; p0 must come from SysAllocString, because the length
 	/// prefix sits just before the pointer.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("oleaut32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SysFreeString(char* p0);
@@ -160,17 +160,17 @@ internal class Module1
 	/// path with p2 = 10 returns 10 with 9 characters and a zero stored. A null p0 means the
 	/// executable.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* FindChar(sbyte* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void delete(void* p0);
@@ -181,12 +181,12 @@ internal class Module1
 	/// needed: "abc" with p3 = -1 returns 4, with p3 = 3 returns 3 and no terminator. A return of 0
 	/// means failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ReleaseBlock(void* p0);
@@ -195,7 +195,7 @@ internal class Module1
 	/// Fills p2 bytes with p1 converted to unsigned char, so p1 = 0x141 stores 0x41 in each byte;
 	/// returns p0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* memset(void* p0, int p1, ulong p2);
@@ -205,7 +205,7 @@ internal class Module1
 	/// and p7 receives whether it was used; both must be null for UTF-8 or UTF-7. In double-byte
 	/// code pages the output byte count can exceed the input character count.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -214,22 +214,22 @@ internal class Module1
 	/// Counts bytes before the first zero; the terminator is not included, so a copy needs strlen +
 	/// 1 bytes, 6 for "hello".
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong strlen(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* AllocateBlock(ulong p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ChainException(std.exception* p0, std.exception* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void RethrowException(std.exception* p0);
@@ -238,7 +238,7 @@ internal class Module1
 	/// Reads the length prefix, so embedded zero characters are counted; the result is in
 	/// characters, not bytes, and a null p0 gives 0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("oleaut32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint SysStringLen(char* p0);
@@ -247,7 +247,7 @@ internal class Module1
 	/// Copies up to the first zero character into a new length-prefixed string that must later
 	/// reach SysFreeString; a null p0 returns null.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("oleaut32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern char* SysAllocString(char* p0);
@@ -256,7 +256,7 @@ internal class Module1
 	/// Returns a slot index valid in every thread, or TLS_OUT_OF_INDEXES (0xFFFFFFFF) when none are
 	/// left; a new slot starts as null in every thread.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint TlsAlloc();
@@ -264,7 +264,7 @@ internal class Module1
 	/// <summary>
 	/// Stores p1 for the calling thread only; other threads keep their own value in the same slot.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int TlsSetValue(uint p0, void* p1);
@@ -273,7 +273,7 @@ internal class Module1
 	/// A null result is ambiguous, since the slot may just hold null; TlsGetValue sets the last
 	/// error to zero on success, so GetLastError tells the two apart.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* TlsGetValue(uint p0);
@@ -283,7 +283,7 @@ internal class Module1
 	/// 6. Returns 0 on success; when the source does not fit, p0[0] is set to zero and the
 	/// invalid-parameter handler runs, which by default ends the process.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int strcpy_s(sbyte* p0, ulong p1, sbyte* p2);
@@ -293,7 +293,7 @@ internal class Module1
 	/// temporary before replacing the old pointer. A null p0 acts like malloc. The block may move,
 	/// which invalidates pointers into it.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* realloc(void* p0, ulong p1);
@@ -303,7 +303,7 @@ internal class Module1
 	/// from _stricmp, which compares byte values after lowering; returns negative, zero or
 	/// positive.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int lstrcmpiA(sbyte* p0, sbyte* p1);
@@ -312,7 +312,7 @@ internal class Module1
 	/// p0 must be EOF or lie in 0..255. A byte 0xE9 held in an sbyte widens to -23, outside that
 	/// range, and the debug CRT asserts on it; casting through byte first gives 233.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int isdigit(int p0);
@@ -321,7 +321,7 @@ internal class Module1
 	/// Returns null on failure rather than throwing; contents start uninitialised, and the block
 	/// goes back only through free.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* malloc(ulong p0);
@@ -330,7 +330,7 @@ internal class Module1
 	/// Allocates p0 * p1 bytes, all zero; the product is checked, so a request whose product
 	/// overflows returns null instead of a short block.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* calloc(ulong p0, ulong p1);
@@ -339,7 +339,7 @@ internal class Module1
 	/// A null pointer is allowed and does nothing; freeing the same pointer twice corrupts the
 	/// heap.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void free(void* p0);
@@ -347,7 +347,7 @@ internal class Module1
 	/// <summary>
 	/// Like strlen but returns int, and yields 0 for a null pointer instead of faulting.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int lstrlenA(sbyte* p0);
@@ -355,7 +355,7 @@ internal class Module1
 	/// <summary>
 	/// Source and destination must not overlap; memmove handles overlapping ranges.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* memcpy(void* p0, void* p1, ulong p2);
@@ -364,7 +364,7 @@ internal class Module1
 	/// Flushes pending output before closing; returns 0 or EOF, and the _iobuf pointer must not be
 	/// used afterwards.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int fclose(_iobuf* p0);
@@ -373,7 +373,7 @@ internal class Module1
 	/// Returns whole items read, not bytes: 10 items of 4 bytes from a 22-byte file yield 5, with
 	/// the last 2 bytes read but not counted. feof or ferror tells end of file from an error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong fread(void* p0, ulong p1, ulong p2, _iobuf* p3);
@@ -382,7 +382,7 @@ internal class Module1
 	/// p1 is the mode string. Text modes translate CR-LF, so offsets match the bytes on disk only
 	/// in binary modes such as "rb" and "wb". Returns null and sets errno on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern _iobuf* fopen(sbyte* p0, sbyte* p1);
@@ -391,7 +391,7 @@ internal class Module1
 	/// Returns int so that EOF (-1) stays distinct from byte 0xFF, which comes back as 255; storing
 	/// the result in an sbyte first merges the two.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int fgetc(_iobuf* p0);
@@ -400,7 +400,7 @@ internal class Module1
 	/// Copies at most p2 - 1 characters and always writes a terminator: "abcdef" with p2 = 4 gives
 	/// "abc". Unlike strncpy it does not zero-fill the rest.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* lstrcpynA(sbyte* p0, sbyte* p1, int p2);
@@ -410,7 +410,7 @@ internal class Module1
 	/// past 2 GB need _lseeki64 on the descriptor. Returns 0 on success and clears the end-of-file
 	/// flag.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int fseek(_iobuf* p0, int p1, int p2);
@@ -418,7 +418,7 @@ internal class Module1
 	/// <summary>
 	/// Returns 0 on success and -1 with errno set; a read-only file fails with EACCES.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _unlink(sbyte* p0);
@@ -427,7 +427,7 @@ internal class Module1
 	/// Returns the position as a 32-bit int, or -1 on error, including files whose position does
 	/// not fit in 32 bits.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ftell(_iobuf* p0);
@@ -435,7 +435,7 @@ internal class Module1
 	/// <summary>
 	/// Appends p1 to p0 with no bounds check; p0 needs room for both lengths plus one.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* lstrcatA(sbyte* p0, sbyte* p1);
@@ -443,7 +443,7 @@ internal class Module1
 	/// <summary>
 	/// Hands buffered output to the operating system; it does not force the data to disk.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int fflush(_iobuf* p0);
@@ -452,7 +452,7 @@ internal class Module1
 	/// Writes up to but not including the terminating zero and adds no newline; returns a
 	/// non-negative value or EOF.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int fputs(sbyte* p0, _iobuf* p1);
@@ -460,7 +460,7 @@ internal class Module1
 	/// <summary>
 	/// Writes (unsigned char)p0 and returns that value, or EOF on error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int fputc(int p0, _iobuf* p1);
@@ -470,12 +470,12 @@ internal class Module1
 	/// __CxxUnregisterExceptionObject, these are the C runtime hooks for C++ exception handling in
 	/// frames of a mixed-mode module.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxDetectRethrow(void* p0);
@@ -483,7 +483,7 @@ internal class Module1
 	/// <summary>
 	/// Same contract as fgetc, including the int return that keeps EOF apart from byte 255.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int getc(_iobuf* p0);
@@ -491,17 +491,17 @@ internal class Module1
 	/// <summary>
 	/// Returns whole items written; a count below p2 means an error occurred.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong fwrite(void* p0, ulong p1, ulong p2, _iobuf* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
@@ -510,12 +510,12 @@ internal class Module1
 	/// Returns the address of the calling thread's errno, so the value reflects only the last CRT
 	/// call made on that thread.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int* _errno();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
@@ -525,7 +525,7 @@ internal class Module1
 	/// ENOENT or EINVAL. Each successful handle must reach _findclose. The 64i32 form stores times
 	/// as 64-bit and the size as 32-bit.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long _findfirst64i32(sbyte* p0, _finddata64i32_t* p1);
@@ -535,7 +535,7 @@ internal class Module1
 	/// 5-byte buffer on the line "abcdefg" returns "abcd" and leaves the rest for the next call.
 	/// Null means end of file or an error with nothing read.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
@@ -543,7 +543,7 @@ internal class Module1
 	/// <summary>
 	/// Releases a handle from _findfirst64i32; returns 0 or -1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _findclose(long p0);
@@ -552,7 +552,7 @@ internal class Module1
 	/// Returns 0 and fills p1 with the next match, or -1 with errno ENOENT once the list is
 	/// exhausted, which is the normal loop exit.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _findnext64i32(long p0, _finddata64i32_t* p1);
@@ -562,12 +562,12 @@ internal class Module1
 	/// non-digit: "12ab" gives 12 and "abc" gives 0, the same as "0"; strtoul reports where parsing
 	/// stopped.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int atoi(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* FindCharLast(sbyte* p0, int p1);
@@ -576,7 +576,7 @@ internal class Module1
 	/// Compares at most p2 bytes and stops early at a terminator; comparing "abcX" with "abcY" and
 	/// p2 = 3 gives 0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int strncmp(sbyte* p0, sbyte* p1, ulong p2);
@@ -585,7 +585,7 @@ internal class Module1
 	/// Compares after lowering both strings: "Zeta" against "alpha" is positive since 'z' &gt; 'a',
 	/// while strcmp gives negative because 'Z' (0x5A) is below 'a' (0x61).
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _stricmp(sbyte* p0, sbyte* p1);
@@ -593,7 +593,7 @@ internal class Module1
 	/// <summary>
 	/// Byte-wise comparison; only the sign of the result is defined.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int strcmp(sbyte* p0, sbyte* p1);
@@ -602,7 +602,7 @@ internal class Module1
 	/// Returns the message for an errno value in a buffer the CRT may overwrite on the next call,
 	/// so the text is copied before calling again.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* strerror(int p0);
@@ -610,7 +610,7 @@ internal class Module1
 	/// <summary>
 	/// Raises p0 as a C++ exception described by throw information p1; control does not return.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
@@ -618,7 +618,7 @@ internal class Module1
 	/// <summary>
 	/// The trigonometric functions here work in radians; 90 degrees must become about 1.5708 first.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double sin(double p0);
@@ -626,12 +626,12 @@ internal class Module1
 	/// <summary>
 	/// Rounds toward negative infinity: floor(-2.5) is -3, not -2 as truncation would give.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double floor(double p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double cos(double p0);
@@ -639,7 +639,7 @@ internal class Module1
 	/// <summary>
 	/// A negative argument returns NaN and sets errno to EDOM.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double sqrt(double p0);
@@ -648,7 +648,7 @@ internal class Module1
 	/// Takes y first, then x, and uses both signs to pick the quadrant, returning -π..π: atan2(1,
 	/// -1) is 3π/4, while the plain arctangent of -1 is -π/4.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double atan2(double p0, double p1);
@@ -656,7 +656,7 @@ internal class Module1
 	/// <summary>
 	/// Copies correctly even when p0 and p1 overlap, as when shifting a buffer in place.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* memmove(void* p0, void* p1, ulong p2);
@@ -664,7 +664,7 @@ internal class Module1
 	/// <summary>
 	/// No length check; p0 needs strlen(p1) + 1 bytes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* strcpy(sbyte* p0, sbyte* p1);
@@ -673,7 +673,7 @@ internal class Module1
 	/// Returns null on success and p0 on failure. It is the release for buffers FormatMessageA
 	/// allocates with FORMAT_MESSAGE_ALLOCATE_BUFFER and for the ACL from SetEntriesInAclA.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* LocalFree(void* p0);
@@ -683,7 +683,7 @@ internal class Module1
 	/// equals hashing "abc". Reading HP_HASHVAL through CryptGetHashParam finishes the hash, and it
 	/// accepts no more data after that.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptHashData(ulong p0, byte* p1, uint p2, uint p3);
@@ -692,7 +692,7 @@ internal class Module1
 	/// Releases the hash object; it runs before CryptReleaseContext for the provider that created
 	/// it.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int CryptDestroyHash(ulong p0);
@@ -700,7 +700,7 @@ internal class Module1
 	/// <summary>
 	/// Frees the key handle only; a key persisted in a key container is not deleted.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int CryptDestroyKey(ulong p0);
@@ -709,7 +709,7 @@ internal class Module1
 	/// p1 is the algorithm identifier; the upper 16 bits of p2 may carry the key length in bits,
 	/// with flags in the lower bits; the new key handle is written to p3.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptGenKey(ulong p0, uint p1, uint p2, ulong* p3);
@@ -718,7 +718,7 @@ internal class Module1
 	/// With LMEM_FIXED in p0 the handle is the pointer itself; LMEM_ZEROINIT zeroes the block.
 	/// Returns null on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* LocalAlloc(uint p0, ulong p1);
@@ -727,7 +727,7 @@ internal class Module1
 	/// p1 is the hash algorithm; p2 is a key for keyed algorithms such as HMAC and zero otherwise;
 	/// the new handle goes to p4.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptCreateHash(ulong p0, uint p1, ulong p2, uint p3, ulong* p4);
@@ -738,7 +738,7 @@ internal class Module1
 	/// cipher pads, so 10 bytes with an 8-byte block grow to 16 and a p6 of 10 fails with
 	/// ERROR_MORE_DATA. A null p4 only reports the size in *p5.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptEncrypt(ulong p0, ulong p1, int p2, uint p3, byte* p4, uint* p5, uint p6);
@@ -747,7 +747,7 @@ internal class Module1
 	/// Imports a key blob of p2 bytes from p1, decrypting it with key p3 when p3 is nonzero; the
 	/// handle goes to p5.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptImportKey(ulong p0, byte* p1, uint p2, ulong p3, uint p4, ulong* p5);
@@ -755,7 +755,7 @@ internal class Module1
 	/// <summary>
 	/// Fills p1 bytes at p2 with random data from the provider p0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptGenRandom(ulong p0, uint p1, byte* p2);
@@ -765,7 +765,7 @@ internal class Module1
 	/// runtime, can replace it, while the SetLastError imports keep the value saved straight after
 	/// each call for Marshal.GetLastWin32Error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetLastError();
@@ -775,7 +775,7 @@ internal class Module1
 	/// handle goes to p0. CRYPT_VERIFYCONTEXT gives a context with no key container, enough for
 	/// hashing and random data; without it a missing container fails with NTE_BAD_KEYSET.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptAcquireContextA(ulong* p0, sbyte* p1, sbyte* p2, uint p3, uint p4);
@@ -783,7 +783,7 @@ internal class Module1
 	/// <summary>
 	/// p1 must be zero; keys and hashes created from the provider cannot be used afterwards.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int CryptReleaseContext(ulong p0, uint p1);
@@ -792,7 +792,7 @@ internal class Module1
 	/// With p2 null, *p3 receives the bytes needed; a second call with a buffer of that size reads
 	/// the value.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptGetKeyParam(ulong p0, uint p1, byte* p2, uint* p3, uint p4);
@@ -803,7 +803,7 @@ internal class Module1
 	/// LocalFree; p5 is then a minimum size. Returns characters stored, 0 on failure; system
 	/// messages end with CR-LF.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint FormatMessageA(uint p0, void* p1, uint p2, uint p3, sbyte* p4, uint p5, sbyte** p6);
@@ -812,7 +812,7 @@ internal class Module1
 	/// Sets one property of key p0, such as mode or initialisation vector; the layout p2 must have
 	/// depends on p1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptSetKeyParam(ulong p0, uint p1, byte* p2, uint p3);
@@ -821,7 +821,7 @@ internal class Module1
 	/// With p4 null, *p5 receives the blob size; p1 is the key that encrypts the blob, or zero for
 	/// a public-key blob.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptExportKey(ulong p0, ulong p1, uint p2, uint p3, byte* p4, uint* p5);
@@ -830,7 +830,7 @@ internal class Module1
 	/// With HP_HASHVAL in p1 this finishes the hash: a first call with null p2 sets *p3 to the
 	/// length, 16 for MD5 or 20 for SHA-1, and a second call writes the value.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CryptGetHashParam(ulong p0, uint p1, byte* p2, uint* p3, uint p4);
@@ -838,7 +838,7 @@ internal class Module1
 	/// <summary>
 	/// Fills p0 with the current time in UTC; GetLocalTime fills the same structure in local time.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void GetSystemTime(_SYSTEMTIME* p0);
@@ -846,7 +846,7 @@ internal class Module1
 	/// <summary>
 	/// No bounds check; p0 must hold strlen(p0) + strlen(p1) + 1 bytes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* strcat(sbyte* p0, sbyte* p1);
@@ -856,12 +856,12 @@ internal class Module1
 	/// with p2 = 4 leaves "abcd" unterminated. Shorter sources are padded with zeros up to p2
 	/// bytes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* strncpy(sbyte* p0, sbyte* p1, ulong p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong MeasureString(sbyte* p0);
@@ -870,44 +870,44 @@ internal class Module1
 	/// MarshalAs U1 reads the return as a one-byte C++ bool; without it the default four-byte Win32
 	/// BOOL would be read and could pick up unrelated upper bytes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool CompareInts(int* p0, int* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int GetStatus();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool IsStreamGood(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetStreamState(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetStreamState(std.ios_base* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ConfigureStream(std.ios_base* p0, int p1, int p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long GetStreamPosition(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long SetStreamPosition(std.ios_base* p0, long p1);
@@ -916,12 +916,12 @@ internal class Module1
 	/// The bool parameter travels as one byte (MarshalAs U1), matching a C++ bool; SetCharOption
 	/// and ReadBlock do the same.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SetCharFlag(CharStream* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern CharIterator* GetCharBuffer(CharStream* p0);
@@ -931,72 +931,72 @@ internal class Module1
 	/// argument's static type: a short variable binds here, the literal 5 binds to the int overload
 	/// and 5u to uint. An sbyte goes through the separately named AddByte.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddValue(ValueHolder* p0, short p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddValue(ValueHolder* p0, ushort p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddValue(ValueHolder* p0, uint p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddByte(ValueHolder* p0, sbyte p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* ResetValue(ValueHolder* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* OpenStream(FileBuffer* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int FindCharIndex(CharIterator* p0, sbyte p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ResetIterator(CharIterator* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte ReadChar(CharStream* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ClearState(CharIterator* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* GetValueOf(CharStream* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ReleaseValue(ValueHolder* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long ReadChars(CharIterator* p0, sbyte* p1, long p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1015,7 +1015,7 @@ internal class Module1
 	/// Fills p0 with local time; wMonth runs 1 to 12 and wDayOfWeek counts Sunday as 0, unlike
 	/// tm_mon, which starts at 0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void GetLocalTime(_SYSTEMTIME* p0);
@@ -1026,7 +1026,7 @@ internal class Module1
 	/// p4 - 1. A missing key copies p2. A null p1 returns every key name, zero-separated, ending in
 	/// two zeros.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetPrivateProfileStringA(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, uint p4, sbyte* p5);
@@ -1034,7 +1034,7 @@ internal class Module1
 	/// <summary>
 	/// p2 is a command code and p3 its command-specific data.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int WinHelpA(HWND__* p0, sbyte* p1, uint p2, ulong p3);
@@ -1043,7 +1043,7 @@ internal class Module1
 	/// p1 is the text and p2 the caption; returns the ID of the button pressed, such as IDOK (1) or
 	/// IDCANCEL (2), or 0 on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int MessageBoxA(HWND__* p0, sbyte* p1, sbyte* p2, uint p3);
@@ -1052,7 +1052,7 @@ internal class Module1
 	/// Returns p2 when the key is missing; otherwise parses leading digits, so "12abc" gives 12,
 	/// and a value with no leading digits gives 0, not p2.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetPrivateProfileIntA(sbyte* p0, sbyte* p1, int p2, sbyte* p3);
@@ -1060,7 +1060,7 @@ internal class Module1
 	/// <summary>
 	/// Returns seconds as a 64-bit count and also stores it through p0 when p0 is not null.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long _time64(long* p0);
@@ -1081,7 +1081,7 @@ internal class Module1
 	/// With p0 null the CRT allocates at least p1 bytes, or just enough when p1 is 0, and that
 	/// result must reach free; a buffer that is too short returns null with errno ERANGE.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* _getcwd(sbyte* p0, int p1);
@@ -1097,7 +1097,7 @@ internal class Module1
 	/// <summary>
 	/// p0 picks the sound; 0xFFFFFFFF plays a simple beep.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int MessageBeep(uint p0);
@@ -1105,7 +1105,7 @@ internal class Module1
 	/// <summary>
 	/// Closes handles from FindFirstFileA; CloseHandle does not release them.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int FindClose(void* p0);
@@ -1113,7 +1113,7 @@ internal class Module1
 	/// <summary>
 	/// Returns null on success and the handle on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* GlobalFree(void* p0);
@@ -1123,7 +1123,7 @@ internal class Module1
 	/// GetLastError then gives ERROR_FILE_NOT_FOUND. Directory patterns also return the "." and
 	/// ".." entries.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* FindFirstFileA(sbyte* p0, _WIN32_FIND_DATAA* p1);
@@ -1132,7 +1132,7 @@ internal class Module1
 	/// p2 is the plane count and p3 bits per pixel; rows in p4 are padded to 16-bit boundaries, so
 	/// a 10-pixel 1-bit row takes 2 bytes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HBITMAP__* CreateBitmap(int p0, int p1, uint p2, uint p3, void* p4);
@@ -1141,7 +1141,7 @@ internal class Module1
 	/// Fails for an object still selected into a device context, so the previous object saved from
 	/// SelectObject goes back first; stock objects need no delete.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int DeleteObject(void* p0);
@@ -1150,7 +1150,7 @@ internal class Module1
 	/// Decrements the lock count; a return of 0 with GetLastError NO_ERROR means the count reached
 	/// zero, and nonzero means locks remain.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GlobalUnlock(void* p0);
@@ -1163,7 +1163,7 @@ internal class Module1
 	/// Creates one level only: a missing parent fails with ENOENT and an existing directory with
 	/// EEXIST.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _mkdir(sbyte* p0);
@@ -1172,7 +1172,7 @@ internal class Module1
 	/// Takes the format of the bitmap selected into p0; a fresh memory DC holds a 1x1 monochrome
 	/// bitmap, so passing one yields a monochrome result.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HBITMAP__* CreateCompatibleBitmap(HDC__* p0, int p1, int p2);
@@ -1181,7 +1181,7 @@ internal class Module1
 	/// With GMEM_MOVEABLE the result is a handle that GlobalLock must turn into a pointer;
 	/// GMEM_FIXED returns a usable pointer directly.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* GlobalAlloc(uint p0, ulong p1);
@@ -1191,7 +1191,7 @@ internal class Module1
 	/// a DC. DIB rows pad to 32 bits, so a 10-pixel 24-bit row is 30 bytes padded to 32. A negative
 	/// biHeight in p5 means top-down rows. Returns lines copied, 0 on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetDIBits(HDC__* p0, HBITMAP__* p1, uint p2, uint p3, void* p4, tagBITMAPINFO* p5, uint p6);
@@ -1200,7 +1200,7 @@ internal class Module1
 	/// Milliseconds since start-up in 32 bits, wrapping after 2^32 ms, about 49.7 days. Unsigned
 	/// subtraction still gives the interval across one wrap: from 4294967290 to 10 is 16.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetTickCount();
@@ -1209,7 +1209,7 @@ internal class Module1
 	/// Raises the lock count and returns a pointer that stays valid until the matching
 	/// GlobalUnlock; each lock needs its own unlock.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* GlobalLock(void* p0);
@@ -1218,7 +1218,7 @@ internal class Module1
 	/// With p0 null and p1 a predefined cursor ID carried as a pointer value, loads a shared system
 	/// cursor, which is never destroyed.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
@@ -1233,7 +1233,7 @@ internal class Module1
 	/// file-name part inside p2. The path need not exist and resolves against the current
 	/// directory.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetFullPathNameA(sbyte* p0, uint p1, sbyte* p2, sbyte** p3);
@@ -1249,7 +1249,7 @@ internal class Module1
 	/// <summary>
 	/// Case-insensitive comparison of at most p2 bytes: "ABCd" and "abcX" with p2 = 3 give 0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _strnicmp(sbyte* p0, sbyte* p1, ulong p2);
@@ -1264,12 +1264,12 @@ internal class Module1
 	/// <summary>
 	/// Converts p0 in place and returns it, so p0 must point at writable memory.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* _strupr(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* FindSubstring(sbyte* p0, sbyte* p1);
@@ -1278,7 +1278,7 @@ internal class Module1
 	/// Can exceed the size requested at allocation, so the data length is kept separately; returns
 	/// 0 for an invalid handle.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong GlobalSize(void* p0);
@@ -1287,7 +1287,7 @@ internal class Module1
 	/// The returned path ends with a backslash; the return excludes the terminator when it fits and
 	/// is the size needed otherwise.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetTempPathA(uint p0, sbyte* p1);
@@ -1295,7 +1295,7 @@ internal class Module1
 	/// <summary>
 	/// Stays fixed for the process's lifetime; another process may reuse it after this one ends.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetCurrentProcessId();
@@ -1304,7 +1304,7 @@ internal class Module1
 	/// Not the release for FindFirstFileA handles (FindClose), registry keys (RegCloseKey) or
 	/// WinINet handles (InternetCloseHandle).
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CloseHandle(void* p0);
@@ -1313,7 +1313,7 @@ internal class Module1
 	/// When a mutex named p2 already exists the call still returns a handle to it, GetLastError
 	/// gives ERROR_ALREADY_EXISTS, and p1's request for initial ownership is ignored.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* CreateMutexA(_SECURITY_ATTRIBUTES* p0, int p1, sbyte* p2);
@@ -1323,7 +1323,7 @@ internal class Module1
 	/// gives 15, "17" gives 17. Overflow returns ULONG_MAX with errno ERANGE, and a leading minus
 	/// negates in unsigned arithmetic, so "-1" gives 4294967295.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint strtoul(sbyte* p0, sbyte** p1, int p2);
@@ -1332,7 +1332,7 @@ internal class Module1
 	/// A null p2 deletes key p1, and a null p1 deletes section p0; the file is created when
 	/// missing, but its directory must exist.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int WritePrivateProfileStringA(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3);
@@ -1341,7 +1341,7 @@ internal class Module1
 	/// Removes only an empty directory that is no process's current directory; otherwise returns -1
 	/// with errno ENOTEMPTY or EACCES.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _rmdir(sbyte* p0);
@@ -1350,7 +1350,7 @@ internal class Module1
 	/// p1 is 0 for existence, 2 for write, 4 for read and 6 for both; returns 0 when allowed, -1
 	/// with errno otherwise; directories always pass read and write checks.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _access(sbyte* p0, int p1);
@@ -1359,7 +1359,7 @@ internal class Module1
 	/// The major version is the low byte and the minor the next byte: major 6, minor 1 gives a low
 	/// word of 0x0106.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetVersion();
@@ -1368,7 +1368,7 @@ internal class Module1
 	/// Returns a pointer to a per-thread structure that the next _localtime64 or _gmtime64 call on
 	/// that thread overwrites; null for times the CRT rejects, such as negative values.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern tm* _localtime64(long* p0);
@@ -1377,7 +1377,7 @@ internal class Module1
 	/// Returns bytes written without the terminator, or 0 when the text does not fit in p1, in
 	/// which case the buffer contents are unusable.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong strftime(sbyte* p0, ulong p1, sbyte* p2, tm* p3);
@@ -1385,7 +1385,7 @@ internal class Module1
 	/// <summary>
 	/// Predefined root keys may be passed and remain usable.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegCloseKey(HKEY__* p0);
@@ -1394,7 +1394,7 @@ internal class Module1
 	/// p4 must hold MAX_PATH (260) characters and p1 is a CSIDL value; S_OK (0) means success,
 	/// S_FALSE (1) that the folder does not exist, and negative HRESULTs are failures.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("shell32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SHGetFolderPathA(HWND__* p0, int p1, void* p2, uint p3, sbyte* p4);
@@ -1403,7 +1403,7 @@ internal class Module1
 	/// Any of the three outputs may be null to skip that time; values are UTC counts of
 	/// 100-nanosecond intervals.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetFileTime(void* p0, _FILETIME* p1, _FILETIME* p2, _FILETIME* p3);
@@ -1412,7 +1412,7 @@ internal class Module1
 	/// Walks subkeys by index from 0 until ERROR_NO_MORE_ITEMS; deleting keys while counting upward
 	/// skips entries, since later indices shift down.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegEnumKeyA(HKEY__* p0, uint p1, sbyte* p2, uint p3);
@@ -1420,7 +1420,7 @@ internal class Module1
 	/// <summary>
 	/// Returns 0 at the end with GetLastError ERROR_NO_MORE_FILES, the normal loop exit.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int FindNextFileA(void* p0, _WIN32_FIND_DATAA* p1);
@@ -1429,7 +1429,7 @@ internal class Module1
 	/// p0 must hold MAX_PATH characters; a backslash is inserted only when needed, so "dir" plus
 	/// "file" and "dir\" plus "file" both give "dir\file".
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("shlwapi", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int PathAppendA(sbyte* p0, sbyte* p1);
@@ -1438,7 +1438,7 @@ internal class Module1
 	/// Returns a Win32 error code directly, 0 meaning success, instead of setting the last error;
 	/// p3 is the access mask, and the opened key must reach RegCloseKey.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegOpenKeyExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, HKEY__** p4);
@@ -1446,7 +1446,7 @@ internal class Module1
 	/// <summary>
 	/// Fails while the key still has subkeys, so a tree is removed from the bottom up.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegDeleteKeyA(HKEY__* p0, sbyte* p1);
@@ -1456,7 +1456,7 @@ internal class Module1
 	/// ERROR_MORE_DATA (234) with *p5 set to the need. String data may lack a terminator, so one
 	/// byte beyond *p5 is reserved and set to zero.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegQueryValueExA(HKEY__* p0, sbyte* p1, uint* p2, uint* p3, byte* p4, uint* p5);
@@ -1464,7 +1464,7 @@ internal class Module1
 	/// <summary>
 	/// For REG_SZ, p5 counts the terminator: "abc" is stored with p5 = 4.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegSetValueExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, byte* p4, uint p5);
@@ -1473,7 +1473,7 @@ internal class Module1
 	/// Converts without time-zone change, so a GetLocalTime value stays local and a GetSystemTime
 	/// value stays UTC; fails on out-of-range fields such as month 13.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SystemTimeToFileTime(_SYSTEMTIME* p0, _FILETIME* p1);
@@ -1483,7 +1483,7 @@ internal class Module1
 	/// in *p1. A null p1 drops the high half, and 0xFFFFFFFF is an error only when GetLastError is
 	/// nonzero.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetFileSize(void* p0, uint* p1);
@@ -1492,7 +1492,7 @@ internal class Module1
 	/// Returns INVALID_HANDLE_VALUE, all bits set, rather than null on failure; p4 is the creation
 	/// disposition, p5 attributes and flags, and the handle goes to CloseHandle.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
@@ -1501,7 +1501,7 @@ internal class Module1
 	/// Stores STILL_ACTIVE (259) while the thread runs, so a thread that exits with code 259 cannot
 	/// be told apart by this call alone.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetExitCodeThread(void* p0, uint* p1);
@@ -1510,7 +1510,7 @@ internal class Module1
 	/// Returns a 26-byte text ending in a newline and a zero, held in a per-thread buffer the next
 	/// call overwrites.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* asctime(tm* p0);
@@ -1518,7 +1518,7 @@ internal class Module1
 	/// <summary>
 	/// Ends the thread without unwinding its stack or running its cleanup; locks it held stay held.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int TerminateThread(void* p0, uint p1);
@@ -1528,7 +1528,7 @@ internal class Module1
 	/// when signaled, WAIT_TIMEOUT (258) on time-out, WAIT_ABANDONED (0x80) for a mutex whose owner
 	/// ended, WAIT_FAILED (0xFFFFFFFF) on error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WaitForSingleObject(void* p0, uint p1);
@@ -1536,12 +1536,12 @@ internal class Module1
 	/// <summary>
 	/// Runs atexit handlers and flushes CRT streams, then ends the process; it does not return.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void exit(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CloseEventLog(void* p0);
@@ -1549,7 +1549,7 @@ internal class Module1
 	/// <summary>
 	/// Opens with default full access and, like RegOpenKeyExA, returns the error code directly.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegOpenKeyA(HKEY__* p0, sbyte* p1, HKEY__** p2);
@@ -1558,7 +1558,7 @@ internal class Module1
 	/// p1 is the event type, p2 the category and p3 the event ID; p5 counts the strings in p7, and
 	/// p6 gives the byte size of raw data p8.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ReportEventA(void* p0, ushort p1, ushort p2, uint p3, void* p4, ushort p5, uint p6, sbyte** p7, void* p8);
@@ -1566,7 +1566,7 @@ internal class Module1
 	/// <summary>
 	/// A null p0 means the local computer; returns null on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* RegisterEventSourceA(sbyte* p0, sbyte* p1);
@@ -1591,32 +1591,32 @@ internal class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void pclTIFG4NextPageHndl_2(void** p0, int* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.strstreambuf* WriteStringBuf(std.strstreambuf* p0, sbyte* p1, long p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void FreeStringBuf(std.strstreambuf* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ClearFlags(CharStream* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern CharStream* DuplicateChar(CharStream* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* ReadBlock(FileBuffer* p0, CharIterator* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void CloseStream(FileBuffer* p0);
@@ -1626,7 +1626,7 @@ internal class Module1
 	/// fails with a sharing violation, and one opened with delete sharing goes away only when its
 	/// last handle closes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int DeleteFileA(sbyte* p0);
@@ -1636,7 +1636,7 @@ internal class Module1
 	/// size, which fails for an empty file. Returns null on failure, not INVALID_HANDLE_VALUE, and
 	/// an existing named mapping sets ERROR_ALREADY_EXISTS.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* CreateFileMappingA(void* p0, _SECURITY_ATTRIBUTES* p1, uint p2, uint p3, uint p4, sbyte* p5);
@@ -1645,7 +1645,7 @@ internal class Module1
 	/// Pointers into the view become invalid at once; the mapping object persists until the view is
 	/// unmapped and its handle closed.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int UnmapViewOfFile(void* p0);
@@ -1655,28 +1655,28 @@ internal class Module1
 	/// allocation granularity, usually 64 KB; p4 = 0 maps from the offset to the end of the
 	/// mapping.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* MapViewOfFile(void* p0, uint p1, uint p2, uint p3, ulong p4);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool IsEndOfStream(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ReleaseStorage(StorageBlock* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* WriteBlock(FileBuffer* p0, sbyte* p1, long p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern StorageBlock* AssignStorage(StorageBlock* p0, sbyte* p1, int p2, int p3, int p4);
@@ -1684,7 +1684,7 @@ internal class Module1
 	/// <summary>
 	/// Same parsing as atoi; long on Windows is 32 bits, hence the int return.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int atol(sbyte* p0);
@@ -1693,7 +1693,7 @@ internal class Module1
 	/// Right and bottom are exclusive: for (0, 0, 10, 10), point (9, 9) is inside and (10, 5) is
 	/// outside. The point is passed by value.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int PtInRect(tagRECT* p0, tagPOINT p1);
@@ -1701,7 +1701,7 @@ internal class Module1
 	/// <summary>
 	/// Rounds toward positive infinity: ceil(-2.5) is -2 and ceil(2.1) is 3.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double ceil(double p0);
@@ -1709,7 +1709,7 @@ internal class Module1
 	/// <summary>
 	/// Same comparison as _stricmp.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _strcmpi(sbyte* p0, sbyte* p1);
@@ -1718,7 +1718,7 @@ internal class Module1
 	/// The return excludes the terminator when the path fits; a value larger than p1 is the size
 	/// needed.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetWindowsDirectoryA(sbyte* p0, uint p1);
@@ -1727,7 +1727,7 @@ internal class Module1
 	/// On a synchronous handle a true result with *p3 equal to 0 means end of file; p4 stays null
 	/// unless the handle was opened for overlapped I/O.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ReadFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
@@ -1735,7 +1735,7 @@ internal class Module1
 	/// <summary>
 	/// *p3 can fall short of p2 on some devices, so callers compare it with the requested count.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
@@ -1744,7 +1744,7 @@ internal class Module1
 	/// Takes the full 64-bit distance by value and writes the new position to p2 when non-null,
 	/// avoiding the split halves of SetFilePointer.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetFilePointerEx(void* p0, _LARGE_INTEGER p1, _LARGE_INTEGER* p2, uint p3);
@@ -1754,7 +1754,7 @@ internal class Module1
 	/// 0xFFFFFFFF is an error only when GetLastError is nonzero, since position 4 GiB - 1 returns
 	/// the same value.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint SetFilePointer(void* p0, int p1, int* p2, uint p3);
@@ -1763,43 +1763,43 @@ internal class Module1
 	/// May move the block; on failure returns null and the old handle stays valid, so it is kept
 	/// until the call succeeds.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* GlobalReAlloc(void* p0, ulong p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool IsFailed(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* SeekFile(FileBuffer* p0, long p1, int p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* OpenFileName(FileBuffer* p0, sbyte* p1, long p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long TellFile(FileBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* SetLocaleKey(FileBuffer* p0, LocaleKey p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern LocaleKey* GetLocaleKey(FileBuffer* p0, LocaleKey* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* SetBuffer(FileBuffer* p0, byte* p1);
@@ -1807,7 +1807,7 @@ internal class Module1
 	/// <summary>
 	/// Radians again; near π/2 the result is very large but finite, since π/2 has no exact double.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double tan(double p0);
@@ -1816,7 +1816,7 @@ internal class Module1
 	/// Seeds rand for the calling thread; the same seed repeats the sequence, and with no call the
 	/// sequence runs as if seeded with 1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void srand(uint p0);
@@ -1825,7 +1825,7 @@ internal class Module1
 	/// Returns 0..RAND_MAX, 32767 on Windows; rand() % 6 favours 0 and 1 slightly, because 32768
 	/// values do not split evenly into 6.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int rand();
@@ -1834,7 +1834,7 @@ internal class Module1
 	/// One character of push-back is guaranteed; pushing EOF fails and leaves the stream unchanged,
 	/// and a later fseek discards the push-back.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ungetc(int p0, _iobuf* p1);
@@ -1842,7 +1842,7 @@ internal class Module1
 	/// <summary>
 	/// Compares bytes as unsigned values, so 0x80 ranks above 0x7F.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int memcmp(void* p0, void* p1, ulong p2);
@@ -1851,7 +1851,7 @@ internal class Module1
 	/// p1 says which parts of p2 apply, such as DACL_SECURITY_INFORMATION; p2 is built with
 	/// InitializeSecurityDescriptor and SetSecurityDescriptorDacl.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegSetKeySecurity(HKEY__* p0, uint p1, void* p2);
@@ -1860,7 +1860,7 @@ internal class Module1
 	/// p0 is the scope, p1 the resource type, p2 the usage; a null p3 starts at the network root.
 	/// The handle in *p4 must reach WNetCloseEnum.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("mpr", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WNetOpenEnumA(uint p0, uint p1, uint p2, _NETRESOURCEA* p3, void** p4);
@@ -1870,7 +1870,7 @@ internal class Module1
 	/// length without it on exit, so it is reset before each call in a loop; p7 receives the
 	/// subkey's last write time.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegEnumKeyExA(HKEY__* p0, uint p1, sbyte* p2, uint* p3, uint* p4, sbyte* p5, uint* p6, _FILETIME* p7);
@@ -1880,7 +1880,7 @@ internal class Module1
 	/// written; *p3 is the buffer size in bytes. ERROR_MORE_DATA asks for a bigger buffer, and
 	/// ERROR_NO_MORE_ITEMS (259) ends the loop.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("mpr", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WNetEnumResourceA(void* p0, uint* p1, void* p2, uint* p3);
@@ -1888,7 +1888,7 @@ internal class Module1
 	/// <summary>
 	/// Returns -1, 0 or 1 for earlier, equal or later.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CompareFileTime(_FILETIME* p0, _FILETIME* p1);
@@ -1897,7 +1897,7 @@ internal class Module1
 	/// *p1 is the buffer size including the terminator on entry and the name length without it on
 	/// exit; MAX_COMPUTERNAME_LENGTH + 1 characters always suffice.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
@@ -1905,7 +1905,7 @@ internal class Module1
 	/// <summary>
 	/// Returns NO_ERROR (0) on success.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("mpr", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WNetCloseEnum(void* p0);
@@ -1915,7 +1915,7 @@ internal class Module1
 	/// all-bits-set size, converts what fits. *p0 receives characters written including the
 	/// terminator, 4 for "abc".
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int mbstowcs_s(ulong* p0, char* p1, ulong p2, sbyte* p3, ulong p4);
@@ -1924,7 +1924,7 @@ internal class Module1
 	/// Expands short 8.3 components; the path must exist, and the return follows the fits-or-needed
 	/// rule of GetFullPathNameA.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetLongPathNameA(sbyte* p0, sbyte* p1, uint p2);
@@ -1933,7 +1933,7 @@ internal class Module1
 	/// Case-sensitive but uses word-sort rules, so its order can differ from strcmp for punctuation
 	/// and accented characters.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int lstrcmpA(sbyte* p0, sbyte* p1);
@@ -1942,7 +1942,7 @@ internal class Module1
 	/// Length of the leading run with none of p1's characters: strcspn("abc,def", ",") is 3, and
 	/// with no match it equals strlen(p0).
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ulong strcspn(sbyte* p0, sbyte* p1);
@@ -1950,7 +1950,7 @@ internal class Module1
 	/// <summary>
 	/// Releases a SID from AllocateAndInitializeSid; returns null on success.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* FreeSid(void* p0);
@@ -1959,7 +1959,7 @@ internal class Module1
 	/// p1, at most 8, says how many of the sub-authorities p2..p9 are used; the rest are ignored.
 	/// The SID written to *p10 must reach FreeSid.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int AllocateAndInitializeSid(_SID_IDENTIFIER_AUTHORITY* p0, byte p1, uint p2, uint p3, uint p4, uint p5, uint p6, uint p7, uint p8, uint p9, void** p10);
@@ -1968,7 +1968,7 @@ internal class Module1
 	/// Opens the key when it exists; *p8 reports REG_CREATED_NEW_KEY (1) or REG_OPENED_EXISTING_KEY
 	/// (2), and p6's descriptor applies only when the key is created.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegCreateKeyExA(HKEY__* p0, sbyte* p1, uint p2, sbyte* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
@@ -1978,7 +1978,7 @@ internal class Module1
 	/// an empty ACL grants no one. The descriptor refers to p2 without copying, so the ACL must
 	/// live as long as the descriptor is used.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetSecurityDescriptorDacl(void* p0, int p1, AclBlock* p2, int p3);
@@ -1987,7 +1987,7 @@ internal class Module1
 	/// p0 must point at SECURITY_DESCRIPTOR_MIN_LENGTH bytes and p1 must be
 	/// SECURITY_DESCRIPTOR_REVISION (1); the result has no owner, group or DACL.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int InitializeSecurityDescriptor(void* p0, uint p1);
@@ -1997,7 +1997,7 @@ internal class Module1
 	/// new ACL to *p3 that the caller frees with LocalFree; returns an error code directly, 0 for
 	/// success.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("advapi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint SetEntriesInAclA(uint p0, _EXPLICIT_ACCESS_A* p1, AclBlock* p2, AclBlock** p3);
@@ -2007,7 +2007,7 @@ internal class Module1
 	/// buffer returns ERROR_MORE_DATA with *p3 set to the need, and a local-drive path returns
 	/// ERROR_NOT_CONNECTED.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("mpr", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WNetGetUniversalNameA(sbyte* p0, uint p1, void* p2, uint* p3);
@@ -2016,7 +2016,7 @@ internal class Module1
 	/// Returns 0 when the pipe is absent or the time-out passes; a true return reserves nothing, so
 	/// the following open can still fail if another client takes the instance.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int WaitNamedPipeA(sbyte* p0, uint p1);
@@ -2025,7 +2025,7 @@ internal class Module1
 	/// Replaces every settable attribute at once; clearing only read-only means reading the current
 	/// set and masking that bit out.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetFileAttributesA(sbyte* p0, uint p1);
@@ -2033,7 +2033,7 @@ internal class Module1
 	/// <summary>
 	/// Same return rule as GetWindowsDirectoryA.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetSystemDirectoryA(sbyte* p0, uint p1);
@@ -2042,7 +2042,7 @@ internal class Module1
 	/// Stores the four values without reordering, so a left greater than right gives a rectangle
 	/// that contains no point.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetRect(tagRECT* p0, int p1, int p2, int p3, int p4);
@@ -2051,7 +2051,7 @@ internal class Module1
 	/// Only marks the modal dialog to end; it closes after the current handler returns, and p1
 	/// becomes DialogBox's return value.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int EndDialog(HWND__* p0, long p1);
@@ -2059,7 +2059,7 @@ internal class Module1
 	/// <summary>
 	/// Returns BST_UNCHECKED (0), BST_CHECKED (1) or BST_INDETERMINATE (2).
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint IsDlgButtonChecked(HWND__* p0, int p1);
@@ -2068,7 +2068,7 @@ internal class Module1
 	/// Reads from an OpenFile handle; returns bytes read, fewer at end of file, or HFILE_ERROR on
 	/// failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint _lread(int p0, void* p1, uint p2);
@@ -2077,7 +2077,7 @@ internal class Module1
 	/// Maps a pointer from GlobalLock back to its handle, for GlobalUnlock when only the pointer
 	/// was kept.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* GlobalHandle(void* p0);
@@ -2085,7 +2085,7 @@ internal class Module1
 	/// <summary>
 	/// Closes an OpenFile handle; returns HFILE_ERROR on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _lclose(int p0);
@@ -2093,7 +2093,7 @@ internal class Module1
 	/// <summary>
 	/// p2 is the origin as in fseek; returns the new 32-bit offset or HFILE_ERROR.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _llseek(int p0, int p1, int p2);
@@ -2102,7 +2102,7 @@ internal class Module1
 	/// Fills p1 with the full path and returns HFILE_ERROR (-1) on failure; paths are limited to
 	/// OFS_MAXPATHNAME (128) characters.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int OpenFile(sbyte* p0, _OFSTRUCT* p1, uint p2);
@@ -2110,7 +2110,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the CRT's array of standard streams: element 0 is stdin, 1 stdout and 2 stderr.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern _iobuf* __iob_func();
@@ -2119,7 +2119,7 @@ internal class Module1
 	/// Returns a pointer into the CRT's copy of the environment, null when unset; later environment
 	/// changes can alter it, so the text is copied.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* getenv(sbyte* p0);
@@ -2128,7 +2128,7 @@ internal class Module1
 	/// Opens a binary read-write temporary file deleted when closed or at normal exit; null on
 	/// failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern _iobuf* tmpfile();
@@ -2136,7 +2136,7 @@ internal class Module1
 	/// <summary>
 	/// Shares the per-thread buffer of _localtime64, giving UTC fields.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern tm* _gmtime64(long* p0);
@@ -2144,7 +2144,7 @@ internal class Module1
 	/// <summary>
 	/// Ends the process without atexit handlers or stream flushing, so buffered output is lost.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void abort();
@@ -2156,7 +2156,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the previous cursor so it can be restored; null hides the cursor.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HICON__* SetCursor(HICON__* p0);
@@ -2165,7 +2165,7 @@ internal class Module1
 	/// *p2 receives nonzero on success; p3 nonzero allows a leading minus, and the uint result then
 	/// reads back as int. Text like "12a" fails, returning 0 with *p2 zero.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetDlgItemInt(HWND__* p0, int p1, int* p2, int p3);
@@ -2173,7 +2173,7 @@ internal class Module1
 	/// <summary>
 	/// A return above 31 means success; 0..31 are error codes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WinExec(sbyte* p0, uint p1);
@@ -2182,7 +2182,7 @@ internal class Module1
 	/// A 0 after GetOpenFileNameA returned 0 means the user cancelled; nonzero is a dialog error
 	/// code.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("comdlg32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint CommDlgExtendedError();
@@ -2191,7 +2191,7 @@ internal class Module1
 	/// lpstrFile and nMaxFile in p0 give the result buffer and its size; returns 0 for cancel or
 	/// error, told apart by CommDlgExtendedError.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("comdlg32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetOpenFileNameA(tagOFNA* p0);
@@ -2200,7 +2200,7 @@ internal class Module1
 	/// A result of 0 can be a stored zero; clearing the last error beforehand tells it apart from
 	/// failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long GetWindowLongPtrA(HWND__* p0, int p1);
@@ -2209,7 +2209,7 @@ internal class Module1
 	/// Equivalent to SendMessageA on GetDlgItem(p0, p1); p3 is the WPARAM as ulong and p4 the
 	/// LPARAM as long.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long SendDlgItemMessageA(HWND__* p0, int p1, uint p2, ulong p3, long p4);
@@ -2217,7 +2217,7 @@ internal class Module1
 	/// <summary>
 	/// 1 selects A:, 2 B:, 3 C: and so on; returns 0 or -1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _chdrive(int p0);
@@ -2226,7 +2226,7 @@ internal class Module1
 	/// Same 0..255 range rule as isdigit; characters other than lowercase letters come back
 	/// unchanged.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int toupper(int p0);
@@ -2235,7 +2235,7 @@ internal class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int pclSegExtractPages(int p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IsWindowEnabled(HWND__* p0);
@@ -2251,7 +2251,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the window that had focus, or null.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HWND__* SetFocus(HWND__* p0);
@@ -2260,7 +2260,7 @@ internal class Module1
 	/// Returns only after the target window procedure does; across threads it blocks until that
 	/// thread handles the message.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long SendMessageA(HWND__* p0, uint p1, ulong p2, long p3);
@@ -2268,7 +2268,7 @@ internal class Module1
 	/// <summary>
 	/// p1 picks SB_HORZ, SB_VERT or SB_CTL; a nonzero p4 redraws the bar.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetScrollRange(HWND__* p0, int p1, int p2, int p3, int p4);
@@ -2277,7 +2277,7 @@ internal class Module1
 	/// In a message loop this sees each message first; a nonzero return means the dialog handled
 	/// it, and TranslateMessage and DispatchMessageA are skipped for that message.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IsDialogMessageA(HWND__* p0, tagMSG* p1);
@@ -2285,7 +2285,7 @@ internal class Module1
 	/// <summary>
 	/// Posts WM_CHAR for key messages, so it runs before DispatchMessageA.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int TranslateMessage(tagMSG* p0);
@@ -2294,7 +2294,7 @@ internal class Module1
 	/// Changes the process-wide current directory shared by all threads; a drive letter in the path
 	/// also changes the current drive.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _chdir(sbyte* p0);
@@ -2302,7 +2302,7 @@ internal class Module1
 	/// <summary>
 	/// A nonzero p3 formats p2 as signed, so 0xFFFFFFFF shows as -1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetDlgItemInt(HWND__* p0, int p1, uint p2, int p3);
@@ -2310,7 +2310,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the previous position; values outside the range from SetScrollRange are clamped.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetScrollPos(HWND__* p0, int p1, int p2, int p3);
@@ -2319,7 +2319,7 @@ internal class Module1
 	/// Returns at once; PM_REMOVE (1) in p4 takes the message off the queue and PM_NOREMOVE (0)
 	/// leaves it, which lets a long task keep the window responsive.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int PeekMessageA(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
@@ -2331,7 +2331,7 @@ internal class Module1
 	/// <summary>
 	/// Returns null when no control has ID p1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HWND__* GetDlgItem(HWND__* p0, int p1);
@@ -2339,7 +2339,7 @@ internal class Module1
 	/// <summary>
 	/// p2 takes BST_UNCHECKED, BST_CHECKED or BST_INDETERMINATE.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CheckDlgButton(HWND__* p0, int p1, uint p2);
@@ -2347,7 +2347,7 @@ internal class Module1
 	/// <summary>
 	/// Returns nonzero when the window was visible before the call, not whether the call worked.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ShowWindow(HWND__* p0, int p1);
@@ -2356,7 +2356,7 @@ internal class Module1
 	/// Returns the previous value; when that was zero, success and failure look alike unless the
 	/// last error was cleared first.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long SetWindowLongPtrA(HWND__* p0, int p1, long p2);
@@ -2368,7 +2368,7 @@ internal class Module1
 	/// <summary>
 	/// Calls the target window procedure and returns its result.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long DispatchMessageA(tagMSG* p0);
@@ -2376,7 +2376,7 @@ internal class Module1
 	/// <summary>
 	/// Sends WM_SETTEXT; for a control this replaces the displayed text.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetWindowTextA(HWND__* p0, sbyte* p1);
@@ -2385,7 +2385,7 @@ internal class Module1
 	/// Sends WM_PAINT directly when the update region is not empty, so the repaint finishes before
 	/// return.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int UpdateWindow(HWND__* p0);
@@ -2393,7 +2393,7 @@ internal class Module1
 	/// <summary>
 	/// Returns nonzero when the window was disabled before the call, not success.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int EnableWindow(HWND__* p0, int p1);
@@ -2401,12 +2401,12 @@ internal class Module1
 	/// <summary>
 	/// Copies at most p3 - 1 characters, always terminates, and returns the number copied.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetDlgItemTextA(HWND__* p0, int p1, sbyte* p2, int p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetDlgItemTextA(HWND__* p0, int p1, sbyte* p2);
@@ -2423,7 +2423,7 @@ internal class Module1
 	/// Stops at the first character that cannot continue a number and returns 0.0 when nothing
 	/// parses; the decimal point follows the current locale.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern double atof(sbyte* p0);
@@ -2431,7 +2431,7 @@ internal class Module1
 	/// <summary>
 	/// Same copying rule as GetDlgItemTextA; returns 0 for an empty title or on error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetWindowTextA(HWND__* p0, sbyte* p1, int p2);
@@ -2439,7 +2439,7 @@ internal class Module1
 	/// <summary>
 	/// Moves the logical origin; when p3 is non-null it receives the old origin for restoring.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetWindowOrgEx(HDC__* p0, int p1, int p2, tagPOINT* p3);
@@ -2447,7 +2447,7 @@ internal class Module1
 	/// <summary>
 	/// Frees the handle from CloseEnhMetaFile; a metafile written to disk stays there.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int DeleteEnhMetaFile(HENHMETAFILE__* p0);
@@ -2455,7 +2455,7 @@ internal class Module1
 	/// <summary>
 	/// Takes effect only in MM_ISOTROPIC or MM_ANISOTROPIC mapping modes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetWindowExtEx(HDC__* p0, int p1, int p2, tagSIZE* p3);
@@ -2463,7 +2463,7 @@ internal class Module1
 	/// <summary>
 	/// Same contract as GetPrivateProfileStringA, reading win.ini.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetProfileStringA(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, uint p4);
@@ -2473,7 +2473,7 @@ internal class Module1
 	/// that file; p2 is in 0.01 mm units, so a 210 x 297 mm page is (0, 0, 21000, 29700). Recording
 	/// ends with CloseEnhMetaFile.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HDC__* CreateEnhMetaFileA(HDC__* p0, sbyte* p1, tagRECT* p2, sbyte* p3);
@@ -2482,7 +2482,7 @@ internal class Module1
 	/// COLORREF is 0x00BBGGRR, so pure red is 0x000000FF and pure blue 0x00FF0000; returns the
 	/// previous color.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint SetTextColor(HDC__* p0, uint p1);
@@ -2490,7 +2490,7 @@ internal class Module1
 	/// <summary>
 	/// Releases DCs from CreateDCA; objects selected in are swapped back out first.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int DeleteDC(HDC__* p0);
@@ -2498,7 +2498,7 @@ internal class Module1
 	/// <summary>
 	/// Closes the figure from the last point back to the first and fills it with the current brush.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int Polygon(HDC__* p0, tagPOINT* p1, int p2);
@@ -2506,7 +2506,7 @@ internal class Module1
 	/// <summary>
 	/// p1 selects the value, such as LOGPIXELSX (88) for horizontal dots per inch.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetDeviceCaps(HDC__* p0, int p1);
@@ -2515,7 +2515,7 @@ internal class Module1
 	/// A negative lfHeight asks for character height and a positive one for cell height; 12 points
 	/// at 96 dpi is -12 * 96 / 72 = -16.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HFONT__* CreateFontIndirectA(tagLOGFONTA* p0);
@@ -2523,7 +2523,7 @@ internal class Module1
 	/// <summary>
 	/// Needed after switching to HALFTONE stretching so the halftone pattern lines up.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetBrushOrgEx(HDC__* p0, int p1, int p2, tagPOINT* p3);
@@ -2531,7 +2531,7 @@ internal class Module1
 	/// <summary>
 	/// p3 null uses the device's defaults; the result goes to DeleteDC.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HDC__* CreateDCA(sbyte* p0, sbyte* p1, sbyte* p2, _devicemodeA* p3);
@@ -2540,7 +2540,7 @@ internal class Module1
 	/// TRANSPARENT (1) leaves the background under text and hatches as is; OPAQUE (2) fills it with
 	/// the background color.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetBkMode(HDC__* p0, int p1);
@@ -2549,7 +2549,7 @@ internal class Module1
 	/// Returns the previous object of the same kind; reselecting it before deleting the new object
 	/// lets DeleteObject succeed. For regions it returns a region type instead.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* SelectObject(HDC__* p0, void* p1);
@@ -2557,7 +2557,7 @@ internal class Module1
 	/// <summary>
 	/// Copies the region, so the caller still owns and deletes p1; null removes clipping.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SelectClipRgn(HDC__* p0, HRGN__* p1);
@@ -2567,7 +2567,7 @@ internal class Module1
 	/// the string, later calls null. Runs of delimiters are skipped, so "a,,b" with "," yields "a"
 	/// then "b".
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* strtok(sbyte* p0, sbyte* p1);
@@ -2576,7 +2576,7 @@ internal class Module1
 	/// Outlines with the current pen and fills with the current brush; the right and bottom
 	/// coordinates are excluded.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int Rectangle(HDC__* p0, int p1, int p2, int p3, int p4);
@@ -2584,7 +2584,7 @@ internal class Module1
 	/// <summary>
 	/// The brush goes to DeleteObject once it is no longer selected.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HBRUSH__* CreateBrushIndirect(tagLOGBRUSH* p0);
@@ -2593,7 +2593,7 @@ internal class Module1
 	/// p6 counts UTF-16 units, not bytes; p7, when non-null, holds one advance per unit, and p3's
 	/// flags decide whether p4 clips or fills.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ExtTextOutW(HDC__* p0, int p1, int p2, uint p3, tagRECT* p4, char* p5, uint p6, int* p7);
@@ -2603,7 +2603,7 @@ internal class Module1
 	/// destination width or height mirrors it. p11 is the color-table usage and p12 the raster
 	/// operation.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StretchDIBits(HDC__* p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, void* p9, tagBITMAPINFO* p10, uint p11, uint p12);
@@ -2611,7 +2611,7 @@ internal class Module1
 	/// <summary>
 	/// HALFTONE (4) smooths reduced images but requires SetBrushOrgEx afterwards.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetStretchBltMode(HDC__* p0, int p1);
@@ -2619,7 +2619,7 @@ internal class Module1
 	/// <summary>
 	/// Right and bottom are exclusive, as with PtInRect; the region goes to DeleteObject.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HRGN__* CreateRectRgn(int p0, int p1, int p2, int p3);
@@ -2627,7 +2627,7 @@ internal class Module1
 	/// <summary>
 	/// Leaves the figure open: 4 points draw 3 segments, where Polygon would close with a fourth.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int Polyline(HDC__* p0, tagPOINT* p1, int p2);
@@ -2636,7 +2636,7 @@ internal class Module1
 	/// p0 is the style, p1 the width in logical units, p2 the COLORREF; width 0 always draws one
 	/// pixel wide.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HPEN__* CreatePen(int p0, int p1, uint p2);
@@ -2644,7 +2644,7 @@ internal class Module1
 	/// <summary>
 	/// With R2_XORPEN a second identical drawing erases the first; returns the previous mode.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetROP2(HDC__* p0, int p1);
@@ -2652,7 +2652,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the previous flags, or GDI_ERROR (0xFFFFFFFF) on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint SetTextAlign(HDC__* p0, uint p1);
@@ -2660,7 +2660,7 @@ internal class Module1
 	/// <summary>
 	/// Stock objects are shared and never deleted.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* GetStockObject(int p0);
@@ -2668,7 +2668,7 @@ internal class Module1
 	/// <summary>
 	/// Same as ExtTextOutW, with p6 counting bytes of ANSI text.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ExtTextOutA(HDC__* p0, int p1, int p2, uint p3, tagRECT* p4, sbyte* p5, uint p6, int* p7);
@@ -2676,7 +2676,7 @@ internal class Module1
 	/// <summary>
 	/// Ends recording and invalidates DC p0; the returned handle goes to DeleteEnhMetaFile.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("gdi32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HENHMETAFILE__* CloseEnhMetaFile(HDC__* p0);
@@ -2685,7 +2685,7 @@ internal class Module1
 	/// Each success raises the module's reference count and needs its own FreeLibrary; null on
 	/// failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HINSTANCE__* LoadLibraryA(sbyte* p0);
@@ -2694,7 +2694,7 @@ internal class Module1
 	/// Unloads only when the count reaches zero; code and data from the module are invalid
 	/// afterwards.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int FreeLibrary(HINSTANCE__* p0);
@@ -2703,7 +2703,7 @@ internal class Module1
 	/// *p3 is the buffer size on entry and bytes written on exit; a short buffer fails with
 	/// ERROR_INSUFFICIENT_BUFFER and reports the size needed.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int InternetQueryOptionA(void* p0, uint p1, void* p2, uint* p3);
@@ -2712,7 +2712,7 @@ internal class Module1
 	/// Closing a parent also closes its children, but closing request, connection and session in
 	/// reverse order of creation keeps each release explicit.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int InternetCloseHandle(void* p0);
@@ -2721,7 +2721,7 @@ internal class Module1
 	/// Creates the session root that InternetConnectA builds on; p1 picks direct, proxy or
 	/// preconfigured access.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* InternetOpenA(sbyte* p0, uint p1, sbyte* p2, sbyte* p3, uint p4);
@@ -2731,7 +2731,7 @@ internal class Module1
 	/// body. True only means the server answered, whatever its status, so HttpQueryInfoA checks the
 	/// code.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int HttpSendRequestA(void* p0, sbyte* p1, uint p2, void* p3, uint p4);
@@ -2740,7 +2740,7 @@ internal class Module1
 	/// Each header ends with CR-LF; p2 of 0xFFFFFFFF means zero-terminated, and p3's flags choose
 	/// add or replace.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int HttpAddRequestHeadersA(void* p0, sbyte* p1, uint p2, uint p3);
@@ -2749,7 +2749,7 @@ internal class Module1
 	/// p1 is the verb, null for GET; p2 the object path; p5 a null-ended array of accept types; p6
 	/// flags such as INTERNET_FLAG_SECURE.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* HttpOpenRequestA(void* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte** p5, uint p6, ulong p7);
@@ -2757,7 +2757,7 @@ internal class Module1
 	/// <summary>
 	/// p3 is the byte size of p2, so a DWORD option passes a pointer to a 4-byte value with p3 = 4.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int InternetSetOptionA(void* p0, uint p1, void* p2, uint p3);
@@ -2766,7 +2766,7 @@ internal class Module1
 	/// Returns true with *p3 equal to 0 at the end of data; one call may return fewer than p2 bytes
 	/// before that, so reading loops until the zero.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int InternetReadFile(void* p0, void* p1, uint p2, uint* p3);
@@ -2775,7 +2775,7 @@ internal class Module1
 	/// p2 is the port, 0 for the service default; p5 is the service and p6 the flags. For HTTP the
 	/// network connection opens at HttpSendRequestA, not here.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* InternetConnectA(void* p0, sbyte* p1, ushort p2, sbyte* p3, sbyte* p4, uint p5, uint p6, ulong p7);
@@ -2784,7 +2784,7 @@ internal class Module1
 	/// With HTTP_QUERY_STATUS_CODE | HTTP_QUERY_FLAG_NUMBER in p1 the status comes back as a 4-byte
 	/// number, such as 200; *p3 is in/out size, and a short buffer gives ERROR_INSUFFICIENT_BUFFER.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("wininet", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int HttpQueryInfoA(void* p0, uint p1, void* p2, uint* p3, uint* p4);
@@ -2792,7 +2792,7 @@ internal class Module1
 	/// <summary>
 	/// 64-bit position of a descriptor, -1 on error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern long _telli64(int p0);
@@ -2801,7 +2801,7 @@ internal class Module1
 	/// Gives the descriptor under a FILE so _lseeki64 and _telli64 can reach offsets past 2 GB; the
 	/// descriptor ignores the FILE's buffer, so the stream is flushed first.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _fileno(_iobuf* p0);
@@ -2809,7 +2809,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the new 64-bit offset or -1; the origin follows fseek.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern long _lseeki64(int p0, long p1, int p2);
@@ -2821,7 +2821,7 @@ internal class Module1
 	/// <summary>
 	/// Reports a runtime error code and ends the process; it does not return.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _amsg_exit(int p0);
@@ -2838,32 +2838,32 @@ internal class Module1
 	/// Sleep(0) gives the rest of the time slice to ready threads of equal priority; on a UI thread
 	/// a long sleep stalls message handling.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("kernel32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void Sleep(uint p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void LogException(string p0, Exception p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void LogMessage(string p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void FlushLog();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void NestException(Exception p0, Exception p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void RegisterHandler(EventHandler p0);
@@ -2871,12 +2871,12 @@ internal class Module1
 	/// <summary>
 	/// Runs atexit handlers and flushes streams but leaves the process running, unlike exit.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _cexit();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -2884,22 +2884,22 @@ internal class Module1
 	/// <summary>
 	/// Calls the installed terminate handler, which by default calls abort.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void terminate();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.locale.facet* CloneFacet(std.locale.facet* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void RaiseSignal(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ResetSignal(int p0);
@@ -2908,88 +2908,88 @@ internal class Module1
 	/// Combines p0 with a per-process secret; _decode_pointer reverses it exactly, and
 	/// _encoded_null gives the encoded form of null for comparisons.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _encode_pointer(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _decode_pointer(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _encoded_null();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool HasException(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SetCharOption(CharStream* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AppendString(ValueHolder* p0, sbyte* p1, long p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddLocaleValue(ValueHolder* p0, LocaleKey p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern LocaleKey* FindLocaleValue(ValueHolder* p0, LocaleKey* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IsOpen(FileBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern StreamBuffer* GetBufferAt(StreamBuffer* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void DestroyBuffer(StreamBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void InitBuffer(StreamBuffer* p0, sbyte* p1, int p2, int p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ResetBuffer(StreamBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern SpaceBlock* ReserveSpace(SpaceBlock* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void FreeSpace(SpaceBlock* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void CopyToSpace(SpaceBlock* p0, sbyte* p1, int p2, int p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ClearSpace(SpaceBlock* p0);
@@ -2998,7 +2998,7 @@ internal class Module1
 	/// Same 0..255 range rule as isdigit; characters other than uppercase letters come back
 	/// unchanged.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int tolower(int p0);
@@ -3007,12 +3007,12 @@ internal class Module1
 	/// The @ only escapes the identifier; deletes a file, returning 0 or -1 with errno like
 	/// _unlink.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int @remove(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddValue(ValueHolder* p0, int p1);
@@ -3021,12 +3021,12 @@ internal class Module1
 	/// A float argument such as 1.5f binds here; a double like 1.5 matches no AddValue overload and
 	/// needs a cast to compile.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern ValueHolder* AddValue(ValueHolder* p0, float p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern FileBuffer* PutChar(FileBuffer* p0, sbyte p1);
@@ -3034,17 +3034,17 @@ internal class Module1
 	/// <summary>
 	/// Same 0..255 range rule as isdigit.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int islower(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern Cursor* ExtendCursor(Cursor* p0, long p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern Cursor* SeekCursor(Cursor* p0, long p1);
@@ -3053,7 +3053,7 @@ internal class Module1
 	/// Returns 0 or -1; closing a descriptor taken from _fileno leaves the FILE built on it
 	/// unusable.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _close(int p0);
@@ -3061,7 +3061,7 @@ internal class Module1
 	/// <summary>
 	/// Returns bytes written, possibly fewer than p2 when the disk fills, or -1 on error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _write(int p0, void* p1, uint p2);
@@ -3069,7 +3069,7 @@ internal class Module1
 	/// <summary>
 	/// 32-bit offsets only; positions past 2 GB need _lseeki64.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _lseek(int p0, int p1, int p2);
@@ -3078,7 +3078,7 @@ internal class Module1
 	/// p1 holds flags such as _O_RDONLY or _O_BINARY, and p2 is read only with _O_CREAT; without
 	/// _O_BINARY CR-LF translation applies. Returns -1 with errno on failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _open(sbyte* p0, int p1, int p2);
@@ -3086,7 +3086,7 @@ internal class Module1
 	/// <summary>
 	/// Returns the 32-bit position or -1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _tell(int p0);
@@ -3094,7 +3094,7 @@ internal class Module1
 	/// <summary>
 	/// Fills p1 with 64-bit times and a 32-bit size; returns 0 or -1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _fstat64i32(int p0, _stat64i32* p1);
@@ -3103,7 +3103,7 @@ internal class Module1
 	/// Sets access and modification times of an open descriptor, which needs write access; a null
 	/// p1 means the current time.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _futime64(int p0, __utimbuf64* p1);
@@ -3111,7 +3111,7 @@ internal class Module1
 	/// <summary>
 	/// Returns -1 on error and for lengths that do not fit in 32 bits.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _filelength(int p0);
@@ -3121,7 +3121,7 @@ internal class Module1
 	/// 1 of the next. tm_isdst = -1 lets the CRT decide daylight saving. Returns -1 for times it
 	/// cannot represent.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "", ExactSpelling = false, SetLastError = true)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long _mktime64(tm* p0);
