@@ -1,7 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
+using LibMain = Module1;
 
-static partial class LibMain
+partial class Module1
 {
     /***********************************************
                     PRINTER-GUI
@@ -234,7 +235,7 @@ static partial class LibMain
 
     unsafe static sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
     {
-        return FindSubString(_Str, _SubStr);
+        return FindSubstring(_Str, _SubStr);
     }
 
     unsafe static void DeleteEmfDriver(COMDriver* pDrv)

@@ -229,10 +229,6 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ReleaseHpgl(HpglContext* a)
-    {
-    }
-
     internal static unsafe void ReleasePclTfPdf(PclTfPdfWriter* a)
     {
     }

@@ -300,11 +300,11 @@ internal unsafe partial class Module1
 	}
 	internal static uint ReadChar(CFileBuf* THIS, sbyte* ch)
 	{
-		return ReadFileBuffer(THIS, ch, 1u);
+		return ReadFileBuffer(THIS, (byte*) ch, 1u);
 	}
 	internal static uint ReadChar(CFileBuf* THIS, byte* ch)
 	{
-		return ReadFileBuffer(THIS, (sbyte*) ch, 1u);
+		return ReadFileBuffer(THIS, ch, 1u);
 	}
 	internal static void* DisposeFileBuffer(CFileBuf* THIS, uint deleteFlags)
 	{

@@ -289,7 +289,7 @@ internal partial class Module1
 
     internal unsafe static void* DeleteBuffer(CBuffer* a, uint b)
     {
-        DestroyBuffer(a);
+        DestroyBuffer((StreamBuffer*)a);
         if ((b & 1u) != 0u)
             delete(a);
 
@@ -812,14 +812,6 @@ internal partial class Module1
         return num2;
     }
 
-    internal static double IsNearZero(double f)
-    {
-        if (f < 0.0)
-            f = -f;
-        double num = ((f < 0.0001) ? 1 : 0);
-        return num;
-    }
-
     internal unsafe static int ReduceRatio(int* px, int* py)
     {
         int num2 = *px;
@@ -1025,12 +1017,6 @@ internal partial class Module1
     internal unsafe static void EndRecordJob(CHpem* a)
     {
         FlushRecord(a);
-    }
-
-    internal unsafe static int WriteBlock(void* f, void* p, int nb)
-    {
-        int num = (int)fwrite(p, (ulong)nb, 1UL, (_iobuf*)f);
-        return num;
     }
 
     internal unsafe static void RecordText(CHpem* a, eRType typ, ushort id, uint oset, int len)
