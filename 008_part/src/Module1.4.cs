@@ -1289,8 +1289,8 @@ internal partial class Module1
 		while (n_cw >= 2)
 		{
 			int num = *(int*)px;
-			*(int*)px = *(int*)py;
-			*(int*)py = w - num;
+			*(int*)px = w - num;
+			*(int*)py = h - *(int*)py;
 			n_cw -= 2;
 		}
 		while (n_cw != 0)

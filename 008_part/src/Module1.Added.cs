@@ -7,6 +7,12 @@ internal partial class Module1
         return malloc(size);
     }
 
+    // The current thread's converter context, stored by mtdllPutLocal in the slot it allocated.
+    internal static unsafe void* mtdllGetLocal()
+    {
+        return cqh != 0 ? TlsGetValue(cqg) : null;
+    }
+
     // Position of a stream as the 32-bit offset that vftell and fseeki64 use, read from its descriptor.
     internal static unsafe uint ftelli64(_iobuf* f)
     {

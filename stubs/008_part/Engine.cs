@@ -456,7 +456,6 @@ internal unsafe partial class Module1
     internal static void PngWriteClose(CPngWrite* a) {}
     internal static void* ahqt(sbyte* _Str, int _Ch) { return null; }
     internal static void wcl(PclConverterHandle* a) {}
-    internal static void* mtdllGetLocal() { return null; }
     internal static void wbv(CHpem* a) {}
     internal static void wcd(CTiffRd* a) {}
     internal static void adbv(CRCode* a) {}
