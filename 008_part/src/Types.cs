@@ -202,7 +202,7 @@ internal unsafe struct XmlIndex { internal ushort i_; }
 internal struct _EXCEPTION_POINTERS { }
 internal struct _EXPLICIT_ACCESS_A { }
 internal struct _FILETIME { }
-internal struct _LARGE_INTEGER { }
+internal unsafe struct _LARGE_INTEGER { internal long QuadPart; }
 internal struct _NETRESOURCEA { }
 internal struct _OFSTRUCT { }
 internal struct _OVERLAPPED { }
@@ -279,7 +279,7 @@ internal struct tagLOGFONTA { }
 internal struct tagLZWCONTEXT { }
 internal struct tagMSG { }
 internal struct tagOFNA { }
-internal struct tagPOINT { }
+internal unsafe struct tagPOINT { internal int x; internal int y; }
 internal struct tagRECT { }
 internal struct tagSIZE { }
 internal struct tiff { }
