@@ -29,7 +29,11 @@ public unsafe class ImageConvertTests : IDisposable
         Assert.NotEqual(0, cvt.Init());
     }
 
-    public void Dispose() => Directory.Delete(dir, true);
+    public void Dispose()
+    {
+        cvt.SetSrcOffsets(0, 0);
+        Directory.Delete(dir, true);
+    }
 
     // uncompressed RGB TIFF, one page per {width, height, dpi, r, g, b}
     static byte[] Tiff(params int[][] pages)
@@ -149,6 +153,23 @@ public unsafe class ImageConvertTests : IDisposable
         Assert.Equal(1, cvt.ConvertNext(jpg));
         Assert.Equal(1, cvt.ConvertFinish());
         Assert.Equal(new[] { "144 x 72 pts", "144 x 144 pts", "120 x 80 pts" }, PageSizes(PdfInfo(pdf)));
+    }
+
+    [Fact]
+    public void SourceOffsetsMoveTheImageInPclPdfAndXps()
+    {
+        string Out(eOutType type, string name)
+        {
+            string path = Path.Combine(dir, name);
+            Assert.Equal(1, cvt.SetConvertTypes(eInType.eIn_Tif, type));
+            Assert.Equal(1, cvt.Convert(tif, path, 0));
+            return path;
+        }
+        cvt.SetSrcOffsets(50, 100);
+        Assert.Contains("\u001b*p150x300Y", Encoding.ASCII.GetString(File.ReadAllBytes(Out(eOutType.eOut_Pcl, "o.pcl"))));
+        Assert.Contains("q 144 0 0 72 36 -72 cm /Im0 Do Q", Encoding.ASCII.GetString(File.ReadAllBytes(Out(eOutType.eOut_Pdf, "o.pdf"))));
+        using (var zip = new ZipArchive(File.OpenRead(Out(eOutType.eOut_Xps, "o.xps"))))
+            Assert.Contains("Viewport=\"48,96,192,96\"", new StreamReader(zip.GetEntry("Documents/1/Pages/1.fpage").Open()).ReadToEnd());
     }
 
     [Fact]
