@@ -167,5 +167,11 @@ public unsafe class Part006Tests
         Assert.Equal(new uint[] { 0x12345678, 7 }, ReadTags(at4(le32), 4, 2, 18761, 4));
         Assert.Equal(new uint[] { 0x12345678, 7 }, ReadTags(at4(be32), 4, 2, 19789, 4));
         Assert.Null(ReadTags(at4(le16), 4, 4, 18761, 4));
+        string path = Path.GetTempFileName();
+        File.WriteAllBytes(path, at4(le16));
+        int fd = open(path, 0);
+        Assert.True(M.ReadBitmapData(fd, 4, 0x40000001, 18761, 2) == null);   // a count whose byte size passes 32 bits
+        close(fd);
+        File.Delete(path);
     }
 }

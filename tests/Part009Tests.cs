@@ -109,6 +109,7 @@ public unsafe class Part009Tests
                 Assert.Equal(expected[i], size == 2 ? ((ushort*)block)[i] : ((uint*)block)[i]);
             M.GlobalFree(hMem);
             Assert.True(M.bfm(fd, 10, 3u, order, 4) == null);
+            Assert.True(M.bfm(fd, 3, 0x40000001u, 0x4949, 2) == null);
         }
         finally { close(fd); File.Delete(path); }
     }

@@ -532,7 +532,11 @@ internal partial class Module1
     internal static unsafe void* ReadBitmapData(int fHand, int offset, uint num, int order, int size)
     {
         // The block always has room for num 32-bit values, even when 16-bit values are read. This
-        // lets the later widening happen in place.
+        // lets the later widening happen in place. A count whose byte size passes 32 bits is refused.
+        if (num > 0x3FFFFFFFU)
+        {
+            return null;
+        }
         uint num2 = num * 4U;
         uint num3;
         if (size == 4)

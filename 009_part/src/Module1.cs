@@ -659,6 +659,10 @@ internal partial class Module1
     internal static unsafe void* bfm([In] int fHand, [In] int offset, [In] uint num, [In] int order, [In] int size)
     {
         uint bytesToRead;
+        if (num > 0x3FFFFFFFu)
+        {
+            return null;
+        }
         uint allocSize = (uint)(num * 4ul);
         if (size == 4)
         {
