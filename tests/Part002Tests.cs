@@ -60,7 +60,7 @@ public unsafe class Part002Tests
         Assert.Equal(2, acc);
         Assert.Equal(2, state);
         Assert.Equal(0, M.pgmgrTextParseAddByte(&acc, &state, 0x82));
-        Assert.Equal(0, M.pgmgrTextParseAddByte(&acc, &state, 0xAC));
+        Assert.Equal(1, M.pgmgrTextParseAddByte(&acc, &state, 0xAC));
         Assert.Equal(8364, acc);
         Assert.Equal(0, state);
         Assert.Equal(1, M.pgmgrTextParseAddByte(&acc, &state, 0x41));

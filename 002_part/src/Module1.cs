@@ -714,10 +714,9 @@ internal partial class Module1
                             // then 8364, while pState goes 2, 1, 0.
                             int acc = (value & 0x3F) | (*pAcc << 6);
                             *pAcc = acc;
-                            // The result is 1 only when the accumulated value is zero. In the
-                            // trace above every step returns 0, and only pState shows that no
-                            // bytes remain.
-                            result = ((acc == 0) ? 1 : 0);
+                            // The result is 1 once the last expected byte completes the
+                            // character: in the trace above 0x82 returns 0 and 0xAC returns 1.
+                            result = ((*pState == 0) ? 1 : 0);
                             break;
                         }
                     default:
