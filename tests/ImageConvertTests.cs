@@ -97,6 +97,23 @@ public unsafe class ImageConvertTests : IDisposable
         Assert.Equal((eInType.eIn_Unknown, 1), ((eInType)type, present));
         Assert.Equal(0, cvt.Test(Path.Combine(dir, "missing.tif"), &type, &present));
         Assert.Equal((eInType.eIn_Unknown, 0), ((eInType)type, present));
+        string named = Path.Combine(dir, "d\u00e9j\u00e0 vu.tif");
+        File.Copy(tif, named);
+        Assert.Equal(1, cvt.Test(named, &type, &present));
+        Assert.Equal((eInType.eIn_Tif, 1), ((eInType)type, present));
+    }
+
+    [Fact]
+    public void OverlayAboveThePageSkipsItsTopRows()
+    {
+        try
+        {
+            M.qy = (void*)1; M.qt = 1; M.pr = 0; M.pj = 0; M.pw = 10; M.pq = 100; M.rd = 50; M.re = 100; M.qa = 0;
+            M.po = -20;
+            Assert.Equal(1, M.ovdibOpen(100, 0, 100, 100));
+            Assert.Equal((20, 30, 0), (M.qb, M.py, M.qq));
+        }
+        finally { M.qy = null; M.qt = 0; }
     }
 
     [Fact]

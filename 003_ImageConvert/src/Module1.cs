@@ -854,6 +854,9 @@ internal unsafe partial class Module1 {
         System.UInt32 dwRead;
         System.UInt32 dwBytes32;
         System.Int32 lloc;
+        if (num > 0x3FFFFFFFu) {
+            return null;
+        }
         dwBytes32 = num * 4;
         if (size == 4) {
             dwRead = dwBytes32;
@@ -978,11 +981,11 @@ internal unsafe partial class Module1 {
                 py = rd;
                 qq = po * dyres / re;
             } else {
-                qb = po;
-                if (po >= rd) {
+                qb = -po;
+                if (qb >= rd) {
                     srcRows = 0;
                 } else {
-                    srcRows = rd - po;
+                    srcRows = rd - qb;
                 }
                 py = srcRows;
                 qq = 0;

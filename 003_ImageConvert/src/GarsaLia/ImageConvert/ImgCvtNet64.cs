@@ -200,7 +200,7 @@ namespace GarsaLia.ImageConvert
 
 
 			if ( pS != null )
-				size = pS.Length;
+				size = System.Text.Encoding.Default.GetByteCount( pS );
 			else
 				size = 0;
 
