@@ -86,9 +86,9 @@ public class ODispatchTests : IClassFixture<LiveServerFixture>
         File.WriteAllBytes(a, new byte[] { 0, 1, 2, 255, 13, 10, 45, 45 });
         File.WriteAllText(b, "second file");
         Assert.Equal(0, live.Run("-action=upload", "-dbase=" + db, "-key=k2", "-srcpath=" + a, "-dstname=first.bin"));
-        Assert.Equal(0, live.Run("-action=upload", "-dbase=" + db, "-key=k2", "-srcpath=" + b, "-dstname=second.txt"));
+        Assert.Equal(0, live.Run("-action=upload", "-dbase=" + db, "-key=k2", "-srcpath=" + b, "\"-dstname=second a&b+c #2.txt\""));
         Assert.Equal(File.ReadAllBytes(a), File.ReadAllBytes(Path.Combine(live.Uploads, "first.bin")));
-        Assert.Equal("second file", File.ReadAllText(Path.Combine(live.Uploads, "second.txt")));
+        Assert.Equal("second file", File.ReadAllText(Path.Combine(live.Uploads, "second a&b+c #2.txt")));
     }
 
     [Fact]

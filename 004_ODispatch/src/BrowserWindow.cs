@@ -78,9 +78,9 @@ namespace ODispatch
 		{
             if (e.Url.AbsoluteUri.Contains("code="))
             {
-                // Regex.Split keeps the text between the first "code=" and any later one, so
-                // "?code=M1&lc=9" yields "M1&lc=9".
-                sAuthorizationCode = System.Text.RegularExpressions.Regex.Split(e.Url.AbsoluteUri, "code=")[1];
+                // Keeps the text after the first "code=" up to the next parameter, so
+                // "?code=M1&lc=9" yields "M1".
+                sAuthorizationCode = System.Text.RegularExpressions.Regex.Split(e.Url.AbsoluteUri, "code=")[1].Split('&')[0];
 
 				//User hit the Agree button, hide this browser
                 System.Windows.Forms.Application.Exit();

@@ -165,7 +165,7 @@ namespace ODispatch
         /// encrypt "abc123XYZ" with header byte 6. LocalMachine scope lets any account on this
         /// machine decrypt with the same key, but not another machine.
         /// </summary>
-        private static void SaveUsersRefreshTokenAndId(string dbpath, string key, string refreshToken, string userId)
+        private static bool SaveUsersRefreshTokenAndId(string dbpath, string key, string refreshToken, string userId)
         {
             //save the refresh token to disk
             byte[] entropy = Encoding.Unicode.GetBytes(key);
@@ -189,7 +189,9 @@ namespace ODispatch
             }
             catch
             {
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -342,7 +344,11 @@ namespace ODispatch
 
                     if (bOK)
                     {
-                        SaveUsersRefreshTokenAndId(dbpath, key, refreshKey, userId);
+                        // A token file that can't be written leaves later actions nothing to load.
+                        if (!SaveUsersRefreshTokenAndId(dbpath, key, refreshKey, userId))
+                        {
+                            ret = eReturn.eErrNoSavedToken;
+                        }
                     }
                     else
                     {
@@ -458,7 +464,7 @@ namespace ODispatch
 
                     // The file name on the service comes from -dstname, and the local path does
                     // not affect it.
-                    url = retfolder.upload_location + "?filename=" + destname + "&access_token=" + accesstoken;
+                    url = retfolder.upload_location + "?filename=" + Uri.EscapeDataString(destname) + "&access_token=" + accesstoken;
 
                     // WebClient.UploadFile sends the file as a multipart POST and returns the raw
                     // response body.
