@@ -199,6 +199,11 @@ public unsafe class Part007Tests
             Assert.Equal(0x44332211u, l[0]);
             Assert.Equal(0xD0C0B0A0u, l[1]);
         }
+        string path = Path.GetTempFileName();
+        IntPtr tif = Programs.WideTiff(path);
+        Assert.Equal(1u, M._TIFFDefaultStripSize((p007::tiff*)tif, 0));   // a scanline past 8 KB: one row a strip
+        Programs.TIFFClose(tif);
+        File.Delete(path);
     }
 
     [Fact]

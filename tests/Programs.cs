@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 
 // Starts one of the built programs the way a user does: mono <exe> <args>, inside the Xvfb display the tests run in.
 static class Programs
@@ -19,6 +21,18 @@ static class Programs
             p.WaitForExit();
             return p.ExitCode;
         }
+    }
+
+    [DllImport("libtiff.so.6")] static extern IntPtr TIFFOpen(string name, string mode);
+    [DllImport("libtiff.so.6")] static extern int TIFFSetField(IntPtr tif, uint tag, int value);
+    [DllImport("libtiff.so.6")] public static extern void TIFFClose(IntPtr tif);
+
+    /// <summary>A TIFF open for writing whose scanline, 3000 RGB pixels, is 9000 bytes: more than one 8 KB strip.</summary>
+    public static IntPtr WideTiff(string path)
+    {
+        IntPtr tif = TIFFOpen(path, "w");
+        TIFFSetField(tif, 256, 3000); TIFFSetField(tif, 257, 1); TIFFSetField(tif, 258, 8); TIFFSetField(tif, 277, 3);
+        return tif;
     }
 
     public static string TempDir()

@@ -1034,6 +1034,7 @@ internal unsafe partial class Module1
     {
         int x = (null != bcm) ? 1 : 0;
         if (0 != x) strncpy(pszDst, bcm, (ulong)nmax);
+        if (0 != x && 0 < nmax) pszDst[nmax - 1] = 0;
         return x;
     }
 
@@ -4185,6 +4186,7 @@ internal unsafe partial class Module1
                 y = 1;
             int z = y;
             s = 8192 / (uint)z;
+            if (0 == s) s = 1;
         }
         return s;
     }
@@ -4193,6 +4195,8 @@ internal unsafe partial class Module1
     {
         if ((int)*tw < 1) (*tw) = 256;
         if ((int)*th < 1) (*th) = 256;
+        if (0 != (*tw & 15)) (*tw) = (*tw + 15) & ~15U;
+        if (0 != (*th & 15)) (*th) = (*th + 15) & ~15U;
     }
 
     internal static void _TIFFNoPostDecode(tiff* tif, byte* buf, int cc)
@@ -4259,6 +4263,7 @@ internal unsafe partial class Module1
         void* x;
         sbyte* y;
         uint z;
+        if (num > 0x3FFFFFFFU) return (void*)0L;
         uint a = (uint)(num * 4UL);
         z = 4 == size ? a : a >> 1;
         x = GlobalAlloc(8258U, a);
