@@ -100,6 +100,22 @@ public unsafe class Part008Tests
     }
 
     [Fact]
+    public void SizesAndRounding()
+    {
+        Assert.Equal(1, M.GetByteWidth(3));
+        Assert.Equal(2, M.GetByteWidth(16));
+        Assert.Equal(-2, M.RoundToInt(-2.3));
+        Assert.Equal(-3, M.RoundToInt(-2.5));
+        Assert.Equal(3, M.RoundToInt(2.5));
+        Assert.Equal(0, M.CountPolyPoints(null, null));        // the engine reports no points
+        string path = Path.GetTempFileName();
+        System.IntPtr tif = Programs.WideTiff(path);
+        Assert.Equal(1u, M._TIFFDefaultStripSize((p008::tiff*)tif, 0));
+        Programs.TIFFClose(tif);
+        File.Delete(path);
+    }
+
+    [Fact]
     public void RopSimplificationRules()
     {
         byte rop = 0xCC; int pat;

@@ -606,7 +606,7 @@ partial class Module1
             fseek(f, (int)os, whence);
             return 0;
         }
-        Int64 os64 = os;
+        Int64 os64 = (whence == 1) ? (int)os : os;
         fflush(f); 
         Int64 fos = _lseeki64(_fileno(f), os64, whence);
         fflush(f);

@@ -865,7 +865,8 @@ internal partial class Module1
         double ctrl1Y = (sinEndStart - sinSinMidX - sinStartCosEnd * midY + sinStartEnd) / sinSweep;
         double ctrl2Y = (sinEndCosStart * midY - sinEndStart + sinSinMidX - sinStartEnd) / sinSweep;
 
-        if (ctrl1Y > 32000 || ctrl1Y < -32000 || ctrl2X > 32000 || ctrl2X < -32000)
+        if (ctrl1Y > 32000 || ctrl1Y < -32000 || ctrl2X > 32000 || ctrl2X < -32000 ||
+            ctrl1X > 32000 || ctrl1X < -32000 || ctrl2Y > 32000 || ctrl2Y < -32000)
         {
             ret_val = 0;
         }
@@ -1247,11 +1248,11 @@ internal partial class Module1
         int retVal;
         if (wwx(a) == 0 || wqu(a) == 0 || wqt(a, lenId) == 0 || wry(a, wqx(a)) == 0 || wqu(a) == 0)
         {
-            retVal = WriteFinalStream(a);
+            retVal = 0;
         }
         else
         {
-            retVal = 1;
+            retVal = WriteFinalStream(a);
         }
 
         return retVal;

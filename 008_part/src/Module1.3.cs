@@ -562,19 +562,19 @@ internal unsafe partial class Module1
 	}
 	internal static void SetTopMargin(CHpem* hpem)
 	{
-		yfu(hpem, eMargin.MARGIN_LEFT, xlb(hpem));
+		yfu(hpem, eMargin.MARGIN_TOP, xlb(hpem));
 	}
 	internal static void SetBottomMargin(CHpem* hpem)
 	{
-		yfu(hpem, eMargin.MARGIN_RIGHT, xlb(hpem));
+		yfu(hpem, eMargin.MARGIN_BOTTOM, xlb(hpem));
 	}
 	internal static void SetLeftMargin(CHpem* hpem)
 	{
-		yfu(hpem, eMargin.MARGIN_TOP, xlb(hpem));
+		yfu(hpem, eMargin.MARGIN_LEFT, xlb(hpem));
 	}
 	internal static void SetRightMargin(CHpem* hpem)
 	{
-		yfu(hpem, eMargin.MARGIN_BOTTOM, xlb(hpem));
+		yfu(hpem, eMargin.MARGIN_RIGHT, xlb(hpem));
 	}
 	internal static void ResetPageLayout(CHpem* hpem)
 	{
@@ -856,8 +856,9 @@ internal unsafe partial class Module1
 	internal static int CountPolyPoints(CHpem* hpem, void* pPolyObj)
 	{
 		int i = 0;
-		while (xyf(hpem, pPolyObj, ++i, null) != 0)
+		while (xyf(hpem, pPolyObj, i, null) != 0)
 		{
+			++i;
 		}
 		return i;
 	}

@@ -932,7 +932,7 @@ internal partial class Module1
 	{
 		while (pix % 8 != 0)
 		{
-			pix *= 2;
+			pix++;
 		}
 		return pix / 8;
 	}

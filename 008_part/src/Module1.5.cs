@@ -357,7 +357,7 @@ internal partial class Module1
 
     internal static int RoundToInt(double dv)
     {
-        double num = Math.Floor(dv);
+        double num = Math.Truncate(dv);
         int num2;
         if (dv >= 0.0)
         {

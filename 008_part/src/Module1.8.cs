@@ -473,6 +473,10 @@ internal partial class Module1
         void* handle;
         sbyte* buffer;
         void* result;
+        if (num > 0x3FFFFFFFu)
+        {
+            return null;
+        }
         uint byteCount = num * 4u;
         uint toRead;
         if (size == 4)
@@ -982,6 +986,10 @@ internal partial class Module1
                 divisor = scanlineSize;
             }
             s = 8192u / (uint)divisor;
+            if (s == 0u)
+            {
+                s = 1u;
+            }
         }
         uint result = s;
         return result;
@@ -996,6 +1004,14 @@ internal partial class Module1
         if ((int)*th < 1)
         {
             *th = 256u;
+        }
+        if ((*tw & 15u) != 0u)
+        {
+            *tw = (*tw + 15u) & ~15u;
+        }
+        if ((*th & 15u) != 0u)
+        {
+            *th = (*th + 15u) & ~15u;
         }
     }
 
