@@ -117,6 +117,16 @@ internal partial class Module1
     long* p0
     );
 
+    /// <summary>
+    /// Turns a 64-bit seconds count into a broken-down local tm.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    public extern static unsafe tm* _localtime64( 
+    long* p0
+    );
+
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -699,8 +709,7 @@ internal partial class Module1
     );
 
     /// <summary>
-    /// Gives the UTC breakdown of a seconds count from _gmtime64; GetLocalTime below makes the same
-    /// call.
+    /// Gives the UTC breakdown of a seconds count from _gmtime64.
     /// </summary>
     internal static unsafe tm* ConvertGmTime(long* @_Time)
     {
@@ -1036,11 +1045,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Despite its name this returns the UTC breakdown from _gmtime64, not local time.
+    /// Gives the local-time breakdown from _localtime64, which ToTime64 turns back into seconds.
     /// </summary>
     internal static unsafe tm* GetLocalTime(long* @_Time)
     {
-        tm* return_value = _gmtime64(@_Time) ;
+        tm* return_value = _localtime64(@_Time) ;
         return return_value;
     }
 
