@@ -201,6 +201,7 @@ namespace CDispatch
                         stage = 5;
                         storage.GetRoot();
                         stage = 6;
+                        storage.Close();
                     }
                     else
                     {
