@@ -249,19 +249,15 @@ namespace CDispatch
             {
                 try
                 {
-                    new CloudStorage();
-
                     ICloudStorageConfiguration cfg = CloudStorage.GetCloudConfigurationEasy( nSupportedCloudConfigurations.DropBox, new object[0] );
 
                     CloudStorage storage = new CloudStorage();
                     storage.Open( cfg, token);
                     if  ( storage.IsOpened )
                     {
-                        ICloudDirectoryEntry destination = (ICloudDirectoryEntry)storage.GetRoot();
+                        ICloudDirectoryEntry destination = storage.GetRoot();
 
-                        ICloudDirectoryEntry destination2 = destination;
-
-                        storage.UploadFile( filepath, destination2, destname );
+                        storage.UploadFile( filepath, destination, destname );
 
                         storage.Close();
                     }
