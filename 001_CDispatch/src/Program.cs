@@ -110,7 +110,7 @@ namespace CDispatch
         {
             eReturn ret = eReturn.eOK;
             string appkey, appsecret;
-            bool bOK;
+            bool bGotAppKeys;
             DropBoxConfiguration config;
             DropBoxRequestToken requestToken = null;
             ICloudStorageAccessToken accessToken = null;
@@ -118,12 +118,12 @@ namespace CDispatch
             config = DropBoxConfiguration.GetStandardConfiguration(); 
             config.APIVersion = DropBoxAPIVersion.V1;
 
-            bOK = get_app_keys(dbpath, out appkey, out appsecret);
+            bGotAppKeys = get_app_keys(dbpath, out appkey, out appsecret);
             requestToken = DropBoxStorageProviderTools.GetDropBoxRequestToken(config, appkey, appsecret);
             if ( requestToken == null )
             {
                 ret = eReturn.eErrGettingRequestToken;
-                if ( bOK )
+                if ( bGotAppKeys )
                 {
                     ret = eReturn.eErrCheckAppKeys;
                 }
