@@ -56,7 +56,7 @@ namespace ODispatch
             web.ScrollBarsEnabled = true;
 			web.TabIndex = 0;
 			web.Url = signInUrl;
-            web.Navigated += new System.Windows.Forms.WebBrowserNavigatedEventHandler(this.webBrowser_LoadCompleted);
+            web.Navigated += new System.Windows.Forms.WebBrowserNavigatedEventHandler(this.webBrowser_Navigated);
 
 
             System.Windows.Forms.Form window = new System.Windows.Forms.Form();
@@ -74,7 +74,7 @@ namespace ODispatch
         }
 
 
-        private void webBrowser_LoadCompleted(System.Object sender, System.Windows.Forms.WebBrowserNavigatedEventArgs e)
+        private void webBrowser_Navigated(System.Object sender, System.Windows.Forms.WebBrowserNavigatedEventArgs e)
 		{
             if (e.Url.AbsoluteUri.Contains("code="))
             {
