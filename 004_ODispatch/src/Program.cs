@@ -55,7 +55,7 @@ namespace ODispatch
         };
         #endregion
 
-        #region Command Line Argumenets
+        #region Command Line Arguments
         /// <summary>
         /// Matched case-insensitively by prefix, and the value is the rest of the argument, so
         /// "-dbase=C:\t.dat" gives "C:\t.dat".
@@ -260,9 +260,8 @@ namespace ODispatch
         /// </summary>
         private static Dictionary<string, string> deserializeJson(string json)
         {
-            var jsonArr = new JavaScriptSerializer();
-            var obj = jsonArr.Deserialize<Dictionary<string, string>>(json);
-            return obj;
+            var serializer = new JavaScriptSerializer();
+            return serializer.Deserialize<Dictionary<string, string>>(json);
         }
 
         // Gettoken
@@ -458,9 +457,9 @@ namespace ODispatch
                     url = apiUrl + userid + "/skydrive/public_documents?access_token=" + accesstoken;
                     response = client.DownloadString(new Uri(url));
 
-                    var jsonArr = new JavaScriptSerializer();
+                    var serializer = new JavaScriptSerializer();
 
-                    ResponseFolder retfolder = jsonArr.Deserialize<ResponseFolder>(response);
+                    ResponseFolder retfolder = serializer.Deserialize<ResponseFolder>(response);
 
                     // The file name on the service comes from -dstname, and the local path does
                     // not affect it.
