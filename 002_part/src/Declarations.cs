@@ -1,5 +1,5 @@
 /*
- * Static fields that Module1 uses and the first commit does not declare, typed by their uses.
+ * Static fields that Module1 uses beyond those declared in Module1.cs, typed by their uses.
  */
 internal partial class Module1
 {

@@ -1,5 +1,5 @@
 /*
- * Types that Module1 names and the first commit does not hold. The code passes all of them by
+ * Types that Module1 names but does not declare itself. The code passes all of them by
  * pointer only and reads no field, so each is an empty struct; the enums carry the members used.
  */
 using System.Runtime.InteropServices;
