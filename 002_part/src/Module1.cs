@@ -3124,14 +3124,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void InitDefaultDomain(LanguageSupport* support)
     {
-        HandleSetString((hw*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        HandleSetString((gcroot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         dam();
     }
 
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadEvents(LanguageSupport* support)
     {
-        HandleSetString((hw*)support, "The C++ module failed to load during registration for the unload events.\n");
+        HandleSetString((gcroot*)support, "The C++ module failed to load during registration for the unload events.\n");
         dcb(new EventHandler(OnDomainUnload));
     }
 
@@ -3222,7 +3222,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            HandleSetString((hw*)support, "The C++ module failed to load.\n");
+            HandleSetString((gcroot*)support, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -3244,7 +3244,7 @@ internal partial class Module1
 
             // HandleGetString returns the most recent text stored in the handle, which later
             // stages may have replaced, so the report describes where loading stopped.
-            dby(HandleGetString((hw*)support), ex);
+            dby(HandleGetString((gcroot*)support), ex);
         }
         catch
         {
@@ -3252,7 +3252,7 @@ internal partial class Module1
             {
                 CleanupAfterFailure(support, null);
             }
-            dby(HandleGetString((hw*)support), null);
+            dby(HandleGetString((gcroot*)support), null);
         }
     }
 
@@ -3262,13 +3262,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static LanguageSupport* LanguageSupportConstruct(LanguageSupport* support)
     {
-        HandleConstruct((hw*)support);
+        HandleConstruct((gcroot*)support);
         return support;
     }
 
     internal unsafe static void LanguageSupportDestroy(LanguageSupport* support)
     {
-        HandleDestroy((hw*)support);
+        HandleDestroy((gcroot*)support);
     }
 
     /// <summary>
@@ -3276,7 +3276,7 @@ internal partial class Module1
     /// pointer-sized field. HandleSetString and HandleGetString need this to have run first.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static hw* HandleConstruct(hw* handle)
+    internal unsafe static gcroot* HandleConstruct(gcroot* handle)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)handle = value.ToPointer();
@@ -3288,7 +3288,7 @@ internal partial class Module1
     /// InvalidOperationException, so the handle must not be used after this.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static void HandleDestroy(hw* handle)
+    internal unsafe static void HandleDestroy(gcroot* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Free();
@@ -3299,7 +3299,7 @@ internal partial class Module1
     /// Replaces the handle's target; the previous string is simply dropped.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static hw* HandleSetString(hw* handle, string t)
+    internal unsafe static gcroot* HandleSetString(gcroot* handle, string t)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Target = t;
@@ -3309,7 +3309,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the current target, or null if nothing has been set since construction.
     /// </summary>
-    internal unsafe static string HandleGetString(hw* handle)
+    internal unsafe static string HandleGetString(gcroot* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         return (string)gcHandle.Target;

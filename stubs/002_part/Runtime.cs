@@ -1,7 +1,8 @@
 /*
  * Stand-in for the C++/CLI runtime types that the module's start-up code names: the progress
- * state held in fixed-address fields, the language-support record and the GCHandle holder it is
- * used through, the module marker type and the native start-up state. Only the members used.
+ * state held in fixed-address fields, the language-support record and the GCHandle holder
+ * (gcroot) it is used through, the module marker type and the native start-up state. Only the
+ * members used.
  */
 namespace h
 {
@@ -19,7 +20,7 @@ internal struct LanguageSupport
     private unsafe void* handle;
 }
 
-internal struct hw
+internal struct gcroot
 {
     private unsafe void* handle;
 }
