@@ -88,7 +88,7 @@ internal partial class Module1
     internal static bool bsh;
     internal static bool bsl;
     internal static int bsi;
-    internal static ulong bss;
-    internal unsafe static delegate*<void>* bst;
-    internal unsafe static delegate*<void>* bsu;
+    internal static ulong __exit_list_size;
+    internal unsafe static delegate*<void>* __onexitbegin_m;
+    internal unsafe static delegate*<void>* __onexitend_m;
 }

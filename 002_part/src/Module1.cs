@@ -3397,8 +3397,9 @@ internal partial class Module1
 
     /// <summary>
     /// Allocates 256 bytes for 32 entries of 8-byte function pointers and stores the encoded start
-    /// in both bst and bsu, so the list begins empty with capacity bss. Returns 1 only when
-    /// EnsureModule reports an initialized module; otherwise it returns 0 with nothing allocated.
+    /// in both __onexitbegin_m and __onexitend_m, so the list begins empty with capacity
+    /// __exit_list_size. Returns 1 only when EnsureModule reports an initialized module; otherwise
+    /// it returns 0 with nothing allocated.
     /// </summary>
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
@@ -3408,9 +3409,9 @@ internal partial class Module1
         if (EnsureModule() == expected)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
-            bst = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            bsu = bst;
-            bss = 32uL;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
 
