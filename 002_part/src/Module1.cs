@@ -408,8 +408,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static long CurrentTime(long* _Time)
     {
-        long time = _time64(_Time);
-        return time;
+        return _time64(_Time);
     }
 
     /// <summary>
@@ -445,8 +444,7 @@ internal partial class Module1
             pass = 1;
         }
 
-        int result = pass;
-        return result;
+        return pass;
     }
 
     internal unsafe static void keep_quit(keepsomeR* pk)
@@ -458,8 +456,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int vb_filter_main(sbyte* ps)
     {
-        int result = filter_main(ps);
-        return result;
+        return filter_main(ps);
     }
 
     internal unsafe static void vb_filter_setlogfile(sbyte* ps)
@@ -712,8 +709,7 @@ internal partial class Module1
                             // Each continuation byte drops its 10 prefix and appends six payload
                             // bits. Starting from pAcc 2, the bytes 0x82 and 0xAC give 130 and
                             // then 8364, while pState goes 2, 1, 0.
-                            int acc = (value & 0x3F) | (*pAcc << 6);
-                            *pAcc = acc;
+                            *pAcc = (value & 0x3F) | (*pAcc << 6);
                             // The result is 1 once the last expected byte completes the
                             // character: in the trace above 0x82 returns 0 and 0xAC returns 1.
                             result = ((*pState == 0) ? 1 : 0);
@@ -2039,8 +2035,7 @@ internal partial class Module1
             case 273:
                 if (wParam == 1)
                 {
-                    int value = ((IsDlgButtonChecked(hDlg, 3) != 0) ? 2 : 1);
-                    EndDialog(hDlg, value);
+                    EndDialog(hDlg, (IsDlgButtonChecked(hDlg, 3) != 0) ? 2 : 1);
                     return 1L;
                 }
 
@@ -3278,8 +3273,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static gcroot* HandleConstruct(gcroot* handle)
     {
-        IntPtr value = (IntPtr)GCHandle.Alloc(null);
-        *(void**)handle = value.ToPointer();
+        *(void**)handle = ((IntPtr)GCHandle.Alloc(null)).ToPointer();
         return handle;
     }
 
@@ -3324,8 +3318,7 @@ internal partial class Module1
     {
         if (moduleHandlePtr != null)
         {
-            IntPtr value = new IntPtr(moduleHandlePtr);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return GCHandle.FromIntPtr(new IntPtr(moduleHandlePtr));
         }
 
         return null;
@@ -3404,12 +3397,10 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (EnsureModule() == expected)
+        if (EnsureModule())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(256).ToPointer());
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32uL;
             result = 1;
@@ -3425,11 +3416,9 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (EnsureModule() == expected)
+        if (EnsureModule())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(256).ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -3443,8 +3432,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        Type type = typeof(ThisModule);
-        return type.Module.ModuleHandle;
+        return typeof(ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -3457,7 +3445,6 @@ internal partial class Module1
         RuntimeMethodHandle methodHandle;
         ModuleHandle moduleHandle = GetThisModuleHandle();
         methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
-        IntPtr functionPointer = methodHandle.GetFunctionPointer();
-        return (delegate*<void*>)functionPointer.ToPointer();
+        return (delegate*<void*>)methodHandle.GetFunctionPointer().ToPointer();
     }
 }
