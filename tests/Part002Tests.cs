@@ -10,17 +10,17 @@ public unsafe class Part002Tests
     [Fact]
     public void ProgressReportsPercentAndAbortSetsTheFlag()
     {
-        M.xn = 0; M.xj = 5; M.xi = 40;
+        M.progressTotal = 0; M.progressDone = 5; M.progressPercent = 40;
         Assert.Equal(0, M.progress_pct());
-        M.xn = 10; M.xj = -1;
+        M.progressTotal = 10; M.progressDone = -1;
         Assert.Equal(0, M.progress_pct());
-        M.xj = 5;
+        M.progressDone = 5;
         Assert.Equal(40, M.progress_pct());
-        M.xj = 10;
+        M.progressDone = 10;
         Assert.Equal(100, M.progress_pct());
-        M.xm = 0;
+        M.bAbort = 0;
         M.progress_abort();
-        Assert.Equal(1, M.xm);
+        Assert.Equal(1, M.bAbort);
     }
 
     [Theory]
@@ -36,7 +36,7 @@ public unsafe class Part002Tests
     public void MultiByteLeadBytesFollowTheMode(int mode, int ch, int expected)
     {
         int acc = -1, state = 7;
-        M.xq = mode;
+        M.textParseMode = mode;
         Assert.Equal(expected, M.pgmgrTextParseIsMultiByte(&acc, &state, ch));
         Assert.Equal(ch, acc);
         Assert.Equal(7, state);
@@ -46,16 +46,16 @@ public unsafe class Part002Tests
     public void MultiByteCharactersAccumulate()
     {
         int acc, state = 0;
-        M.xq = 31;
+        M.textParseMode = 31;
         Assert.Equal(1, M.pgmgrTextParseIsMultiByte(&acc, &state, 0x81));
         Assert.Equal(1, M.pgmgrTextParseAddByte(&acc, &state, 0x40));
         Assert.Equal(0x8140, acc);
-        M.xq = 1;
+        M.textParseMode = 1;
         Assert.Equal(1, M.pgmgrTextParseAddByte(&acc, &state, 0x41));
         Assert.Equal(0x41, acc);
 
         // UTF-8: E2 82 AC is the euro sign, 8364.
-        M.xq = 83;
+        M.textParseMode = 83;
         Assert.Equal(0, M.pgmgrTextParseIsMultiByte(&acc, &state, 0xE2));
         Assert.Equal(2, acc);
         Assert.Equal(2, state);
@@ -93,7 +93,7 @@ public unsafe class Part002Tests
             File.WriteAllText(path, "427x9");
             OpenInput(path);
             Assert.Equal(1, M.ReadDecimal(&n, &c));
-            M.fclose(M.yf);
+            M.fclose(M.inputFile);
             Assert.Equal(427, n);
             Assert.Equal((sbyte)'x', c);
 
@@ -101,12 +101,12 @@ public unsafe class Part002Tests
             n = -1;
             OpenInput(path);
             Assert.Equal(0, M.ReadDecimal(&n, &c));
-            M.fclose(M.yf);
+            M.fclose(M.inputFile);
             Assert.Equal(-1, n);
         }
         finally
         {
-            M.yf = null;
+            M.inputFile = null;
             File.Delete(path);
         }
     }
@@ -116,9 +116,9 @@ public unsafe class Part002Tests
     {
         fixed (byte* name = Encoding.UTF8.GetBytes(path + "\0"), mode = Encoding.ASCII.GetBytes("rb\0"))
         {
-            M.yf = M.fopen((sbyte*)name, (sbyte*)mode);
+            M.inputFile = M.fopen((sbyte*)name, (sbyte*)mode);
         }
-        Assert.True(M.yf != null);
+        Assert.True(M.inputFile != null);
     }
 
     [Theory]

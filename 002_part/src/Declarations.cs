@@ -4,13 +4,13 @@
 internal partial class Module1
 {
     // Filter input, progress and abort state.
-    internal unsafe static _iobuf* yf;
+    internal unsafe static _iobuf* inputFile;
     internal unsafe static _iobuf* xg;
-    internal static int xq;
-    internal static int xm;
-    internal static int xn;
-    internal static int xj;
-    internal static int xi;
+    internal static int textParseMode;
+    internal static int bAbort;
+    internal static int progressTotal;
+    internal static int progressDone;
+    internal static int progressPercent;
     internal static int rs;
     internal static int ww;
     internal static int wx;

@@ -552,22 +552,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Classifies a first byte under the current mode in xq and starts the accumulator. pAcc always
-    /// gets ch first, and only the xq 83 branch overwrites it and pState. Modes other than 21, 31,
-    /// 38 and 83 return 0 for every byte.
+    /// Classifies a first byte under the current mode in textParseMode and starts the accumulator.
+    /// pAcc always gets ch first, and only the textParseMode 83 branch overwrites it and pState.
+    /// Modes other than 21, 31, 38 and 83 return 0 for every byte.
     /// </summary>
     internal unsafe static int pgmgrTextParseIsMultiByte(int* pAcc, int* pState, int ch)
     {
         int leadBits;
         int result = 0;
         *pAcc = ch;
-        if (xq != 21)
+        if (textParseMode != 21)
         {
-            if (xq != 31)
+            if (textParseMode != 31)
             {
-                if (xq != 38)
+                if (textParseMode != 38)
                 {
-                    if (xq == 83)
+                    if (textParseMode == 83)
                     {
                         // Counts the byte's leading one bits, stopping at 5: 0xxxxxxx gives 0,
                         // 10xxxxxx gives 1, 110xxxxx gives 2, 1110xxxx gives 3 and 11110xxx gives
@@ -665,9 +665,9 @@ internal partial class Module1
     {
         int leadBits;
         int result = 1;
-        if ((xq != 21) && (xq != 31) && (xq != 38))
+        if ((textParseMode != 21) && (textParseMode != 31) && (textParseMode != 38))
         {
-            if (xq != 83)
+            if (textParseMode != 83)
             {
                 *pAcc = ch;
             }
@@ -746,17 +746,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads one byte from yf into pc; returns 1 on success and 0 at end of input or on error.
+    /// Reads one byte from inputFile into pc; returns 1 on success and 0 at end of input or on
+    /// error.
     /// </summary>
     internal unsafe static int ReadInputByte(sbyte* pc)
     {
-        return (int)fread(pc, 1uL, 1uL, yf);
+        return (int)fread(pc, 1uL, 1uL, inputFile);
     }
 
     /// <summary>
-    /// Reads a run of ASCII digits from yf. The first non-digit is consumed and left in rc for the
-    /// caller to examine. rn is written only when at least one digit was read, and the result is
-    /// then 1. Input that starts with a non-digit, or is empty, returns 0 with rn unchanged.
+    /// Reads a run of ASCII digits from inputFile. The first non-digit is consumed and left in rc
+    /// for the caller to examine. rn is written only when at least one digit was read, and the
+    /// result is then 1. Input that starts with a non-digit, or is empty, returns 0 with rn
+    /// unchanged.
     /// </summary>
     internal unsafe static int ReadDecimal(int* rn, sbyte* rc)
     {
@@ -792,11 +794,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// msg is not used; only xm is set to 1, the same flag progress_abort sets.
+    /// msg is not used; only bAbort is set to 1, the same flag progress_abort sets.
     /// </summary>
     internal unsafe static void SetAbort(sbyte* msg)
     {
-        xm = 1;
+        bAbort = 1;
     }
 
     /// <summary>
@@ -812,22 +814,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 0 unless xn is positive and xj is not negative. In that case it returns 100 once xj
-    /// has reached xn, and otherwise the value held in xi.
+    /// Returns 0 unless progressTotal is positive and progressDone is not negative. In that case it
+    /// returns 100 once progressDone has reached progressTotal, and otherwise the value held in
+    /// progressPercent.
     /// </summary>
     internal static int progress_pct()
     {
         int result;
-        if ((xn > 0) && (xj >= 0))
+        if ((progressTotal > 0) && (progressDone >= 0))
         {
             int pct;
-            if (xn <= xj)
+            if (progressTotal <= progressDone)
             {
                 pct = 100;
             }
             else
             {
-                pct = xi;
+                pct = progressPercent;
             }
 
             result = pct;
@@ -842,7 +845,7 @@ internal partial class Module1
 
     internal static void progress_abort()
     {
-        xm = 1;
+        bAbort = 1;
     }
 
     /// <summary>
