@@ -172,18 +172,18 @@ public unsafe class Part002Tests
     {
         M.hpNum = 2;
         M.hpTransPrint();
-        M.afe = 0;
+        M.bPrintableSeen = 0;
         M.ProcessTextByte(10);
-        Assert.Equal(1, M.afe);
-        Assert.Equal(1, M.aej);
+        Assert.Equal(1, M.bPrintableSeen);
+        Assert.Equal(1, M.transPrintCount);
         M.ProcessTextByte(0);
-        Assert.Equal(0, M.aej);
-        M.afe = 0;
+        Assert.Equal(0, M.transPrintCount);
+        M.bPrintableSeen = 0;
         M.ProcessTextByte(10);
         M.ProcessTextByte(12);
-        Assert.Equal(0, M.afe);
-        Assert.Equal(0, M.aej);
+        Assert.Equal(0, M.bPrintableSeen);
+        Assert.Equal(0, M.transPrintCount);
         M.ProcessTextByte(65);
-        Assert.Equal(1, M.afe);
+        Assert.Equal(1, M.bPrintableSeen);
     }
 }

@@ -29,16 +29,16 @@ internal partial class Module1
     internal unsafe static sbyte* hpEscPtr;
     internal unsafe static _iobuf* aez;
     internal static int aex;
-    internal static int aej;
-    internal static int aek;
-    internal static int aep;
-    internal static int aeq;
-    internal static int aer;
-    internal static int aet;
-    internal static int afc;
-    internal static int afe;
-    internal unsafe static inxr* acb;
-    internal unsafe static lookupr* abz;
+    internal static int transPrintCount;
+    internal static int bHmiSet;
+    internal static int hmiFrac;
+    internal static int bInHpgl;
+    internal static int hmiNum;
+    internal static int bExitLanguage;
+    internal static int hmiDiv;
+    internal static int bPrintableSeen;
+    internal unsafe static inxr* indexList;
+    internal unsafe static lookupr* lookupList;
 
     // Font selection and the event buffer.
     internal static int alx;

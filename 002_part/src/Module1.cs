@@ -902,35 +902,35 @@ internal partial class Module1
 
     /// <summary>
     /// Walks a singly linked list whose first field is the next pointer, reading next before free
-    /// so no node is read after release. acb ends null, so a second call does nothing.
+    /// so no node is read after release. indexList ends null, so a second call does nothing.
     /// </summary>
     internal unsafe static void FreeIndexList()
     {
-        if (acb != null)
+        if (indexList != null)
         {
             inxr* next;
             do
             {
-                next = *(inxr**)acb;
-                free(acb);
-                acb = next;
+                next = *(inxr**)indexList;
+                free(indexList);
+                indexList = next;
             } while (next != null);
         }
     }
 
     /// <summary>
-    /// Same walk as FreeIndexList, for the list headed by abz, which also ends null.
+    /// Same walk as FreeIndexList, for the list headed by lookupList, which also ends null.
     /// </summary>
     internal unsafe static void FreeLookupList()
     {
-        if (abz != null)
+        if (lookupList != null)
         {
             lookupr* next;
             do
             {
-                next = *(lookupr**)abz;
-                free(abz);
-                abz = next;
+                next = *(lookupr**)lookupList;
+                free(lookupList);
+                lookupList = next;
             } while (next != null);
         }
     }
@@ -975,17 +975,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Counts down the byte budget in aej, which hpTransPrint sets from the command value. It sets
-    /// afe when a byte falls inside that budget or is above space (32).
+    /// Counts down the byte budget in transPrintCount, which hpTransPrint sets from the command
+    /// value. It sets bPrintableSeen when a byte falls inside that budget or is above space (32).
     /// </summary>
     internal static void ProcessTextByte(int cc)
     {
-        if ((aej != 0) || (cc > 32))
+        if ((transPrintCount != 0) || (cc > 32))
         {
-            afe = 1;
+            bPrintableSeen = 1;
         }
 
-        if (aej == 0)
+        if (transPrintCount == 0)
         {
             if (cc != 12)
             {
@@ -993,16 +993,17 @@ internal partial class Module1
             }
 
             // Outside a budget, only byte 12 does anything: it calls bxz(0), and if that leaves
-            // aej non-zero, this byte is counted against the new budget.
+            // transPrintCount non-zero, this byte is counted against the new budget.
             bxz(0);
-            if (aej == 0)
+            if (transPrintCount == 0)
             {
                 return;
             }
         }
 
-        // With aej at 3, the next three bytes take it to 2, 1 and 0, and each of them sets afe.
-        aej--;
+        // With transPrintCount at 3, the next three bytes take it to 2, 1 and 0, and each of them
+        // sets bPrintableSeen.
+        transPrintCount--;
     }
 
     /// <summary>
@@ -1242,15 +1243,15 @@ internal partial class Module1
 
     /// <summary>
     /// Passes the distance from aex to the current position of aez to bxy. It then stores the
-    /// integer part, fraction and divisor in aer, aep and afc, and sets aek to 1.
+    /// integer part, fraction and divisor in hmiNum, hmiFrac and hmiDiv, and sets bHmiSet to 1.
     /// </summary>
     internal unsafe static void hpHMI()
     {
         bxy(ftell(aez) - aex);
-        aer = (int)hpNum;
-        aep = (int)hpFrac;
-        afc = (int)hpDiv;
-        aek = 1;
+        hmiNum = (int)hpNum;
+        hmiFrac = (int)hpFrac;
+        hmiDiv = (int)hpDiv;
+        bHmiSet = 1;
     }
 
     internal static void hpAltPitch()
@@ -1322,7 +1323,7 @@ internal partial class Module1
     /// </summary>
     internal static void hpTransPrint()
     {
-        aej = (int)hpNum;
+        transPrintCount = (int)hpNum;
     }
 
     internal static void hpEOLwrap()
@@ -1494,24 +1495,24 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// aeq is 1 between hpEnterHPGL and hpLeaveHPGL, and 0 otherwise.
+    /// bInHpgl is 1 between hpEnterHPGL and hpLeaveHPGL, and 0 otherwise.
     /// </summary>
     internal static void hpEnterHPGL()
     {
-        aeq = 1;
+        bInHpgl = 1;
     }
 
     internal static void hpLeaveHPGL()
     {
-        aeq = 0;
+        bInHpgl = 0;
     }
 
     /// <summary>
-    /// aet is set before byc runs, so byc already sees the new value.
+    /// bExitLanguage is set before byc runs, so byc already sees the new value.
     /// </summary>
     internal static void hpExitLanguage()
     {
-        aet = 1;
+        bExitLanguage = 1;
         byc();
     }
 
