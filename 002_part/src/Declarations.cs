@@ -41,16 +41,16 @@ internal partial class Module1
     internal unsafe static lookupr* lookupList;
 
     // Font selection and the event buffer.
-    internal static int alx;
+    internal static int alternateId;
     internal static int aly;
     internal static int amj;
     internal static int amp;
-    internal static int amq;
+    internal static int eventCount;
     internal static int amr;
-    internal static int ams;
-    internal static int amx;
-    internal static int amz;
-    internal unsafe static eventR* amt;
+    internal static int primaryId;
+    internal static int bSecondarySelect;
+    internal static int eventCapacity;
+    internal unsafe static eventR* eventBuffer;
     internal unsafe static void* aou;
 
     // Encryption and stream checksum state.

@@ -1550,31 +1550,31 @@ internal partial class Module1
     /// </summary>
     internal static void SetSecondarySelect(int bSecondary)
     {
-        amx = bSecondary;
+        bSecondarySelect = bSecondary;
     }
 
     internal static void SetPrimaryId(int id)
     {
-        ams = id;
+        primaryId = id;
     }
 
     internal static void SetAlternateId(int id)
     {
-        alx = id;
+        alternateId = id;
     }
 
     /// <summary>
-    /// Calls bys(1), clears both ids to 0, sets amp and aly to -1 and clears amx. Unlike
-    /// ResetSelection, it leaves amr and amj alone.
+    /// Calls bys(1), clears both ids to 0, sets amp and aly to -1 and clears bSecondarySelect.
+    /// Unlike ResetSelection, it leaves amr and amj alone.
     /// </summary>
     internal static void ResetFontSelection()
     {
         bys(1);
-        ams = 0;
-        alx = 0;
+        primaryId = 0;
+        alternateId = 0;
         amp = -1;
         aly = -1;
-        amx = 0;
+        bSecondarySelect = 0;
     }
 
     /// <summary>
@@ -1594,13 +1594,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets amp, aly and amr to -1 and sets amj, leaving the ids ams and alx as they are.
+    /// Sets amp, aly and amr to -1 and sets amj, leaving the ids primaryId and alternateId as they
+    /// are.
     /// </summary>
     internal static void ResetSelection()
     {
         amp = -1;
         aly = -1;
-        amx = 0;
+        bSecondarySelect = 0;
         amr = -1;
         amj = 1;
     }
@@ -1610,19 +1611,19 @@ internal partial class Module1
     /// </summary>
     internal static void SelectSecondary(int bSecondary)
     {
-        amx = bSecondary;
+        bSecondarySelect = bSecondary;
         amj = 1;
     }
 
     /// <summary>
     /// Sets the count to zero and the capacity to 1024 entries; 24576 bytes divided by 1024 gives
-    /// 24 bytes per entry. Any earlier amt is overwritten, not freed.
+    /// 24 bytes per entry. Any earlier eventBuffer is overwritten, not freed.
     /// </summary>
     internal unsafe static void InitEventBuffer()
     {
-        amq = 0;
-        amz = 1024;
-        amt = (eventR*)bzx(24576);
+        eventCount = 0;
+        eventCapacity = 1024;
+        eventBuffer = (eventR*)bzx(24576);
     }
 
     /// <summary>
