@@ -60,9 +60,9 @@ internal partial class Module1
     internal static uint axf;
 
     // Font-map database and output session.
-    internal static int bqp;
+    internal static int amapoutEnabled;
     internal static int bqq;
-    internal static int bqr;
+    internal static int amapoutAppend;
     internal static int bqs;
     internal static int bqt;
     internal static int bqu;
@@ -70,13 +70,13 @@ internal partial class Module1
     internal static int bqw;
     internal unsafe static void* bqx;
     internal unsafe static void* bqz;
-    internal unsafe static void* brb;
-    internal unsafe static _iobuf* brc;
+    internal unsafe static void* amapmgrDb;
+    internal unsafe static _iobuf* amapoutFile;
     internal static int bre;
     internal static int brf;
     internal static int bri;
-    internal static int brj;
-    internal unsafe static sbyte* brk;
+    internal static int amapmgrAvail;
+    internal unsafe static sbyte* amapoutPclName;
     internal unsafe static void* brl;
     internal unsafe static void* brm;
 

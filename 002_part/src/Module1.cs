@@ -2844,15 +2844,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Closes brb only when brj shows it open, frees bqz, and zeroes the flags and pointer. The
-    /// call can therefore repeat without closing or freeing anything twice.
+    /// Closes amapmgrDb only when amapmgrAvail shows it open, frees bqz, and zeroes the flags and
+    /// pointer. The call can therefore repeat without closing or freeing anything twice.
     /// </summary>
     internal unsafe static void amapmgrQuit()
     {
-        if (brj != 0)
+        if (amapmgrAvail != 0)
         {
-            fsdbaseClose(brb);
-            brj = 0;
+            fsdbaseClose(amapmgrDb);
+            amapmgrAvail = 0;
         }
 
         if (bqz != null)
@@ -2866,7 +2866,7 @@ internal partial class Module1
 
     internal static int amapmgrIsAvail()
     {
-        return brj;
+        return amapmgrAvail;
     }
 
     /// <summary>
@@ -2878,16 +2878,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Starts an output session. bqp takes bEnabled only when pszPclName is non-null and non-empty,
-    /// and 0 otherwise. brk keeps the caller's pointer, not a copy, so the name must outlive the
-    /// session. The ids bqw, bqu and bqt start at -1. The buffers are only nulled here, so
-    /// amapoutClose must run before a second init to release earlier ones.
+    /// Starts an output session. amapoutEnabled takes bEnabled only when pszPclName is non-null and
+    /// non-empty, and 0 otherwise. amapoutPclName keeps the caller's pointer, not a copy, so the
+    /// name must outlive the session. The ids bqw, bqu and bqt start at -1. The buffers are only
+    /// nulled here, so amapoutClose must run before a second init to release earlier ones.
     /// </summary>
     internal unsafe static void amapoutInit(sbyte* pszPclName, int bEnabled, int bAppend)
     {
-        bqr = bAppend;
-        brk = pszPclName;
-        brc = null;
+        amapoutAppend = bAppend;
+        amapoutPclName = pszPclName;
+        amapoutFile = null;
         int enabled;
         if (pszPclName != null && *pszPclName != 0)
         {
@@ -2898,7 +2898,7 @@ internal partial class Module1
             enabled = 0;
         }
 
-        bqp = enabled;
+        amapoutEnabled = enabled;
         bqs = 0;
         brl = null;
         bre = 0;
@@ -2909,19 +2909,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// With bExplicit set, any non-zero bqp counts as available; without it, only the exact value 1
-    /// does. A bEnabled of 2 passed to amapoutInit is therefore seen only by explicit checks.
+    /// With bExplicit set, any non-zero amapoutEnabled counts as available; without it, only the
+    /// exact value 1 does. A bEnabled of 2 passed to amapoutInit is therefore seen only by explicit
+    /// checks.
     /// </summary>
     internal static int amapoutIsAvailExplicit(int bExplicit)
     {
         int result;
         if (bExplicit != 0)
         {
-            result = bqp;
+            result = amapoutEnabled;
         }
         else
         {
-            result = ((1 == bqp) ? 1 : 0);
+            result = ((1 == amapoutEnabled) ? 1 : 0);
         }
 
         return result;
@@ -2980,13 +2981,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 1 only when brc is open and fwrite stored the whole nb-byte block as one item. It
-    /// returns 0 when no file is open or the write fell short.
+    /// Returns 1 only when amapoutFile is open and fwrite stored the whole nb-byte block as one
+    /// item. It returns 0 when no file is open or the write fell short.
     /// </summary>
     internal unsafe static int amapoutWrite(void* pmem, int nb)
     {
         int result;
-        if (brc != null && fwrite(pmem, (ulong)nb, 1uL, brc) != 0)
+        if (amapoutFile != null && fwrite(pmem, (ulong)nb, 1uL, amapoutFile) != 0)
         {
             result = 1;
         }
