@@ -87,7 +87,7 @@ internal partial class Module1
     internal static bool bse;
     internal static bool bsh;
     internal static bool bsl;
-    internal static int bsi;
+    internal static int domainCount;
     internal static ulong __exit_list_size;
     internal unsafe static delegate*<void>* __onexitbegin_m;
     internal unsafe static delegate*<void>* __onexitend_m;

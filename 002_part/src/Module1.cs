@@ -38,14 +38,15 @@ internal partial class Module1
 
     /// <summary>
     /// Once-only latch for OnDomainUnload. Interlocked.Exchange sets it to 1, and only the caller
-    /// that saw 0 runs the unload work, so a repeated unload event cannot decrement bsi twice.
+    /// that saw 0 runs the unload work, so a repeated unload event cannot decrement domainCount
+    /// twice.
     /// </summary>
     [FixedAddressValueType]
     internal static int unloadHandled;
 
     /// <summary>
     /// Gate for OnDomainUnload: while this is zero the handler returns without touching
-    /// unloadHandled or bsi.
+    /// unloadHandled or domainCount.
     /// </summary>
     [FixedAddressValueType]
     internal static int unloadEnabled;
@@ -3171,9 +3172,10 @@ internal partial class Module1
     {
         if (unloadEnabled != 0 && Interlocked.Exchange(ref unloadHandled, 1) == 0)
         {
-            // bsi counts initialized domains. The caller that takes it to 0 runs dbe after its own
-            // exit callback; InitializeModule and CleanupAfterFailure change the same counter.
-            bool isLastDomain = Interlocked.Decrement(ref bsi) == 0;
+            // domainCount counts initialized domains. The caller that takes it to 0 runs dbe after
+            // its own exit callback; InitializeModule and CleanupAfterFailure change the same
+            // counter.
+            bool isLastDomain = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallback();
             if (isLastDomain)
             {
@@ -3193,7 +3195,7 @@ internal partial class Module1
     {
         try
         {
-            bool isLastDomain = Interlocked.Decrement(ref bsi) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallback();
             if (isLastDomain)
             {
@@ -3211,9 +3213,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets the generic failure text, counts this domain in bsi, then runs dbb. The increment sits
-    /// in the finally block of a constrained region, so a thread abort cannot separate it from
-    /// setting counted. The handlers use counted to decide whether bsi must be decremented.
+    /// Sets the generic failure text, counts this domain in domainCount, then runs dbb. The
+    /// increment sits in the finally block of a constrained region, so a thread abort cannot
+    /// separate it from setting counted. The handlers use counted to decide whether domainCount
+    /// must be decremented.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -3230,7 +3233,7 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref bsi);
+                Interlocked.Increment(ref domainCount);
                 counted = true;
             }
 
