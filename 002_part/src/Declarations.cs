@@ -1,16 +1,16 @@
 /*
- * Static fields that Module1 uses and the first commit does not declare, typed by their uses.
+ * Static fields that Module1 uses beyond those declared in Module1.cs, typed by their uses.
  */
 internal partial class Module1
 {
     // Filter input, progress and abort state.
-    internal unsafe static _iobuf* yf;
+    internal unsafe static _iobuf* inputFile;
     internal unsafe static _iobuf* xg;
-    internal static int xq;
-    internal static int xm;
-    internal static int xn;
-    internal static int xj;
-    internal static int xi;
+    internal static int textParseMode;
+    internal static int bAbort;
+    internal static int progressTotal;
+    internal static int progressDone;
+    internal static int progressPercent;
     internal static int rs;
     internal static int ww;
     internal static int wx;
@@ -29,28 +29,28 @@ internal partial class Module1
     internal unsafe static sbyte* hpEscPtr;
     internal unsafe static _iobuf* aez;
     internal static int aex;
-    internal static int aej;
-    internal static int aek;
-    internal static int aep;
-    internal static int aeq;
-    internal static int aer;
-    internal static int aet;
-    internal static int afc;
-    internal static int afe;
-    internal unsafe static inxr* acb;
-    internal unsafe static lookupr* abz;
+    internal static int transPrintCount;
+    internal static int bHmiSet;
+    internal static int hmiFrac;
+    internal static int bInHpgl;
+    internal static int hmiNum;
+    internal static int bExitLanguage;
+    internal static int hmiDiv;
+    internal static int bPrintableSeen;
+    internal unsafe static inxr* indexList;
+    internal unsafe static lookupr* lookupList;
 
     // Font selection and the event buffer.
-    internal static int alx;
+    internal static int alternateId;
     internal static int aly;
     internal static int amj;
     internal static int amp;
-    internal static int amq;
+    internal static int eventCount;
     internal static int amr;
-    internal static int ams;
-    internal static int amx;
-    internal static int amz;
-    internal unsafe static eventR* amt;
+    internal static int primaryId;
+    internal static int bSecondarySelect;
+    internal static int eventCapacity;
+    internal unsafe static eventR* eventBuffer;
     internal unsafe static void* aou;
 
     // Encryption and stream checksum state.
@@ -60,9 +60,9 @@ internal partial class Module1
     internal static uint axf;
 
     // Font-map database and output session.
-    internal static int bqp;
+    internal static int amapoutEnabled;
     internal static int bqq;
-    internal static int bqr;
+    internal static int amapoutAppend;
     internal static int bqs;
     internal static int bqt;
     internal static int bqu;
@@ -70,13 +70,13 @@ internal partial class Module1
     internal static int bqw;
     internal unsafe static void* bqx;
     internal unsafe static void* bqz;
-    internal unsafe static void* brb;
-    internal unsafe static _iobuf* brc;
+    internal unsafe static void* amapmgrDb;
+    internal unsafe static _iobuf* amapoutFile;
     internal static int bre;
     internal static int brf;
     internal static int bri;
-    internal static int brj;
-    internal unsafe static sbyte* brk;
+    internal static int amapmgrAvail;
+    internal unsafe static sbyte* amapoutPclName;
     internal unsafe static void* brl;
     internal unsafe static void* brm;
 
@@ -87,8 +87,8 @@ internal partial class Module1
     internal static bool bse;
     internal static bool bsh;
     internal static bool bsl;
-    internal static int bsi;
-    internal static ulong bss;
-    internal unsafe static delegate*<void>* bst;
-    internal unsafe static delegate*<void>* bsu;
+    internal static int domainCount;
+    internal static ulong __exit_list_size;
+    internal unsafe static delegate*<void>* __onexitbegin_m;
+    internal unsafe static delegate*<void>* __onexitend_m;
 }

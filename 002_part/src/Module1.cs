@@ -38,14 +38,15 @@ internal partial class Module1
 
     /// <summary>
     /// Once-only latch for OnDomainUnload. Interlocked.Exchange sets it to 1, and only the caller
-    /// that saw 0 runs the unload work, so a repeated unload event cannot decrement bsi twice.
+    /// that saw 0 runs the unload work, so a repeated unload event cannot decrement domainCount
+    /// twice.
     /// </summary>
     [FixedAddressValueType]
     internal static int unloadHandled;
 
     /// <summary>
     /// Gate for OnDomainUnload: while this is zero the handler returns without touching
-    /// unloadHandled or bsi.
+    /// unloadHandled or domainCount.
     /// </summary>
     [FixedAddressValueType]
     internal static int unloadEnabled;
@@ -408,8 +409,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static long CurrentTime(long* _Time)
     {
-        long time = _time64(_Time);
-        return time;
+        return _time64(_Time);
     }
 
     /// <summary>
@@ -445,8 +445,7 @@ internal partial class Module1
             pass = 1;
         }
 
-        int result = pass;
-        return result;
+        return pass;
     }
 
     internal unsafe static void keep_quit(keepsomeR* pk)
@@ -458,8 +457,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int vb_filter_main(sbyte* ps)
     {
-        int result = filter_main(ps);
-        return result;
+        return filter_main(ps);
     }
 
     internal unsafe static void vb_filter_setlogfile(sbyte* ps)
@@ -555,22 +553,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Classifies a first byte under the current mode in xq and starts the accumulator. pAcc always
-    /// gets ch first, and only the xq 83 branch overwrites it and pState. Modes other than 21, 31,
-    /// 38 and 83 return 0 for every byte.
+    /// Classifies a first byte under the current mode in textParseMode and starts the accumulator.
+    /// pAcc always gets ch first, and only the textParseMode 83 branch overwrites it and pState.
+    /// Modes other than 21, 31, 38 and 83 return 0 for every byte.
     /// </summary>
     internal unsafe static int pgmgrTextParseIsMultiByte(int* pAcc, int* pState, int ch)
     {
         int leadBits;
         int result = 0;
         *pAcc = ch;
-        if (xq != 21)
+        if (textParseMode != 21)
         {
-            if (xq != 31)
+            if (textParseMode != 31)
             {
-                if (xq != 38)
+                if (textParseMode != 38)
                 {
-                    if (xq == 83)
+                    if (textParseMode == 83)
                     {
                         // Counts the byte's leading one bits, stopping at 5: 0xxxxxxx gives 0,
                         // 10xxxxxx gives 1, 110xxxxx gives 2, 1110xxxx gives 3 and 11110xxx gives
@@ -668,9 +666,9 @@ internal partial class Module1
     {
         int leadBits;
         int result = 1;
-        if ((xq != 21) && (xq != 31) && (xq != 38))
+        if ((textParseMode != 21) && (textParseMode != 31) && (textParseMode != 38))
         {
-            if (xq != 83)
+            if (textParseMode != 83)
             {
                 *pAcc = ch;
             }
@@ -712,8 +710,7 @@ internal partial class Module1
                             // Each continuation byte drops its 10 prefix and appends six payload
                             // bits. Starting from pAcc 2, the bytes 0x82 and 0xAC give 130 and
                             // then 8364, while pState goes 2, 1, 0.
-                            int acc = (value & 0x3F) | (*pAcc << 6);
-                            *pAcc = acc;
+                            *pAcc = (value & 0x3F) | (*pAcc << 6);
                             // The result is 1 once the last expected byte completes the
                             // character: in the trace above 0x82 returns 0 and 0xAC returns 1.
                             result = ((*pState == 0) ? 1 : 0);
@@ -750,17 +747,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads one byte from yf into pc; returns 1 on success and 0 at end of input or on error.
+    /// Reads one byte from inputFile into pc; returns 1 on success and 0 at end of input or on
+    /// error.
     /// </summary>
     internal unsafe static int ReadInputByte(sbyte* pc)
     {
-        return (int)fread(pc, 1uL, 1uL, yf);
+        return (int)fread(pc, 1uL, 1uL, inputFile);
     }
 
     /// <summary>
-    /// Reads a run of ASCII digits from yf. The first non-digit is consumed and left in rc for the
-    /// caller to examine. rn is written only when at least one digit was read, and the result is
-    /// then 1. Input that starts with a non-digit, or is empty, returns 0 with rn unchanged.
+    /// Reads a run of ASCII digits from inputFile. The first non-digit is consumed and left in rc
+    /// for the caller to examine. rn is written only when at least one digit was read, and the
+    /// result is then 1. Input that starts with a non-digit, or is empty, returns 0 with rn
+    /// unchanged.
     /// </summary>
     internal unsafe static int ReadDecimal(int* rn, sbyte* rc)
     {
@@ -796,11 +795,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// msg is not used; only xm is set to 1, the same flag progress_abort sets.
+    /// msg is not used; only bAbort is set to 1, the same flag progress_abort sets.
     /// </summary>
     internal unsafe static void SetAbort(sbyte* msg)
     {
-        xm = 1;
+        bAbort = 1;
     }
 
     /// <summary>
@@ -816,22 +815,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 0 unless xn is positive and xj is not negative. In that case it returns 100 once xj
-    /// has reached xn, and otherwise the value held in xi.
+    /// Returns 0 unless progressTotal is positive and progressDone is not negative. In that case it
+    /// returns 100 once progressDone has reached progressTotal, and otherwise the value held in
+    /// progressPercent.
     /// </summary>
     internal static int progress_pct()
     {
         int result;
-        if ((xn > 0) && (xj >= 0))
+        if ((progressTotal > 0) && (progressDone >= 0))
         {
             int pct;
-            if (xn <= xj)
+            if (progressTotal <= progressDone)
             {
                 pct = 100;
             }
             else
             {
-                pct = xi;
+                pct = progressPercent;
             }
 
             result = pct;
@@ -846,7 +846,7 @@ internal partial class Module1
 
     internal static void progress_abort()
     {
-        xm = 1;
+        bAbort = 1;
     }
 
     /// <summary>
@@ -903,35 +903,35 @@ internal partial class Module1
 
     /// <summary>
     /// Walks a singly linked list whose first field is the next pointer, reading next before free
-    /// so no node is read after release. acb ends null, so a second call does nothing.
+    /// so no node is read after release. indexList ends null, so a second call does nothing.
     /// </summary>
     internal unsafe static void FreeIndexList()
     {
-        if (acb != null)
+        if (indexList != null)
         {
             inxr* next;
             do
             {
-                next = *(inxr**)acb;
-                free(acb);
-                acb = next;
+                next = *(inxr**)indexList;
+                free(indexList);
+                indexList = next;
             } while (next != null);
         }
     }
 
     /// <summary>
-    /// Same walk as FreeIndexList, for the list headed by abz, which also ends null.
+    /// Same walk as FreeIndexList, for the list headed by lookupList, which also ends null.
     /// </summary>
     internal unsafe static void FreeLookupList()
     {
-        if (abz != null)
+        if (lookupList != null)
         {
             lookupr* next;
             do
             {
-                next = *(lookupr**)abz;
-                free(abz);
-                abz = next;
+                next = *(lookupr**)lookupList;
+                free(lookupList);
+                lookupList = next;
             } while (next != null);
         }
     }
@@ -976,17 +976,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Counts down the byte budget in aej, which hpTransPrint sets from the command value. It sets
-    /// afe when a byte falls inside that budget or is above space (32).
+    /// Counts down the byte budget in transPrintCount, which hpTransPrint sets from the command
+    /// value. It sets bPrintableSeen when a byte falls inside that budget or is above space (32).
     /// </summary>
     internal static void ProcessTextByte(int cc)
     {
-        if ((aej != 0) || (cc > 32))
+        if ((transPrintCount != 0) || (cc > 32))
         {
-            afe = 1;
+            bPrintableSeen = 1;
         }
 
-        if (aej == 0)
+        if (transPrintCount == 0)
         {
             if (cc != 12)
             {
@@ -994,16 +994,17 @@ internal partial class Module1
             }
 
             // Outside a budget, only byte 12 does anything: it calls bxz(0), and if that leaves
-            // aej non-zero, this byte is counted against the new budget.
+            // transPrintCount non-zero, this byte is counted against the new budget.
             bxz(0);
-            if (aej == 0)
+            if (transPrintCount == 0)
             {
                 return;
             }
         }
 
-        // With aej at 3, the next three bytes take it to 2, 1 and 0, and each of them sets afe.
-        aej--;
+        // With transPrintCount at 3, the next three bytes take it to 2, 1 and 0, and each of them
+        // sets bPrintableSeen.
+        transPrintCount--;
     }
 
     /// <summary>
@@ -1243,15 +1244,15 @@ internal partial class Module1
 
     /// <summary>
     /// Passes the distance from aex to the current position of aez to bxy. It then stores the
-    /// integer part, fraction and divisor in aer, aep and afc, and sets aek to 1.
+    /// integer part, fraction and divisor in hmiNum, hmiFrac and hmiDiv, and sets bHmiSet to 1.
     /// </summary>
     internal unsafe static void hpHMI()
     {
         bxy(ftell(aez) - aex);
-        aer = (int)hpNum;
-        aep = (int)hpFrac;
-        afc = (int)hpDiv;
-        aek = 1;
+        hmiNum = (int)hpNum;
+        hmiFrac = (int)hpFrac;
+        hmiDiv = (int)hpDiv;
+        bHmiSet = 1;
     }
 
     internal static void hpAltPitch()
@@ -1323,7 +1324,7 @@ internal partial class Module1
     /// </summary>
     internal static void hpTransPrint()
     {
-        aej = (int)hpNum;
+        transPrintCount = (int)hpNum;
     }
 
     internal static void hpEOLwrap()
@@ -1495,24 +1496,24 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// aeq is 1 between hpEnterHPGL and hpLeaveHPGL, and 0 otherwise.
+    /// bInHpgl is 1 between hpEnterHPGL and hpLeaveHPGL, and 0 otherwise.
     /// </summary>
     internal static void hpEnterHPGL()
     {
-        aeq = 1;
+        bInHpgl = 1;
     }
 
     internal static void hpLeaveHPGL()
     {
-        aeq = 0;
+        bInHpgl = 0;
     }
 
     /// <summary>
-    /// aet is set before byc runs, so byc already sees the new value.
+    /// bExitLanguage is set before byc runs, so byc already sees the new value.
     /// </summary>
     internal static void hpExitLanguage()
     {
-        aet = 1;
+        bExitLanguage = 1;
         byc();
     }
 
@@ -1550,31 +1551,31 @@ internal partial class Module1
     /// </summary>
     internal static void SetSecondarySelect(int bSecondary)
     {
-        amx = bSecondary;
+        bSecondarySelect = bSecondary;
     }
 
     internal static void SetPrimaryId(int id)
     {
-        ams = id;
+        primaryId = id;
     }
 
     internal static void SetAlternateId(int id)
     {
-        alx = id;
+        alternateId = id;
     }
 
     /// <summary>
-    /// Calls bys(1), clears both ids to 0, sets amp and aly to -1 and clears amx. Unlike
-    /// ResetSelection, it leaves amr and amj alone.
+    /// Calls bys(1), clears both ids to 0, sets amp and aly to -1 and clears bSecondarySelect.
+    /// Unlike ResetSelection, it leaves amr and amj alone.
     /// </summary>
     internal static void ResetFontSelection()
     {
         bys(1);
-        ams = 0;
-        alx = 0;
+        primaryId = 0;
+        alternateId = 0;
         amp = -1;
         aly = -1;
-        amx = 0;
+        bSecondarySelect = 0;
     }
 
     /// <summary>
@@ -1594,13 +1595,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets amp, aly and amr to -1 and sets amj, leaving the ids ams and alx as they are.
+    /// Sets amp, aly and amr to -1 and sets amj, leaving the ids primaryId and alternateId as they
+    /// are.
     /// </summary>
     internal static void ResetSelection()
     {
         amp = -1;
         aly = -1;
-        amx = 0;
+        bSecondarySelect = 0;
         amr = -1;
         amj = 1;
     }
@@ -1610,19 +1612,19 @@ internal partial class Module1
     /// </summary>
     internal static void SelectSecondary(int bSecondary)
     {
-        amx = bSecondary;
+        bSecondarySelect = bSecondary;
         amj = 1;
     }
 
     /// <summary>
     /// Sets the count to zero and the capacity to 1024 entries; 24576 bytes divided by 1024 gives
-    /// 24 bytes per entry. Any earlier amt is overwritten, not freed.
+    /// 24 bytes per entry. Any earlier eventBuffer is overwritten, not freed.
     /// </summary>
     internal unsafe static void InitEventBuffer()
     {
-        amq = 0;
-        amz = 1024;
-        amt = (eventR*)bzx(24576);
+        eventCount = 0;
+        eventCapacity = 1024;
+        eventBuffer = (eventR*)bzx(24576);
     }
 
     /// <summary>
@@ -2039,8 +2041,7 @@ internal partial class Module1
             case 273:
                 if (wParam == 1)
                 {
-                    int value = ((IsDlgButtonChecked(hDlg, 3) != 0) ? 2 : 1);
-                    EndDialog(hDlg, value);
+                    EndDialog(hDlg, (IsDlgButtonChecked(hDlg, 3) != 0) ? 2 : 1);
                     return 1L;
                 }
 
@@ -2844,15 +2845,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Closes brb only when brj shows it open, frees bqz, and zeroes the flags and pointer. The
-    /// call can therefore repeat without closing or freeing anything twice.
+    /// Closes amapmgrDb only when amapmgrAvail shows it open, frees bqz, and zeroes the flags and
+    /// pointer. The call can therefore repeat without closing or freeing anything twice.
     /// </summary>
     internal unsafe static void amapmgrQuit()
     {
-        if (brj != 0)
+        if (amapmgrAvail != 0)
         {
-            fsdbaseClose(brb);
-            brj = 0;
+            fsdbaseClose(amapmgrDb);
+            amapmgrAvail = 0;
         }
 
         if (bqz != null)
@@ -2866,7 +2867,7 @@ internal partial class Module1
 
     internal static int amapmgrIsAvail()
     {
-        return brj;
+        return amapmgrAvail;
     }
 
     /// <summary>
@@ -2878,16 +2879,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Starts an output session. bqp takes bEnabled only when pszPclName is non-null and non-empty,
-    /// and 0 otherwise. brk keeps the caller's pointer, not a copy, so the name must outlive the
-    /// session. The ids bqw, bqu and bqt start at -1. The buffers are only nulled here, so
-    /// amapoutClose must run before a second init to release earlier ones.
+    /// Starts an output session. amapoutEnabled takes bEnabled only when pszPclName is non-null and
+    /// non-empty, and 0 otherwise. amapoutPclName keeps the caller's pointer, not a copy, so the
+    /// name must outlive the session. The ids bqw, bqu and bqt start at -1. The buffers are only
+    /// nulled here, so amapoutClose must run before a second init to release earlier ones.
     /// </summary>
     internal unsafe static void amapoutInit(sbyte* pszPclName, int bEnabled, int bAppend)
     {
-        bqr = bAppend;
-        brk = pszPclName;
-        brc = null;
+        amapoutAppend = bAppend;
+        amapoutPclName = pszPclName;
+        amapoutFile = null;
         int enabled;
         if (pszPclName != null && *pszPclName != 0)
         {
@@ -2898,7 +2899,7 @@ internal partial class Module1
             enabled = 0;
         }
 
-        bqp = enabled;
+        amapoutEnabled = enabled;
         bqs = 0;
         brl = null;
         bre = 0;
@@ -2909,19 +2910,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// With bExplicit set, any non-zero bqp counts as available; without it, only the exact value 1
-    /// does. A bEnabled of 2 passed to amapoutInit is therefore seen only by explicit checks.
+    /// With bExplicit set, any non-zero amapoutEnabled counts as available; without it, only the
+    /// exact value 1 does. A bEnabled of 2 passed to amapoutInit is therefore seen only by explicit
+    /// checks.
     /// </summary>
     internal static int amapoutIsAvailExplicit(int bExplicit)
     {
         int result;
         if (bExplicit != 0)
         {
-            result = bqp;
+            result = amapoutEnabled;
         }
         else
         {
-            result = ((1 == bqp) ? 1 : 0);
+            result = ((1 == amapoutEnabled) ? 1 : 0);
         }
 
         return result;
@@ -2980,13 +2982,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 1 only when brc is open and fwrite stored the whole nb-byte block as one item. It
-    /// returns 0 when no file is open or the write fell short.
+    /// Returns 1 only when amapoutFile is open and fwrite stored the whole nb-byte block as one
+    /// item. It returns 0 when no file is open or the write fell short.
     /// </summary>
     internal unsafe static int amapoutWrite(void* pmem, int nb)
     {
         int result;
-        if (brc != null && fwrite(pmem, (ulong)nb, 1uL, brc) != 0)
+        if (amapoutFile != null && fwrite(pmem, (ulong)nb, 1uL, amapoutFile) != 0)
         {
             result = 1;
         }
@@ -3124,14 +3126,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void InitDefaultDomain(LanguageSupport* support)
     {
-        HandleSetString((hw*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        HandleSetString((gcroot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         dam();
     }
 
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadEvents(LanguageSupport* support)
     {
-        HandleSetString((hw*)support, "The C++ module failed to load during registration for the unload events.\n");
+        HandleSetString((gcroot*)support, "The C++ module failed to load during registration for the unload events.\n");
         dcb(new EventHandler(OnDomainUnload));
     }
 
@@ -3170,9 +3172,10 @@ internal partial class Module1
     {
         if (unloadEnabled != 0 && Interlocked.Exchange(ref unloadHandled, 1) == 0)
         {
-            // bsi counts initialized domains. The caller that takes it to 0 runs dbe after its own
-            // exit callback; InitializeModule and CleanupAfterFailure change the same counter.
-            bool isLastDomain = Interlocked.Decrement(ref bsi) == 0;
+            // domainCount counts initialized domains. The caller that takes it to 0 runs dbe after
+            // its own exit callback; InitializeModule and CleanupAfterFailure change the same
+            // counter.
+            bool isLastDomain = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallback();
             if (isLastDomain)
             {
@@ -3192,7 +3195,7 @@ internal partial class Module1
     {
         try
         {
-            bool isLastDomain = Interlocked.Decrement(ref bsi) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallback();
             if (isLastDomain)
             {
@@ -3210,9 +3213,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets the generic failure text, counts this domain in bsi, then runs dbb. The increment sits
-    /// in the finally block of a constrained region, so a thread abort cannot separate it from
-    /// setting counted. The handlers use counted to decide whether bsi must be decremented.
+    /// Sets the generic failure text, counts this domain in domainCount, then runs dbb. The
+    /// increment sits in the finally block of a constrained region, so a thread abort cannot
+    /// separate it from setting counted. The handlers use counted to decide whether domainCount
+    /// must be decremented.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -3222,14 +3226,14 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            HandleSetString((hw*)support, "The C++ module failed to load.\n");
+            HandleSetString((gcroot*)support, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref bsi);
+                Interlocked.Increment(ref domainCount);
                 counted = true;
             }
 
@@ -3244,7 +3248,7 @@ internal partial class Module1
 
             // HandleGetString returns the most recent text stored in the handle, which later
             // stages may have replaced, so the report describes where loading stopped.
-            dby(HandleGetString((hw*)support), ex);
+            dby(HandleGetString((gcroot*)support), ex);
         }
         catch
         {
@@ -3252,7 +3256,7 @@ internal partial class Module1
             {
                 CleanupAfterFailure(support, null);
             }
-            dby(HandleGetString((hw*)support), null);
+            dby(HandleGetString((gcroot*)support), null);
         }
     }
 
@@ -3262,13 +3266,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static LanguageSupport* LanguageSupportConstruct(LanguageSupport* support)
     {
-        HandleConstruct((hw*)support);
+        HandleConstruct((gcroot*)support);
         return support;
     }
 
     internal unsafe static void LanguageSupportDestroy(LanguageSupport* support)
     {
-        HandleDestroy((hw*)support);
+        HandleDestroy((gcroot*)support);
     }
 
     /// <summary>
@@ -3276,10 +3280,9 @@ internal partial class Module1
     /// pointer-sized field. HandleSetString and HandleGetString need this to have run first.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static hw* HandleConstruct(hw* handle)
+    internal unsafe static gcroot* HandleConstruct(gcroot* handle)
     {
-        IntPtr value = (IntPtr)GCHandle.Alloc(null);
-        *(void**)handle = value.ToPointer();
+        *(void**)handle = ((IntPtr)GCHandle.Alloc(null)).ToPointer();
         return handle;
     }
 
@@ -3288,7 +3291,7 @@ internal partial class Module1
     /// InvalidOperationException, so the handle must not be used after this.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static void HandleDestroy(hw* handle)
+    internal unsafe static void HandleDestroy(gcroot* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Free();
@@ -3299,7 +3302,7 @@ internal partial class Module1
     /// Replaces the handle's target; the previous string is simply dropped.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static hw* HandleSetString(hw* handle, string t)
+    internal unsafe static gcroot* HandleSetString(gcroot* handle, string t)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Target = t;
@@ -3309,7 +3312,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the current target, or null if nothing has been set since construction.
     /// </summary>
-    internal unsafe static string HandleGetString(hw* handle)
+    internal unsafe static string HandleGetString(gcroot* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         return (string)gcHandle.Target;
@@ -3324,8 +3327,7 @@ internal partial class Module1
     {
         if (moduleHandlePtr != null)
         {
-            IntPtr value = new IntPtr(moduleHandlePtr);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return GCHandle.FromIntPtr(new IntPtr(moduleHandlePtr));
         }
 
         return null;
@@ -3397,20 +3399,19 @@ internal partial class Module1
 
     /// <summary>
     /// Allocates 256 bytes for 32 entries of 8-byte function pointers and stores the encoded start
-    /// in both bst and bsu, so the list begins empty with capacity bss. Returns 1 only when
-    /// EnsureModule reports an initialized module; otherwise it returns 0 with nothing allocated.
+    /// in both __onexitbegin_m and __onexitend_m, so the list begins empty with capacity
+    /// __exit_list_size. Returns 1 only when EnsureModule reports an initialized module; otherwise
+    /// it returns 0 with nothing allocated.
     /// </summary>
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (EnsureModule() == expected)
+        if (EnsureModule())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            bst = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            bsu = bst;
-            bss = 32uL;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(256).ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
 
@@ -3424,11 +3425,9 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (EnsureModule() == expected)
+        if (EnsureModule())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(256).ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -3442,8 +3441,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        Type type = typeof(ThisModule);
-        return type.Module.ModuleHandle;
+        return typeof(ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -3456,7 +3454,6 @@ internal partial class Module1
         RuntimeMethodHandle methodHandle;
         ModuleHandle moduleHandle = GetThisModuleHandle();
         methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
-        IntPtr functionPointer = methodHandle.GetFunctionPointer();
-        return (delegate*<void*>)functionPointer.ToPointer();
+        return (delegate*<void*>)methodHandle.GetFunctionPointer().ToPointer();
     }
 }
