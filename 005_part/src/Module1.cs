@@ -125,7 +125,7 @@ internal unsafe partial class Module1
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern sbyte* StrChrImport(sbyte* p0, int p1);
+	public static extern sbyte* strchr(sbyte* p0, int p1);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
@@ -155,7 +155,7 @@ internal unsafe partial class Module1
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern sbyte* StrRChrImport(sbyte* p0, int p1);
+	public static extern sbyte* strrchr(sbyte* p0, int p1);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("kernel32", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
@@ -730,11 +730,6 @@ internal unsafe partial class Module1
 		MoveToEx(hDC, x, y, null);
 	}
 
-	internal static sbyte* strchr(sbyte* _Str, int _Ch)
-	{
-		return StrChrImport(_Str, _Ch);
-	}
-
 	internal static void startEncrypt(ushort wKey)
 	{
 		ed = (ushort)((uint)wKey + 55511u);
@@ -759,11 +754,6 @@ internal unsafe partial class Module1
 	internal static void fdone(filefindRec* pR)
 	{
 		_findclose(*(int*)pR);
-	}
-
-	internal static sbyte* strrchr(sbyte* _Str, int _Ch)
-	{
-		return StrRChrImport(_Str, _Ch);
 	}
 
 	internal static uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
