@@ -813,7 +813,7 @@ internal unsafe partial class Module1
 
 	internal static void* GetProcFromLib(HINSTANCE__* hD, sbyte* pszFxnName)
 	{
-		return (void*)GetProcAddress(hD, pszFxnName);
+		return GetProcAddress(hD, pszFxnName);
 	}
 
 	internal static int LinkToPtCnvrt()
@@ -890,11 +890,11 @@ internal unsafe partial class Module1
 		int outbyte;
 		if ((byte)((cc + 191) & 255) <= 25u)
 		{
-			outbyte = (int)(cc | 0x20);
+			outbyte = cc | 0x20;
 		}
 		else
 		{
-			outbyte = (int)cc;
+			outbyte = cc;
 		}
 		return (sbyte)outbyte;
 	}
@@ -1367,7 +1367,7 @@ internal unsafe partial class Module1
 			{
 				CleanupAfterFailure(support, null);
 			}
-			ThrowModuleLoadException(GcRootGetTarget((de*)support), (Exception)null);
+			ThrowModuleLoadException(GcRootGetTarget((de*)support), null);
 		}
 	}
 
