@@ -904,16 +904,14 @@ internal unsafe partial class Module1
 		int ans;
 		if (psel != ePageSel.PORTRAIT)
 		{
-			int tans;
 			if (psel == ePageSel.ALTERNATE_PORTRAIT)
 			{
-				tans = 8;
+				ans = 8;
 			}
 			else
 			{
-				tans = 1;
+				ans = 1;
 			}
-			ans = tans;
 		}
 		else
 		{
@@ -1147,8 +1145,7 @@ internal unsafe partial class Module1
 			{
 			case 1uL:
 			{
-				int townid2 = ((IsDlgButtonChecked(hDlg, 3) == 0) ? 1 : 2);
-				EndDialog(hDlg, townid2);
+				EndDialog(hDlg, ((IsDlgButtonChecked(hDlg, 3) == 0) ? 1 : 2));
 				break;
 			}
 			case 2uL:
@@ -1323,8 +1320,7 @@ internal unsafe partial class Module1
 		}
 		catch (Exception ex)
 		{
-			Exception ex2 = ex;
-			ThrowNestedModuleLoadException(innerException, ex2);
+			ThrowNestedModuleLoadException(innerException, ex);
 		}
 		catch
 		{
@@ -1354,12 +1350,11 @@ internal unsafe partial class Module1
 		}
 		catch (Exception ex)
 		{
-			Exception ex2 = ex;
 			if (flag)
 			{
-				CleanupAfterFailure(support, ex2);
+				CleanupAfterFailure(support, ex);
 			}
-			ThrowModuleLoadException(GcRootGetTarget((de*)support), ex2);
+			ThrowModuleLoadException(GcRootGetTarget((de*)support), ex);
 		}
 		catch
 		{
