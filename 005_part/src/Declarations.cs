@@ -3,15 +3,15 @@ internal unsafe partial class Module1
 {
 	// status dialog
 	internal static HWND__* hStatusDlg;
-	internal static int wo;
+	internal static int bAbort;
 	internal static int bQuiet;
 
 	// printer name and its device mode, for GetPrinterDC32
-	internal static sbyte* ur;
-	internal static void* wa;
+	internal static sbyte* pszPrinterName;
+	internal static void* pDevMode;
 
 	// the viewer library and its entry points, cleared by UnlinkFromPtViewer
-	internal static HINSTANCE__* qn;
+	internal static HINSTANCE__* hPtViewer;
 	internal static int ph;
 	internal static void* pe, pf, pi, pj, pk, pl, pm, pn, po, pq, pr, pt, pu, pw, px, py, pz;
 	internal static void* qa, qb, qc, qd, qe, qf, qg, qh, qi, qj, qk, ql, qm, qo;

@@ -828,10 +828,10 @@ internal unsafe partial class Module1
 
 	internal static void UnlinkFromPtViewer()
 	{
-		if (qn != null)
+		if (hPtViewer != null)
 		{
-			FreeLibrary(qn);
-			qn = null;
+			FreeLibrary(hPtViewer);
+			hPtViewer = null;
 		}
 		ph = 0;
 		qi = null;
@@ -922,7 +922,7 @@ internal unsafe partial class Module1
 
 	internal static HDC__* GetPrinterDC32()
 	{
-		return CreateDCA(null, ur, null, (_devicemodeA*)wa);
+		return CreateDCA(null, pszPrinterName, null, (_devicemodeA*)pDevMode);
 	}
 
 	internal static short TermInstance()
@@ -950,7 +950,7 @@ internal unsafe partial class Module1
 
 	internal static void statPoll(int* r_Abort)
 	{
-		*r_Abort = wo;
+		*r_Abort = bAbort;
 	}
 
 	internal static void statFrac(int fnow, int fmax)
