@@ -34,9 +34,9 @@ internal unsafe partial class Module1
 	internal static __enative_startup_state __native_startup_state;
 	internal static uint __native_dllmain_reason;
 	internal static uint __native_vcclrit_reason;
-	internal static delegate*<void>* aeh;
-	internal static delegate*<void>* aei;
-	internal static ulong aeg;
+	internal static delegate*<void>* __onexitbegin_m;
+	internal static delegate*<void>* __onexitend_m;
+	internal static ulong __exit_list_size;
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("kernel32", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]

@@ -1473,9 +1473,9 @@ internal unsafe partial class Module1
 		if (TryAddModuleRef())
 		{
 			void* intptr = (void*)Marshal.AllocHGlobal(256);
-			aeh = (delegate*<void>*)_encode_pointer(intptr);
-			aei = aeh;
-			aeg = 32uL;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intptr);
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		return result;
