@@ -4,23 +4,23 @@ internal unsafe partial class Module1
 {
 	internal static void aer() { }
 
-	internal static int aew(storeBuffR* p0, void* p1, int p2) { return 0; }
+	internal static int aew(storeBuffR* pStore, void* pbuff, int nbytes) { return 0; }
 
 	internal static int afi(int p0) { return 0; }
 
-	internal static uint agv(HINSTANCE__* p0, sbyte* p1, uint p2) { return 0; }
+	internal static uint agv(HINSTANCE__* hModule, sbyte* lpFilename, uint nSize) { return 0; }
 
-	internal static uint agw(HINSTANCE__* p0, sbyte* p1, uint p2) { return 0; }
+	internal static uint agw(HINSTANCE__* hModule, sbyte* lpFilename, uint nSize) { return 0; }
 
 	internal static void ahq(int p0, int p1) { }
 
-	internal static int air(long p0, int p1, int* p2) { return 0; }
+	internal static int air(long s, int nd, int* rval) { return 0; }
 
-	internal static void* ajv(privR* p0) { return null; }
+	internal static void* ajv(privR* pHandle) { return null; }
 
-	internal static void ajw(privR* p0) { }
+	internal static void ajw(privR* pHandle) { }
 
-	internal static int ajz(void* p0, tagRECT* p1, sbyte* p2, int p3, int p4, int p5) { return 0; }
+	internal static int ajz(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id, int classAtom, int style) { return 0; }
 
 	internal static void netnameGetNameCPP(sbyte* pszExe, sbyte* pszIn, sbyte* pszOut, int* rbNet) { }
 

@@ -8,11 +8,11 @@ internal unsafe partial class Module1
 
 	internal static void akg() { }
 
-	internal static void aku(d.LanguageSupport* p0) { }
+	internal static void aku(d.LanguageSupport* support) { }
 
 	internal static void akx() { }
 
-	internal static void ali(object p0) { }
+	internal static void ali(object value) { }
 
 	internal static void* alj() { return null; }
 
