@@ -1116,17 +1116,17 @@ internal unsafe partial class Module1
 
 	internal static int inmemdlgAddButton(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id)
 	{
-		return ajz(pHandle, pR, pszTitle, id, 128, 0);
+		return inmemdlgAddItem(pHandle, pR, pszTitle, id, 128, 0);
 	}
 
 	internal static int inmemdlgAddCheckBox(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id)
 	{
-		return ajz(pHandle, pR, pszTitle, id, 128, 3);
+		return inmemdlgAddItem(pHandle, pR, pszTitle, id, 128, 3);
 	}
 
 	internal static int inmemdlgAddStatic(void* pHandle, tagRECT* pR, sbyte* pszTitle)
 	{
-		return ajz(pHandle, pR, pszTitle, -1, 130, 0);
+		return inmemdlgAddItem(pHandle, pR, pszTitle, -1, 130, 0);
 	}
 
 	internal static int ScaleDim(int dim)

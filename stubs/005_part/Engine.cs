@@ -1,5 +1,5 @@
-// Stand-in for the module's absent native half: its obfuscated engine routines, the network-name lookup and the
-// PCL library's shutdown. Void ones do nothing; the others return what their callers treat as failure or none.
+// Stand-in for the module's absent native half: its obfuscated engine routines, the in-memory dialog's item adder,
+// the network-name lookup and the PCL library's shutdown. Void ones do nothing; the others return what their callers treat as failure or none.
 internal unsafe partial class Module1
 {
 	internal static void aer() { }
@@ -20,7 +20,7 @@ internal unsafe partial class Module1
 
 	internal static void ajw(privR* pHandle) { }
 
-	internal static int ajz(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id, int classAtom, int style) { return 0; }
+	internal static int inmemdlgAddItem(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id, int classAtom, int style) { return 0; }
 
 	internal static void netnameGetNameCPP(sbyte* pszExe, sbyte* pszIn, sbyte* pszOut, int* rbNet) { }
 
