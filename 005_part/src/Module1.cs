@@ -957,16 +957,16 @@ internal unsafe partial class Module1
 	{
 		if (bQuiet == 0 && !(hStatusDlg == null))
 		{
-			int tval;
+			int percent;
 			if (0 < fmax && fnow < fmax)
 			{
-				tval = fnow * 100 / fmax;
+				percent = fnow * 100 / fmax;
 			}
 			else
 			{
-				tval = 100;
+				percent = 100;
 			}
-			SendMessageA(hStatusDlg, 2048u, 4uL, tval);
+			SendMessageA(hStatusDlg, 2048u, 4uL, percent);
 			DoPeeks();
 		}
 	}
