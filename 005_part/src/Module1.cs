@@ -125,7 +125,7 @@ internal unsafe partial class Module1
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern sbyte* StrChrImport(sbyte* p0, int p1);
+	public static extern sbyte* strchr(sbyte* p0, int p1);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
@@ -155,7 +155,7 @@ internal unsafe partial class Module1
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern sbyte* StrRChrImport(sbyte* p0, int p1);
+	public static extern sbyte* strrchr(sbyte* p0, int p1);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Runtime.InteropServices.DllImport("kernel32", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
@@ -730,11 +730,6 @@ internal unsafe partial class Module1
 		MoveToEx(hDC, x, y, null);
 	}
 
-	internal static sbyte* strchr(sbyte* _Str, int _Ch)
-	{
-		return StrChrImport(_Str, _Ch);
-	}
-
 	internal static void startEncrypt(ushort wKey)
 	{
 		ed = (ushort)((uint)wKey + 55511u);
@@ -759,11 +754,6 @@ internal unsafe partial class Module1
 	internal static void fdone(filefindRec* pR)
 	{
 		_findclose(*(int*)pR);
-	}
-
-	internal static sbyte* strrchr(sbyte* _Str, int _Ch)
-	{
-		return StrRChrImport(_Str, _Ch);
 	}
 
 	internal static uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
@@ -823,7 +813,7 @@ internal unsafe partial class Module1
 
 	internal static void* GetProcFromLib(HINSTANCE__* hD, sbyte* pszFxnName)
 	{
-		return (void*)GetProcAddress(hD, pszFxnName);
+		return GetProcAddress(hD, pszFxnName);
 	}
 
 	internal static int LinkToPtCnvrt()
@@ -838,10 +828,10 @@ internal unsafe partial class Module1
 
 	internal static void UnlinkFromPtViewer()
 	{
-		if (qn != null)
+		if (hPtViewer != null)
 		{
-			FreeLibrary(qn);
-			qn = null;
+			FreeLibrary(hPtViewer);
+			hPtViewer = null;
 		}
 		ph = 0;
 		qi = null;
@@ -900,11 +890,11 @@ internal unsafe partial class Module1
 		int outbyte;
 		if ((byte)((cc + 191) & 255) <= 25u)
 		{
-			outbyte = (int)(cc | 0x20);
+			outbyte = cc | 0x20;
 		}
 		else
 		{
-			outbyte = (int)cc;
+			outbyte = cc;
 		}
 		return (sbyte)outbyte;
 	}
@@ -914,16 +904,14 @@ internal unsafe partial class Module1
 		int ans;
 		if (psel != ePageSel.PORTRAIT)
 		{
-			int tans;
 			if (psel == ePageSel.ALTERNATE_PORTRAIT)
 			{
-				tans = 8;
+				ans = 8;
 			}
 			else
 			{
-				tans = 1;
+				ans = 1;
 			}
-			ans = tans;
 		}
 		else
 		{
@@ -934,7 +922,7 @@ internal unsafe partial class Module1
 
 	internal static HDC__* GetPrinterDC32()
 	{
-		return CreateDCA(null, ur, null, (_devicemodeA*)wa);
+		return CreateDCA(null, pszPrinterName, null, (_devicemodeA*)pDevMode);
 	}
 
 	internal static short TermInstance()
@@ -962,23 +950,23 @@ internal unsafe partial class Module1
 
 	internal static void statPoll(int* r_Abort)
 	{
-		*r_Abort = wo;
+		*r_Abort = bAbort;
 	}
 
 	internal static void statFrac(int fnow, int fmax)
 	{
 		if (bQuiet == 0 && !(hStatusDlg == null))
 		{
-			int tval;
+			int percent;
 			if (0 < fmax && fnow < fmax)
 			{
-				tval = fnow * 100 / fmax;
+				percent = fnow * 100 / fmax;
 			}
 			else
 			{
-				tval = 100;
+				percent = 100;
 			}
-			SendMessageA(hStatusDlg, 2048u, 4uL, tval);
+			SendMessageA(hStatusDlg, 2048u, 4uL, percent);
 			DoPeeks();
 		}
 	}
@@ -1128,17 +1116,17 @@ internal unsafe partial class Module1
 
 	internal static int inmemdlgAddButton(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id)
 	{
-		return ajz(pHandle, pR, pszTitle, id, 128, 0);
+		return inmemdlgAddItem(pHandle, pR, pszTitle, id, 128, 0);
 	}
 
 	internal static int inmemdlgAddCheckBox(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id)
 	{
-		return ajz(pHandle, pR, pszTitle, id, 128, 3);
+		return inmemdlgAddItem(pHandle, pR, pszTitle, id, 128, 3);
 	}
 
 	internal static int inmemdlgAddStatic(void* pHandle, tagRECT* pR, sbyte* pszTitle)
 	{
-		return ajz(pHandle, pR, pszTitle, -1, 130, 0);
+		return inmemdlgAddItem(pHandle, pR, pszTitle, -1, 130, 0);
 	}
 
 	internal static int ScaleDim(int dim)
@@ -1157,8 +1145,7 @@ internal unsafe partial class Module1
 			{
 			case 1uL:
 			{
-				int townid2 = ((IsDlgButtonChecked(hDlg, 3) == 0) ? 1 : 2);
-				EndDialog(hDlg, townid2);
+				EndDialog(hDlg, ((IsDlgButtonChecked(hDlg, 3) == 0) ? 1 : 2));
 				break;
 			}
 			case 2uL:
@@ -1333,8 +1320,7 @@ internal unsafe partial class Module1
 		}
 		catch (Exception ex)
 		{
-			Exception ex2 = ex;
-			ThrowNestedModuleLoadException(innerException, ex2);
+			ThrowNestedModuleLoadException(innerException, ex);
 		}
 		catch
 		{
@@ -1364,12 +1350,11 @@ internal unsafe partial class Module1
 		}
 		catch (Exception ex)
 		{
-			Exception ex2 = ex;
 			if (flag)
 			{
-				CleanupAfterFailure(support, ex2);
+				CleanupAfterFailure(support, ex);
 			}
-			ThrowModuleLoadException(GcRootGetTarget((de*)support), ex2);
+			ThrowModuleLoadException(GcRootGetTarget((de*)support), ex);
 		}
 		catch
 		{
@@ -1377,7 +1362,7 @@ internal unsafe partial class Module1
 			{
 				CleanupAfterFailure(support, null);
 			}
-			ThrowModuleLoadException(GcRootGetTarget((de*)support), (Exception)null);
+			ThrowModuleLoadException(GcRootGetTarget((de*)support), null);
 		}
 	}
 
@@ -1488,9 +1473,9 @@ internal unsafe partial class Module1
 		if (TryAddModuleRef())
 		{
 			void* intptr = (void*)Marshal.AllocHGlobal(256);
-			aeh = (delegate*<void>*)_encode_pointer(intptr);
-			aei = aeh;
-			aeg = 32uL;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intptr);
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		return result;
