@@ -136,12 +136,12 @@ internal partial class Module1
     /// <summary>
     /// Returns 5 rather than 0, unlike the neighbouring stubs.
     /// </summary>
-    internal static unsafe int ImageStubGetRect(CImgDil* a, void* _parg1, DeviceContextHandle* _parg2, tagRECT* _parg3, tagRECT* _parg4)
+    internal static unsafe int ImageStubGetRect(CImgDil* a, void* _parg1, HDC__* _parg2, tagRECT* _parg3, tagRECT* _parg4)
     {
         return 5;
     }
 
-    internal static unsafe int ImageStubSetRect(CImgDil* a, void* _parg1, DeviceContextHandle* _parg2, tagRECT* _parg3, tagRECT* _parg4)
+    internal static unsafe int ImageStubSetRect(CImgDil* a, void* _parg1, HDC__* _parg2, tagRECT* _parg3, tagRECT* _parg4)
     {
         return 0;
     }
@@ -752,7 +752,7 @@ internal partial class Module1
 
     /// <summary>
     /// The opaque branch adds zero to items, so the request is always calloc(items, size). The
-    /// result is zero-filled memory to be released with ZlibFree.
+    /// result is zero-filled memory to be released with zcfree.
     /// </summary>
     internal unsafe static void* zcalloc(void* opaque, uint items, uint size)
     {
@@ -764,7 +764,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ZlibFree(void* opaque, void* ptr)
+    internal unsafe static void zcfree(void* opaque, void* ptr)
     {
         global::Module1.free(ptr);
     }

@@ -12,7 +12,6 @@ internal struct TifCodec { }
 internal struct BmpCodec { }
 internal struct PcxCodec { }
 internal struct JpegBlock { }
-internal struct DeviceContextHandle { }
 internal struct vpImageData { }
 internal struct tagSTATUS { }
 internal struct tagLZWCONTEXT { }
