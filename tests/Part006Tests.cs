@@ -141,7 +141,7 @@ public unsafe class Part006Tests
         int fd = open(path, 0);
         try
         {
-            void* h = M.ReadBitmapData(fd, offset, num, order, size);
+            void* h = M.ReadTiffArray(fd, offset, num, order, size);
             if (h == null)
                 return null;
             var r = new uint[num];
@@ -156,7 +156,7 @@ public unsafe class Part006Tests
     }
 
     [Fact]
-    public void ReadBitmapDataReadsSwapsAndWidensTagArrays()
+    public void ReadTiffArrayReadsSwapsAndWidensTagArrays()
     {
         byte[] head = { 9, 9, 9, 9 };
         byte[] le16 = { 1, 0, 0x34, 0x12, 0xFF, 0xFF }, be16 = { 0, 1, 0x12, 0x34, 0xFF, 0xFF };
@@ -170,7 +170,7 @@ public unsafe class Part006Tests
         string path = Path.GetTempFileName();
         File.WriteAllBytes(path, at4(le16));
         int fd = open(path, 0);
-        Assert.True(M.ReadBitmapData(fd, 4, 0x40000001, 18761, 2) == null);   // a count whose byte size passes 32 bits
+        Assert.True(M.ReadTiffArray(fd, 4, 0x40000001, 18761, 2) == null);   // a count whose byte size passes 32 bits
         close(fd);
         File.Delete(path);
     }

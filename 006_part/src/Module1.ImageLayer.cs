@@ -529,7 +529,7 @@ internal partial class Module1
     /// The caller must lock it to read the values and must free it. On any failure the result is
     /// null.
     /// </summary>
-    internal static unsafe void* ReadBitmapData(int fHand, int offset, uint num, int order, int size)
+    internal static unsafe void* ReadTiffArray(int fHand, int offset, uint num, int order, int size)
     {
         // The block always has room for num 32-bit values, even when 16-bit values are read. This
         // lets the later widening happen in place. A count whose byte size passes 32 bits is refused.

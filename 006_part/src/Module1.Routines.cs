@@ -1,6 +1,6 @@
 /*
  * The module's own plain routines that the decompiled files call and do not hold: the file test
- * behind the page counters, the byte swaps and widening behind ReadBitmapData, and the C++
+ * behind the page counters, the byte swaps and widening behind ReadTiffArray, and the C++
  * operators new and delete with the unwind helper the document factories use.
  */
 using System.IO;
