@@ -214,12 +214,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* CopyGlobalImageHandle(CImgMan* a, void* hSrc)
     {
-        void* ptr = null;
         // GlobalSize is narrowed to 32 bits before widening, so the copy length is the source size
         // modulo 4 GB.
-        ulong num = (uint)global::Module1.GlobalSize(hSrc);
-        ptr = global::Module1.GlobalAlloc(66U, num);
-        if (ptr == null)
+        ulong size = (uint)global::Module1.GlobalSize(hSrc);
+        void* hDst = global::Module1.GlobalAlloc(66U, size);
+        if (hDst == null)
         {
             // Every failure path records error 6 and sets the same error code. It first releases
             // whatever was already allocated or locked, so nothing leaks on null.
@@ -227,31 +226,31 @@ internal partial class Module1
             global::Module1.SetImageErrorCode(a, 6);
             return null;
         }
-        byte* ptr2 = (byte*)global::Module1.GlobalLock(ptr);
-        if (ptr2 == null)
+        byte* pDst = (byte*)global::Module1.GlobalLock(hDst);
+        if (pDst == null)
         {
-            global::Module1.GlobalFree(ptr);
+            global::Module1.GlobalFree(hDst);
             global::Module1.RecordImageError(a, 0L, 6, 0, 0L, 200);
             global::Module1.SetImageErrorCode(a, 6);
             return null;
         }
-        byte* ptr3 = (byte*)global::Module1.GlobalLock(hSrc);
-        if (ptr3 == null)
+        byte* pSrc = (byte*)global::Module1.GlobalLock(hSrc);
+        if (pSrc == null)
         {
             // The new block is already locked at this point, so it must be unlocked before
             // GlobalFree.
-            global::Module1.GlobalUnlock(ptr);
-            global::Module1.GlobalFree(ptr);
+            global::Module1.GlobalUnlock(hDst);
+            global::Module1.GlobalFree(hDst);
             global::Module1.RecordImageError(a, 0L, 6, 0, 0L, 200);
             global::Module1.SetImageErrorCode(a, 6);
             return null;
         }
         // memmove copies exactly the source size into a block allocated with that same size, so
         // the copy never overruns.
-        global::Module1.memmove(ptr2, ptr3, num);
+        global::Module1.memmove(pDst, pSrc, size);
         global::Module1.GlobalUnlock(hSrc);
-        global::Module1.GlobalUnlock(ptr);
-        return ptr;
+        global::Module1.GlobalUnlock(hDst);
+        return hDst;
     }
 
     internal static unsafe int ReleasePclmState(PclmCodec* a)
@@ -537,59 +536,59 @@ internal partial class Module1
         {
             return null;
         }
-        uint num2 = num * 4U;
-        uint num3;
+        uint blockSize = num * 4U;
+        uint readSize;
         if (size == 4)
         {
-            num3 = num2;
+            readSize = blockSize;
         }
         else
         {
             // Any size other than 4 reads 16-bit values. For example, num 10 with size 3 allocates
             // 40 bytes but reads 20.
-            num3 = num2 >> 1;
+            readSize = blockSize >> 1;
         }
-        void* ptr = global::Module1.GlobalAlloc(8258U, num2);
-        if (ptr == null)
+        void* hBlock = global::Module1.GlobalAlloc(8258U, blockSize);
+        if (hBlock == null)
         {
             return null;
         }
-        sbyte* ptr2 = (sbyte*)global::Module1.GlobalLock(ptr);
+        sbyte* pData = (sbyte*)global::Module1.GlobalLock(hBlock);
         // Records the current file position so it can be restored after the read. If the read
         // comes up short, the method returns before restoring it, so the position is left after
         // the read.
-        int num4 = global::Module1._llseek(fHand, 0, 1);
+        int savedPos = global::Module1._llseek(fHand, 0, 1);
         global::Module1._llseek(fHand, offset, 0);
-        if (global::Module1._lread(fHand, ptr2, num3) != num3)
+        if (global::Module1._lread(fHand, pData, readSize) != readSize)
         {
-            global::Module1.GlobalUnlock(ptr);
-            global::Module1.GlobalFree(ptr);
+            global::Module1.GlobalUnlock(hBlock);
+            global::Module1.GlobalFree(hBlock);
             return null;
         }
-        global::Module1._llseek(fHand, num4, 0);
+        global::Module1._llseek(fHand, savedPos, 0);
         // Byte swapping happens only for order 19789, and it runs before widening. That way 16-bit
         // values are swapped as 16-bit units.
         if (order == 19789)
         {
             if (size == 4)
             {
-                global::Module1.SwapLongBytes(ptr2, num);
+                global::Module1.SwapLongBytes(pData, num);
             }
             else
             {
-                global::Module1.SwapShortBytes(ptr2, num);
+                global::Module1.SwapShortBytes(pData, num);
             }
         }
         // Only size 3 widens the 16-bit values to 32 bits inside the same buffer. Other non-4
         // sizes leave them as 16-bit entries.
         if (size == 3)
         {
-            global::Module1.ExpandShortsToLongs((uint*)ptr2, num);
+            global::Module1.ExpandShortsToLongs((uint*)pData, num);
         }
         // Unlocks before returning, so the caller receives a handle rather than the locked
         // pointer.
-        global::Module1.GlobalUnlock(ptr);
-        return ptr;
+        global::Module1.GlobalUnlock(hBlock);
+        return hBlock;
     }
 
     /// <summary>
