@@ -111,8 +111,8 @@ internal partial class Module1
     internal static ulong __exit_list_size_app_domain;
     internal static Progress.State CurrentProgressState, CompletedProgressState, FinalProgressState, PendingProgressState;
     internal static bool IsPrimaryInitialized, IsSecondaryInitialized, NeedsCrtExit, IsProgressActive;
-    internal static int ModuleInitCount, ProgressStepIndex, ProgressStepCount, ProgressRetryCount;
-    internal static long ProgressContext;
+    internal static int ModuleInitCount, DomainInitialized, DomainUnloadStarted, LockRefCount;
+    internal static long LockHandle;
     internal static uint __native_dllmain_reason = uint.MaxValue, __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
 }

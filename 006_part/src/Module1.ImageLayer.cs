@@ -774,7 +774,7 @@ internal partial class Module1
     /// nor 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsProcessDetaching()
+    internal static bool IsSafeForManagedCode()
     {
         int num;
         if (__native_dllmain_reason == uint.MaxValue)
@@ -815,7 +815,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static int KeepCookieAlive(void* cookie)
+    internal unsafe static int DoNothing(void* cookie)
     {
         // Ignores cookie, keeps a boxed int alive, and always returns 0.
         GC.KeepAlive((object)int.MaxValue);
@@ -827,7 +827,7 @@ internal partial class Module1
     /// secondary module is not marked initialized and __native_startup_state is still 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ShouldRunExitHandlers()
+    internal static bool NeedsModuleInit()
     {
         int num;
         if ((IsPrimaryModule() && !global::Module1.IsPrimaryInitialized) || (IsSecondaryModule() && !global::Module1.IsSecondaryInitialized && (int)__native_startup_state == 0))
@@ -843,20 +843,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Zeroing ProgressStepIndex makes OnProcessExit skip its callbacks.
+    /// Zeroing DomainInitialized makes OnProcessExit skip its callbacks.
     /// </summary>
-    internal static void ClearExitRequested()
+    internal static void ClearDomainInitialized()
     {
-        global::Module1.ProgressStepIndex = 0;
+        global::Module1.DomainInitialized = 0;
     }
 
     /// <summary>
     /// Resets the once-only guard that OnProcessExit sets to 1 with Interlocked.Exchange, allowing
     /// one more run.
     /// </summary>
-    internal static void ClearExitCallbackFlag()
+    internal static void ClearDomainUnloadStarted()
     {
-        global::Module1.ProgressStepCount = 0;
+        global::Module1.DomainUnloadStarted = 0;
     }
 
     internal static void ClearDomainFlag()
@@ -888,7 +888,7 @@ internal partial class Module1
     /// Stores the failure message in the handle before the step runs. If the step throws inside
     /// RunModuleInitialization, that message is read back for ThrowModuleLoadException.
     /// </summary>
-    internal unsafe static void ReportInitFailure(LanguageSupport* param0)
+    internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* param0)
     {
         global::Module1.SetNativeHandleTarget((NativeHandleHolder*)param0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         global::Module1.InitializeDefaultDomain();
@@ -897,7 +897,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadEvents(LanguageSupport* param0)
     {
-        // Same message-first pattern as ReportInitFailure, here before OnProcessExit is attached
+        // Same message-first pattern as InitializeDefaultAppDomain, here before OnProcessExit is attached
         // to process exit.
         global::Module1.SetNativeHandleTarget((NativeHandleHolder*)param0, "The C++ module failed to load during registration for the unload events.\n");
         EventHandler value = global::Module1.OnProcessExit;
@@ -931,9 +931,9 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void OnProcessExit(object source, EventArgs arguments)
     {
-        // Runs only when ProgressStepIndex is non-zero. Exchange lets exactly one caller swap
-        // ProgressStepCount from 0 to 1, so repeated exit events do nothing.
-        if (global::Module1.ProgressStepIndex != 0 && Interlocked.Exchange(ref global::Module1.ProgressStepCount, 1) == 0)
+        // Runs only when DomainInitialized is non-zero. Exchange lets exactly one caller swap
+        // DomainUnloadStarted from 0 to 1, so repeated exit events do nothing.
+        if (global::Module1.DomainInitialized != 0 && Interlocked.Exchange(ref global::Module1.DomainUnloadStarted, 1) == 0)
         {
             // The count is decremented before the app exit callback. Only the module that brings
             // ModuleInitCount to 0 runs RunFinalCleanup, and it does so after its own callback.
@@ -948,7 +948,7 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void HandleExitException(LanguageSupport* param0, Exception innerException)
+    internal unsafe static void CleanupAfterFailure(LanguageSupport* param0, Exception innerException)
     {
         try
         {
@@ -1002,7 +1002,7 @@ internal partial class Module1
             // message the last SetNativeHandleTarget call stored.
             if (flag)
             {
-                global::Module1.HandleExitException(param0, ex);
+                global::Module1.CleanupAfterFailure(param0, ex);
             }
             global::Module1.ThrowModuleLoadException(global::Module1.GetNativeHandleTarget((NativeHandleHolder*)param0), ex);
         }
@@ -1010,7 +1010,7 @@ internal partial class Module1
         {
             if (flag)
             {
-                global::Module1.HandleExitException(param0, null);
+                global::Module1.CleanupAfterFailure(param0, null);
             }
             global::Module1.ThrowModuleLoadException(global::Module1.GetNativeHandleTarget((NativeHandleHolder*)param0), null);
         }
@@ -1069,11 +1069,11 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static ValueType GetStoredHandleObject()
     {
-        // A zero ProgressContext yields null. Otherwise the stored value is rebuilt into a
+        // A zero LockHandle yields null. Otherwise the stored value is rebuilt into a
         // GCHandle and returned boxed.
-        if ((ulong)global::Module1.ProgressContext != 0uL)
+        if ((ulong)global::Module1.LockHandle != 0uL)
         {
-            IntPtr intPtr = new IntPtr(global::Module1.ProgressContext);
+            IntPtr intPtr = new IntPtr(global::Module1.LockHandle);
             return (ValueType)GCHandle.FromIntPtr(intPtr);
         }
         return null;
@@ -1097,7 +1097,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Creates the lock object on first use and restarts ProgressRetryCount at 0. Every call then
+    /// Creates the lock object on first use and restarts LockRefCount at 0. Every call then
     /// adds one, so two calls leave a count of 2. Checked arithmetic throws on overflow.
     /// </summary>
     [DebuggerStepThrough]
@@ -1108,11 +1108,11 @@ internal partial class Module1
             if (!global::Module1.HasStoredHandle())
             {
                 object value = new object();
-                global::Module1.ProgressContext = 0L;
+                global::Module1.LockHandle = 0L;
                 global::Module1.SetLockObject(value);
-                global::Module1.ProgressRetryCount = 0;
+                global::Module1.LockRefCount = 0;
             }
-            global::Module1.ProgressRetryCount++;
+            global::Module1.LockRefCount++;
         }
     }
 
@@ -1163,8 +1163,8 @@ internal partial class Module1
     {
         checked
         {
-            global::Module1.ProgressRetryCount += -1;
-            if (global::Module1.ProgressRetryCount == 0)
+            global::Module1.LockRefCount += -1;
+            if (global::Module1.LockRefCount == 0)
             {
                 global::Module1.ReleaseLockObject();
             }
