@@ -291,7 +291,7 @@ internal partial class Module1
     internal static unsafe int IsTextLineChar(sbyte* p)
     {
         sbyte b = *p;
-        return (int)((b != 0 && b != 13 && b != 10) ? 0 : 1);
+        return (b != 0 && b != 13 && b != 10) ? 0 : 1;
     }
 
     /// <summary>
@@ -615,8 +615,7 @@ internal partial class Module1
     /// </summary>
     internal static int jdiv_round_up(int a, int b)
     {
-        int num = (a + b - 1) / b;
-        return num;
+        return (a + b - 1) / b;
     }
 
     /// <summary>
@@ -625,15 +624,14 @@ internal partial class Module1
     internal static int jround_up(int a, int b)
     {
         a += b - 1;
-        int num = a - a % b;
-        return num;
+        return a - a % b;
     }
 
     internal unsafe static void jcopy_block_row(JpegBlock* input_row, JpegBlock* output_row, uint num_blocks)
     {
         // Each block is 128 bytes, which is 64 two-byte coefficients, so 3 blocks copy 384 bytes.
         // The rows must not overlap, because memcpy is used.
-        memcpy((void*)output_row, (void*)input_row, num_blocks * 128UL);
+        memcpy(output_row, input_row, num_blocks * 128UL);
     }
 
     internal unsafe static void jzero_far(void* target, ulong bytestozero)
@@ -646,8 +644,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int GetDecompressStatus(jpeg_decompress_struct* cinfo)
     {
-        int num = 0;
-        return num;
+        return 0;
     }
 
     /// <summary>
@@ -679,16 +676,14 @@ internal partial class Module1
     {
         // Maps j from the range 0..maxj onto 0..255 with rounding. For example, j 1 and maxj 3
         // gives (255 + 1) / 3 = 85. maxj must be non-zero.
-        int num = (j * 255 + maxj / 2) / maxj;
-        return num;
+        return (j * 255 + maxj / 2) / maxj;
     }
 
     internal unsafe static int ScaleSampleRoundedOdd(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
         // Maps j to the centre of its slice of 0..255. For example, with maxj 3, j 0 gives 258 / 6
         // = 43 and j 2 gives 1278 / 6 = 213.
-        int num = ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
-        return num;
+        return ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
     }
 
     internal unsafe static void NoOpStartOutput(jpeg_decompress_struct* cinfo)
@@ -701,8 +696,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* jpeg_get_small(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* result = global::Module1.malloc(sizeofobject);
-        return result;
+        return global::Module1.malloc(sizeofobject);
     }
 
     internal unsafe static void jpeg_free_small(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -712,8 +706,7 @@ internal partial class Module1
 
     internal unsafe static void* jpeg_get_large(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* result = global::Module1.malloc(sizeofobject);
-        return result;
+        return global::Module1.malloc(sizeofobject);
     }
 
     internal unsafe static void jpeg_free_large(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -726,8 +719,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int jpeg_mem_init(jpeg_common_struct* cinfo)
     {
-        int num = 1000000;
-        return num;
+        return 1000000;
     }
 
     internal unsafe static void jpeg_mem_term(jpeg_common_struct* cinfo)
@@ -738,29 +730,22 @@ internal partial class Module1
     {
         // Passes 15 window bits, zlib's largest window, so every standard zlib stream can be
         // inflated.
-        int num = global::Module1.inflateInit2_(z, 15, version, stream_size);
-        return num;
+        return global::Module1.inflateInit2_(z, 15, version, stream_size);
     }
 
     internal unsafe static int inflate_blocks_sync_point(inflate_blocks_state* s)
     {
         // Returns 1 only when the first int of the blocks state equals 1.
-        int num = (*(int*)s == 1) ? 1 : 0;
-        return num;
+        return (*(int*)s == 1) ? 1 : 0;
     }
 
     /// <summary>
-    /// The opaque branch adds zero to items, so the request is always calloc(items, size). The
+    /// opaque is not used, so the request is always calloc(items, size). The
     /// result is zero-filled memory to be released with zcfree.
     /// </summary>
     internal unsafe static void* zcalloc(void* opaque, uint items, uint size)
     {
-        if (opaque != null)
-        {
-            items += size - size;
-        }
-        void* result = global::Module1.calloc((ulong)items, (ulong)size);
-        return result;
+        return global::Module1.calloc(items, size);
     }
 
     internal unsafe static void zcfree(void* opaque, void* ptr)
@@ -811,14 +796,13 @@ internal partial class Module1
         {
             num3 = 0;
         }
-        bool result = (byte)num3 != 0;
-        return result;
+        return (byte)num3 != 0;
     }
 
     internal unsafe static int DoNothing(void* cookie)
     {
         // Ignores cookie, keeps a boxed int alive, and always returns 0.
-        GC.KeepAlive((object)int.MaxValue);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -838,8 +822,7 @@ internal partial class Module1
         {
             num = 0;
         }
-        bool result = (byte)num != 0;
-        return result;
+        return (byte)num != 0;
     }
 
     /// <summary>
@@ -900,8 +883,7 @@ internal partial class Module1
         // Same message-first pattern as InitializeDefaultAppDomain, here before OnProcessExit is attached
         // to process exit.
         global::Module1.SetNativeHandleTarget((NativeHandleHolder*)param0, "The C++ module failed to load during registration for the unload events.\n");
-        EventHandler value = global::Module1.OnProcessExit;
-        global::Module1.RegisterProcessExitHandler(value);
+        global::Module1.RegisterProcessExitHandler(global::Module1.OnProcessExit);
     }
 
     internal static void RunAppExitCallback()
@@ -1074,7 +1056,7 @@ internal partial class Module1
         if ((ulong)global::Module1.LockHandle != 0uL)
         {
             IntPtr intPtr = new IntPtr(global::Module1.LockHandle);
-            return (ValueType)GCHandle.FromIntPtr(intPtr);
+            return GCHandle.FromIntPtr(intPtr);
         }
         return null;
     }
@@ -1092,8 +1074,7 @@ internal partial class Module1
         {
             num = 1;
         }
-        bool result = (byte)num != 0;
-        return result;
+        return (byte)num != 0;
     }
 
     /// <summary>
@@ -1177,9 +1158,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (global::Module1.EnsureHandleExists() == flag)
+        if (global::Module1.EnsureHandleExists())
         {
             // 256 bytes hold 32 eight-byte function pointers, which matches the size of 32 stored
             // below.
@@ -1197,8 +1177,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (global::Module1.EnsureHandleExists() == flag)
+        if (global::Module1.EnsureHandleExists())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
