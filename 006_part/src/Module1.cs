@@ -543,8 +543,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe int recalc_axis(int imgpix, int dstpix, int* pul, int* psdraw, int* pdd, int* pddraw, int scrollposn, int sres, int dres, int zoompct, int* pdbmin, int* pdbmax, int uldelta, int lim) {
-        int a, b, c;
-        int d = 0;
+        int ul, sdraw, ndst;
+        int dd = 0;
         int m;
         if (imgpix <= lim) {
             m = imgpix;
@@ -552,45 +552,43 @@ internal partial class Module1 {
             m = lim;
         }
         imgpix = m;
-        a = scrollposn * sres * 100 / zoompct / dres - uldelta;
-        int e;
-        int f;
-        int h, j;
-        if (a < 0) {
-            d = a * dres * zoompct / -100 / sres;
-            a = 0;
-            dstpix = dstpix - d;
-        } else if (a != 0) {
-            j = a * dres * zoompct / -100 / sres;
+        ul = scrollposn * sres * 100 / zoompct / dres - uldelta;
+        int ddraw;
+        int nsrc, dbmin;
+        if (ul < 0) {
+            dd = ul * dres * zoompct / -100 / sres;
+            ul = 0;
+            dstpix = dstpix - dd;
+        } else if (ul != 0) {
+            dbmin = ul * dres * zoompct / -100 / sres;
             goto L0;
         }
-        j = 0;
+        dbmin = 0;
 
         L0: ;
-        h = imgpix - a;
-        f = h;
-        c = zoom_dst_z(f, sres, dres, zoompct);
-        if (c > dstpix) {
-            e = dstpix;
-            b = dstpix * sres * 100 / zoompct / dres;
+        nsrc = imgpix - ul;
+        ndst = zoom_dst_z(nsrc, sres, dres, zoompct);
+        if (ndst > dstpix) {
+            ddraw = dstpix;
+            sdraw = dstpix * sres * 100 / zoompct / dres;
         } else {
-            b = f;
-            e = c;
+            sdraw = nsrc;
+            ddraw = ndst;
         }
-        if (b + a >= imgpix) {
-            b = h - 1;
+        if (sdraw + ul >= imgpix) {
+            sdraw = nsrc - 1;
         }
-        *psdraw = b;
-        *pddraw = e;
-        *pul = a;
-        *pdd = d;
+        *psdraw = sdraw;
+        *pddraw = ddraw;
+        *pul = ul;
+        *pdd = dd;
         if (pdbmin != null) {
-            *pdbmin = j;
+            *pdbmin = dbmin;
         }
         if (pdbmax != null) {
-            *pdbmax = c + 2;
+            *pdbmax = ndst + 2;
         }
-        return b > 0 ? 1 : 0;
+        return sdraw > 0 ? 1 : 0;
     }
 
     internal static unsafe void swapints(int* pa, int* pb) {
