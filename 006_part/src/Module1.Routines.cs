@@ -16,14 +16,6 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The same file test under the obfuscated name emq calls.
-    /// </summary>
-    internal static unsafe int emp(sbyte* szName)
-    {
-        return global::Module1.FileExists(szName);
-    }
-
-    /// <summary>
     /// Reverses the byte order of num 32-bit values in place.
     /// </summary>
     internal static unsafe void SwapLongBytes(sbyte* p, uint num)

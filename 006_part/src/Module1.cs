@@ -36,7 +36,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe int dod(CDialog* a, uint nIDTemplate, CWnd* pParentWnd) {
-        return dod(a, (ulong)(uint)(ushort)nIDTemplate, pParentWnd);
+        return dod(a, (ulong)(ushort)nIDTemplate, pParentWnd);
     }
 
     internal static unsafe void doi(CLckList* a) {
@@ -598,13 +598,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe int rotate_point(int x, int y, int sw, int sh, int nccw, int* rx, int* ry) {
-        int a;
+        int quarters;
         if (nccw < 0) {
-            a = (4 - -nccw % 4) % 4;
+            quarters = (4 - -nccw % 4) % 4;
         } else {
-            a = nccw % 4;
+            quarters = nccw % 4;
         }
-        switch (a) {
+        switch (quarters) {
             case 0:
                 goto L0;
             case 1:
@@ -616,7 +616,7 @@ internal partial class Module1 {
                 *ry = sh - y;
                 goto L1;
         }
-        if (a != 3) {
+        if (quarters != 3) {
             goto L1;
         }
         *rx = sw - y;
@@ -1154,8 +1154,7 @@ internal partial class Module1 {
                     } else {
                         b = 2;
                     }
-                    int a = b;
-                    EndDialog(hDlg, a);
+                    EndDialog(hDlg, b);
                 }
 
                 L0: ;
@@ -1237,7 +1236,7 @@ internal partial class Module1 {
         if (a > 0) {
             do {
                 sprintf(pnum, szFmt, a);
-                if (emp(szName) == 0) {
+                if (FileExists(szName) == 0) {
                     goto L0;
                 }
                 a = a + -1;
