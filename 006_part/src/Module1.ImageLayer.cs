@@ -136,12 +136,12 @@ internal partial class Module1
     /// <summary>
     /// Returns 5 rather than 0, unlike the neighbouring stubs.
     /// </summary>
-    internal static unsafe int ImageStubGetRect(CImgDil* a, void* _parg1, DeviceContextHandle* _parg2, tagRECT* _parg3, tagRECT* _parg4)
+    internal static unsafe int ImageStubGetRect(CImgDil* a, void* _parg1, HDC__* _parg2, tagRECT* _parg3, tagRECT* _parg4)
     {
         return 5;
     }
 
-    internal static unsafe int ImageStubSetRect(CImgDil* a, void* _parg1, DeviceContextHandle* _parg2, tagRECT* _parg3, tagRECT* _parg4)
+    internal static unsafe int ImageStubSetRect(CImgDil* a, void* _parg1, HDC__* _parg2, tagRECT* _parg3, tagRECT* _parg4)
     {
         return 0;
     }
@@ -214,12 +214,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* CopyGlobalImageHandle(CImgMan* a, void* hSrc)
     {
-        void* ptr = null;
         // GlobalSize is narrowed to 32 bits before widening, so the copy length is the source size
         // modulo 4 GB.
-        ulong num = (uint)global::Module1.GlobalSize(hSrc);
-        ptr = global::Module1.GlobalAlloc(66U, num);
-        if (ptr == null)
+        ulong size = (uint)global::Module1.GlobalSize(hSrc);
+        void* hDst = global::Module1.GlobalAlloc(66U, size);
+        if (hDst == null)
         {
             // Every failure path records error 6 and sets the same error code. It first releases
             // whatever was already allocated or locked, so nothing leaks on null.
@@ -227,31 +226,31 @@ internal partial class Module1
             global::Module1.SetImageErrorCode(a, 6);
             return null;
         }
-        byte* ptr2 = (byte*)global::Module1.GlobalLock(ptr);
-        if (ptr2 == null)
+        byte* pDst = (byte*)global::Module1.GlobalLock(hDst);
+        if (pDst == null)
         {
-            global::Module1.GlobalFree(ptr);
+            global::Module1.GlobalFree(hDst);
             global::Module1.RecordImageError(a, 0L, 6, 0, 0L, 200);
             global::Module1.SetImageErrorCode(a, 6);
             return null;
         }
-        byte* ptr3 = (byte*)global::Module1.GlobalLock(hSrc);
-        if (ptr3 == null)
+        byte* pSrc = (byte*)global::Module1.GlobalLock(hSrc);
+        if (pSrc == null)
         {
             // The new block is already locked at this point, so it must be unlocked before
             // GlobalFree.
-            global::Module1.GlobalUnlock(ptr);
-            global::Module1.GlobalFree(ptr);
+            global::Module1.GlobalUnlock(hDst);
+            global::Module1.GlobalFree(hDst);
             global::Module1.RecordImageError(a, 0L, 6, 0, 0L, 200);
             global::Module1.SetImageErrorCode(a, 6);
             return null;
         }
         // memmove copies exactly the source size into a block allocated with that same size, so
         // the copy never overruns.
-        global::Module1.memmove(ptr2, ptr3, num);
+        global::Module1.memmove(pDst, pSrc, size);
         global::Module1.GlobalUnlock(hSrc);
-        global::Module1.GlobalUnlock(ptr);
-        return ptr;
+        global::Module1.GlobalUnlock(hDst);
+        return hDst;
     }
 
     internal static unsafe int ReleasePclmState(PclmCodec* a)
@@ -292,7 +291,7 @@ internal partial class Module1
     internal static unsafe int IsTextLineChar(sbyte* p)
     {
         sbyte b = *p;
-        return (int)((b != 0 && b != 13 && b != 10) ? 0 : 1);
+        return (b != 0 && b != 13 && b != 10) ? 0 : 1;
     }
 
     /// <summary>
@@ -529,7 +528,7 @@ internal partial class Module1
     /// The caller must lock it to read the values and must free it. On any failure the result is
     /// null.
     /// </summary>
-    internal static unsafe void* ReadBitmapData(int fHand, int offset, uint num, int order, int size)
+    internal static unsafe void* ReadTiffArray(int fHand, int offset, uint num, int order, int size)
     {
         // The block always has room for num 32-bit values, even when 16-bit values are read. This
         // lets the later widening happen in place. A count whose byte size passes 32 bits is refused.
@@ -537,59 +536,59 @@ internal partial class Module1
         {
             return null;
         }
-        uint num2 = num * 4U;
-        uint num3;
+        uint blockSize = num * 4U;
+        uint readSize;
         if (size == 4)
         {
-            num3 = num2;
+            readSize = blockSize;
         }
         else
         {
             // Any size other than 4 reads 16-bit values. For example, num 10 with size 3 allocates
             // 40 bytes but reads 20.
-            num3 = num2 >> 1;
+            readSize = blockSize >> 1;
         }
-        void* ptr = global::Module1.GlobalAlloc(8258U, num2);
-        if (ptr == null)
+        void* hBlock = global::Module1.GlobalAlloc(8258U, blockSize);
+        if (hBlock == null)
         {
             return null;
         }
-        sbyte* ptr2 = (sbyte*)global::Module1.GlobalLock(ptr);
+        sbyte* pData = (sbyte*)global::Module1.GlobalLock(hBlock);
         // Records the current file position so it can be restored after the read. If the read
         // comes up short, the method returns before restoring it, so the position is left after
         // the read.
-        int num4 = global::Module1._llseek(fHand, 0, 1);
+        int savedPos = global::Module1._llseek(fHand, 0, 1);
         global::Module1._llseek(fHand, offset, 0);
-        if (global::Module1._lread(fHand, ptr2, num3) != num3)
+        if (global::Module1._lread(fHand, pData, readSize) != readSize)
         {
-            global::Module1.GlobalUnlock(ptr);
-            global::Module1.GlobalFree(ptr);
+            global::Module1.GlobalUnlock(hBlock);
+            global::Module1.GlobalFree(hBlock);
             return null;
         }
-        global::Module1._llseek(fHand, num4, 0);
+        global::Module1._llseek(fHand, savedPos, 0);
         // Byte swapping happens only for order 19789, and it runs before widening. That way 16-bit
         // values are swapped as 16-bit units.
         if (order == 19789)
         {
             if (size == 4)
             {
-                global::Module1.SwapLongBytes(ptr2, num);
+                global::Module1.SwapLongBytes(pData, num);
             }
             else
             {
-                global::Module1.SwapShortBytes(ptr2, num);
+                global::Module1.SwapShortBytes(pData, num);
             }
         }
         // Only size 3 widens the 16-bit values to 32 bits inside the same buffer. Other non-4
         // sizes leave them as 16-bit entries.
         if (size == 3)
         {
-            global::Module1.ExpandShortsToLongs((uint*)ptr2, num);
+            global::Module1.ExpandShortsToLongs((uint*)pData, num);
         }
         // Unlocks before returning, so the caller receives a handle rather than the locked
         // pointer.
-        global::Module1.GlobalUnlock(ptr);
-        return ptr;
+        global::Module1.GlobalUnlock(hBlock);
+        return hBlock;
     }
 
     /// <summary>
@@ -616,8 +615,7 @@ internal partial class Module1
     /// </summary>
     internal static int jdiv_round_up(int a, int b)
     {
-        int num = (a + b - 1) / b;
-        return num;
+        return (a + b - 1) / b;
     }
 
     /// <summary>
@@ -626,15 +624,14 @@ internal partial class Module1
     internal static int jround_up(int a, int b)
     {
         a += b - 1;
-        int num = a - a % b;
-        return num;
+        return a - a % b;
     }
 
     internal unsafe static void jcopy_block_row(JpegBlock* input_row, JpegBlock* output_row, uint num_blocks)
     {
         // Each block is 128 bytes, which is 64 two-byte coefficients, so 3 blocks copy 384 bytes.
         // The rows must not overlap, because memcpy is used.
-        memcpy((void*)output_row, (void*)input_row, num_blocks * 128UL);
+        memcpy(output_row, input_row, num_blocks * 128UL);
     }
 
     internal unsafe static void jzero_far(void* target, ulong bytestozero)
@@ -647,8 +644,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int GetDecompressStatus(jpeg_decompress_struct* cinfo)
     {
-        int num = 0;
-        return num;
+        return 0;
     }
 
     /// <summary>
@@ -680,16 +676,14 @@ internal partial class Module1
     {
         // Maps j from the range 0..maxj onto 0..255 with rounding. For example, j 1 and maxj 3
         // gives (255 + 1) / 3 = 85. maxj must be non-zero.
-        int num = (j * 255 + maxj / 2) / maxj;
-        return num;
+        return (j * 255 + maxj / 2) / maxj;
     }
 
     internal unsafe static int ScaleSampleRoundedOdd(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
         // Maps j to the centre of its slice of 0..255. For example, with maxj 3, j 0 gives 258 / 6
         // = 43 and j 2 gives 1278 / 6 = 213.
-        int num = ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
-        return num;
+        return ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
     }
 
     internal unsafe static void NoOpStartOutput(jpeg_decompress_struct* cinfo)
@@ -702,8 +696,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* jpeg_get_small(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* result = global::Module1.malloc(sizeofobject);
-        return result;
+        return global::Module1.malloc(sizeofobject);
     }
 
     internal unsafe static void jpeg_free_small(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -713,8 +706,7 @@ internal partial class Module1
 
     internal unsafe static void* jpeg_get_large(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* result = global::Module1.malloc(sizeofobject);
-        return result;
+        return global::Module1.malloc(sizeofobject);
     }
 
     internal unsafe static void jpeg_free_large(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -727,8 +719,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int jpeg_mem_init(jpeg_common_struct* cinfo)
     {
-        int num = 1000000;
-        return num;
+        return 1000000;
     }
 
     internal unsafe static void jpeg_mem_term(jpeg_common_struct* cinfo)
@@ -739,32 +730,25 @@ internal partial class Module1
     {
         // Passes 15 window bits, zlib's largest window, so every standard zlib stream can be
         // inflated.
-        int num = global::Module1.inflateInit2_(z, 15, version, stream_size);
-        return num;
+        return global::Module1.inflateInit2_(z, 15, version, stream_size);
     }
 
     internal unsafe static int inflate_blocks_sync_point(inflate_blocks_state* s)
     {
         // Returns 1 only when the first int of the blocks state equals 1.
-        int num = (*(int*)s == 1) ? 1 : 0;
-        return num;
+        return (*(int*)s == 1) ? 1 : 0;
     }
 
     /// <summary>
-    /// The opaque branch adds zero to items, so the request is always calloc(items, size). The
-    /// result is zero-filled memory to be released with ZlibFree.
+    /// opaque is not used, so the request is always calloc(items, size). The
+    /// result is zero-filled memory to be released with zcfree.
     /// </summary>
     internal unsafe static void* zcalloc(void* opaque, uint items, uint size)
     {
-        if (opaque != null)
-        {
-            items += size - size;
-        }
-        void* result = global::Module1.calloc((ulong)items, (ulong)size);
-        return result;
+        return global::Module1.calloc(items, size);
     }
 
-    internal unsafe static void ZlibFree(void* opaque, void* ptr)
+    internal unsafe static void zcfree(void* opaque, void* ptr)
     {
         global::Module1.free(ptr);
     }
@@ -775,7 +759,7 @@ internal partial class Module1
     /// nor 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsProcessDetaching()
+    internal static bool IsSafeForManagedCode()
     {
         int num;
         if (__native_dllmain_reason == uint.MaxValue)
@@ -812,14 +796,13 @@ internal partial class Module1
         {
             num3 = 0;
         }
-        bool result = (byte)num3 != 0;
-        return result;
+        return (byte)num3 != 0;
     }
 
-    internal unsafe static int KeepCookieAlive(void* cookie)
+    internal unsafe static int DoNothing(void* cookie)
     {
         // Ignores cookie, keeps a boxed int alive, and always returns 0.
-        GC.KeepAlive((object)int.MaxValue);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -828,7 +811,7 @@ internal partial class Module1
     /// secondary module is not marked initialized and __native_startup_state is still 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ShouldRunExitHandlers()
+    internal static bool NeedsModuleInit()
     {
         int num;
         if ((IsPrimaryModule() && !global::Module1.IsPrimaryInitialized) || (IsSecondaryModule() && !global::Module1.IsSecondaryInitialized && (int)__native_startup_state == 0))
@@ -839,25 +822,24 @@ internal partial class Module1
         {
             num = 0;
         }
-        bool result = (byte)num != 0;
-        return result;
+        return (byte)num != 0;
     }
 
     /// <summary>
-    /// Zeroing ProgressStepIndex makes OnProcessExit skip its callbacks.
+    /// Zeroing DomainInitialized makes OnProcessExit skip its callbacks.
     /// </summary>
-    internal static void ClearExitRequested()
+    internal static void ClearDomainInitialized()
     {
-        global::Module1.ProgressStepIndex = 0;
+        global::Module1.DomainInitialized = 0;
     }
 
     /// <summary>
     /// Resets the once-only guard that OnProcessExit sets to 1 with Interlocked.Exchange, allowing
     /// one more run.
     /// </summary>
-    internal static void ClearExitCallbackFlag()
+    internal static void ClearDomainUnloadStarted()
     {
-        global::Module1.ProgressStepCount = 0;
+        global::Module1.DomainUnloadStarted = 0;
     }
 
     internal static void ClearDomainFlag()
@@ -889,7 +871,7 @@ internal partial class Module1
     /// Stores the failure message in the handle before the step runs. If the step throws inside
     /// RunModuleInitialization, that message is read back for ThrowModuleLoadException.
     /// </summary>
-    internal unsafe static void ReportInitFailure(LanguageSupport* param0)
+    internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* param0)
     {
         global::Module1.SetNativeHandleTarget((NativeHandleHolder*)param0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         global::Module1.InitializeDefaultDomain();
@@ -898,11 +880,10 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadEvents(LanguageSupport* param0)
     {
-        // Same message-first pattern as ReportInitFailure, here before OnProcessExit is attached
+        // Same message-first pattern as InitializeDefaultAppDomain, here before OnProcessExit is attached
         // to process exit.
         global::Module1.SetNativeHandleTarget((NativeHandleHolder*)param0, "The C++ module failed to load during registration for the unload events.\n");
-        EventHandler value = global::Module1.OnProcessExit;
-        global::Module1.RegisterProcessExitHandler(value);
+        global::Module1.RegisterProcessExitHandler(global::Module1.OnProcessExit);
     }
 
     internal static void RunAppExitCallback()
@@ -932,9 +913,9 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void OnProcessExit(object source, EventArgs arguments)
     {
-        // Runs only when ProgressStepIndex is non-zero. Exchange lets exactly one caller swap
-        // ProgressStepCount from 0 to 1, so repeated exit events do nothing.
-        if (global::Module1.ProgressStepIndex != 0 && Interlocked.Exchange(ref global::Module1.ProgressStepCount, 1) == 0)
+        // Runs only when DomainInitialized is non-zero. Exchange lets exactly one caller swap
+        // DomainUnloadStarted from 0 to 1, so repeated exit events do nothing.
+        if (global::Module1.DomainInitialized != 0 && Interlocked.Exchange(ref global::Module1.DomainUnloadStarted, 1) == 0)
         {
             // The count is decremented before the app exit callback. Only the module that brings
             // ModuleInitCount to 0 runs RunFinalCleanup, and it does so after its own callback.
@@ -949,7 +930,7 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void HandleExitException(LanguageSupport* param0, Exception innerException)
+    internal unsafe static void CleanupAfterFailure(LanguageSupport* param0, Exception innerException)
     {
         try
         {
@@ -1003,7 +984,7 @@ internal partial class Module1
             // message the last SetNativeHandleTarget call stored.
             if (flag)
             {
-                global::Module1.HandleExitException(param0, ex);
+                global::Module1.CleanupAfterFailure(param0, ex);
             }
             global::Module1.ThrowModuleLoadException(global::Module1.GetNativeHandleTarget((NativeHandleHolder*)param0), ex);
         }
@@ -1011,7 +992,7 @@ internal partial class Module1
         {
             if (flag)
             {
-                global::Module1.HandleExitException(param0, null);
+                global::Module1.CleanupAfterFailure(param0, null);
             }
             global::Module1.ThrowModuleLoadException(global::Module1.GetNativeHandleTarget((NativeHandleHolder*)param0), null);
         }
@@ -1070,12 +1051,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static ValueType GetStoredHandleObject()
     {
-        // A zero ProgressContext yields null. Otherwise the stored value is rebuilt into a
+        // A zero LockHandle yields null. Otherwise the stored value is rebuilt into a
         // GCHandle and returned boxed.
-        if ((ulong)global::Module1.ProgressContext != 0uL)
+        if ((ulong)global::Module1.LockHandle != 0uL)
         {
-            IntPtr intPtr = new IntPtr(global::Module1.ProgressContext);
-            return (ValueType)GCHandle.FromIntPtr(intPtr);
+            IntPtr intPtr = new IntPtr(global::Module1.LockHandle);
+            return GCHandle.FromIntPtr(intPtr);
         }
         return null;
     }
@@ -1093,12 +1074,11 @@ internal partial class Module1
         {
             num = 1;
         }
-        bool result = (byte)num != 0;
-        return result;
+        return (byte)num != 0;
     }
 
     /// <summary>
-    /// Creates the lock object on first use and restarts ProgressRetryCount at 0. Every call then
+    /// Creates the lock object on first use and restarts LockRefCount at 0. Every call then
     /// adds one, so two calls leave a count of 2. Checked arithmetic throws on overflow.
     /// </summary>
     [DebuggerStepThrough]
@@ -1109,11 +1089,11 @@ internal partial class Module1
             if (!global::Module1.HasStoredHandle())
             {
                 object value = new object();
-                global::Module1.ProgressContext = 0L;
+                global::Module1.LockHandle = 0L;
                 global::Module1.SetLockObject(value);
-                global::Module1.ProgressRetryCount = 0;
+                global::Module1.LockRefCount = 0;
             }
-            global::Module1.ProgressRetryCount++;
+            global::Module1.LockRefCount++;
         }
     }
 
@@ -1164,8 +1144,8 @@ internal partial class Module1
     {
         checked
         {
-            global::Module1.ProgressRetryCount += -1;
-            if (global::Module1.ProgressRetryCount == 0)
+            global::Module1.LockRefCount += -1;
+            if (global::Module1.LockRefCount == 0)
             {
                 global::Module1.ReleaseLockObject();
             }
@@ -1178,9 +1158,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (global::Module1.EnsureHandleExists() == flag)
+        if (global::Module1.EnsureHandleExists())
         {
             // 256 bytes hold 32 eight-byte function pointers, which matches the size of 32 stored
             // below.
@@ -1198,8 +1177,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (global::Module1.EnsureHandleExists() == flag)
+        if (global::Module1.EnsureHandleExists())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());

@@ -1,6 +1,6 @@
 /*
  * The module's own plain routines that the decompiled files call and do not hold: the file test
- * behind the page counters, the byte swaps and widening behind ReadBitmapData, and the C++
+ * behind the page counters, the byte swaps and widening behind ReadTiffArray, and the C++
  * operators new and delete with the unwind helper the document factories use.
  */
 using System.IO;
@@ -13,14 +13,6 @@ internal partial class Module1
     internal static unsafe int FileExists(sbyte* szName)
     {
         return File.Exists(new string(szName)) ? 1 : 0;
-    }
-
-    /// <summary>
-    /// The same file test under the obfuscated name emq calls.
-    /// </summary>
-    internal static unsafe int emp(sbyte* szName)
-    {
-        return global::Module1.FileExists(szName);
     }
 
     /// <summary>
