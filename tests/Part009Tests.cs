@@ -93,7 +93,7 @@ public unsafe class Part009Tests
     [InlineData(0x4D4D, 3, new uint[] { 0x0102, 0x0304, 0x0506 })]
     [InlineData(0x4949, 4, new uint[] { 0x04030201, 0x08070605, 0x0C0B0A09 })]
     [InlineData(0x4D4D, 4, new uint[] { 0x01020304, 0x05060708, 0x090A0B0C })]
-    public void BfmReadsTagArrays(int order, int size, uint[] expected)
+    public void ReadTagArraySwapsAndWidens(int order, int size, uint[] expected)
     {
         string path = Path.GetTempFileName();
         File.WriteAllBytes(path, new byte[] { 0xEE, 0xEE, 0xEE, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 });
@@ -101,15 +101,15 @@ public unsafe class Part009Tests
         try
         {
             M._llseek(fd, 1, 0);
-            void* hMem = M.bfm(fd, 3, 3u, order, size);
+            void* hMem = M.ReadTagArray(fd, 3, 3u, order, size);
             Assert.True(hMem != null);
             Assert.Equal(1, M._llseek(fd, 0, 1));
             byte* block = (byte*)M.GlobalLock(hMem);
             for (int i = 0; i < 3; i++)
                 Assert.Equal(expected[i], size == 2 ? ((ushort*)block)[i] : ((uint*)block)[i]);
             M.GlobalFree(hMem);
-            Assert.True(M.bfm(fd, 10, 3u, order, 4) == null);
-            Assert.True(M.bfm(fd, 3, 0x40000001u, 0x4949, 2) == null);
+            Assert.True(M.ReadTagArray(fd, 10, 3u, order, 4) == null);
+            Assert.True(M.ReadTagArray(fd, 3, 0x40000001u, 0x4949, 2) == null);
         }
         finally { close(fd); File.Delete(path); }
     }

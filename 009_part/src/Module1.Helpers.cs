@@ -1,17 +1,17 @@
-// The module's file-exists test and its byte-swap and widening helpers for TIFF tag arrays (bfm).
+// The module's file-exists test and the byte-swap and widening helpers of ReadTagArray.
 using System.IO;
 using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
     // Whether the file szName exists: 1 if so, else 0.
-    internal static unsafe int avf([In] sbyte* szName)
+    internal static unsafe int FileExists([In] sbyte* szName)
     {
         return File.Exists(new string(szName)) ? 1 : 0;
     }
 
     // Reverses the byte order of each of num 16-bit values in place.
-    internal static unsafe void bfo([In] sbyte* buffer, [In] uint num)
+    internal static unsafe void SwapShortBytes([In] sbyte* buffer, [In] uint num)
     {
         ushort* values = (ushort*)buffer;
         for (uint i = 0; i < num; i++)
@@ -21,7 +21,7 @@ internal partial class Module1
     }
 
     // Reverses the byte order of each of num 32-bit values in place.
-    internal static unsafe void bfp([In] sbyte* buffer, [In] uint num)
+    internal static unsafe void SwapLongBytes([In] sbyte* buffer, [In] uint num)
     {
         uint* values = (uint*)buffer;
         for (uint i = 0; i < num; i++)
@@ -32,7 +32,7 @@ internal partial class Module1
     }
 
     // Widens num 16-bit values at the start of buffer to 32-bit values in place, last first.
-    internal static unsafe void bfn([In] uint* buffer, [In] uint num)
+    internal static unsafe void ExpandShortsToLongs([In] uint* buffer, [In] uint num)
     {
         ushort* shorts = (ushort*)buffer;
         for (uint i = num; i > 0; i--)

@@ -177,7 +177,7 @@ internal partial class Module1
         while (val > 0)
         {
             Module1.sprintf(pnum, szFmt, val);
-            if (Module1.avf(szName) == 0)
+            if (Module1.FileExists(szName) == 0)
             {
                 return 0;
             }
@@ -192,7 +192,7 @@ internal partial class Module1
         while (val > 0)
         {
             Module1.sprintf(pnum, szFmt, val);
-            if (Module1.avf(szName) == 0)
+            if (Module1.FileExists(szName) == 0)
             {
                 break;
             }
@@ -656,7 +656,7 @@ internal partial class Module1
         return 0;
     }
     
-    internal static unsafe void* bfm([In] int fHand, [In] int offset, [In] uint num, [In] int order, [In] int size)
+    internal static unsafe void* ReadTagArray([In] int fHand, [In] int offset, [In] uint num, [In] int order, [In] int size)
     {
         uint bytesToRead;
         if (num > 0x3FFFFFFFu)
@@ -691,15 +691,15 @@ internal partial class Module1
         {
             if (size == 4)
             {
-                Module1.bfp(buffer, num);
+                Module1.SwapLongBytes(buffer, num);
                 Module1.GlobalUnlock(hMem);
                 return hMem;
             }
-            Module1.bfo(buffer, num);
+            Module1.SwapShortBytes(buffer, num);
         }
         if (size == 3)
         {
-            Module1.bfn((uint*)buffer, num);
+            Module1.ExpandShortsToLongs((uint*)buffer, num);
         }
         Module1.GlobalUnlock(hMem);
         return hMem;
