@@ -39,13 +39,13 @@ public unsafe class Part009Tests
     }
 
     [Fact]
-    public void BcuKnowsTiffByteOrderMarks()
+    public void IsTiffHeaderKnowsByteOrderMarks()
     {
         fixed (byte* ii = Encoding.ASCII.GetBytes("II*\0"), mm = Encoding.ASCII.GetBytes("MM\0*"), bm = Encoding.ASCII.GetBytes("BM\0\0"))
         {
-            Assert.Equal(1, M.bcu(null, ii, 0));
-            Assert.Equal(1, M.bcu(null, mm, 0));
-            Assert.Equal(0, M.bcu(null, bm, 0));
+            Assert.Equal(1, M.IsTiffHeader(null, ii, 0));
+            Assert.Equal(1, M.IsTiffHeader(null, mm, 0));
+            Assert.Equal(0, M.IsTiffHeader(null, bm, 0));
         }
     }
 
@@ -63,7 +63,7 @@ public unsafe class Part009Tests
     }
 
     [Fact]
-    public void AvgAndAvhProbeNumberedPageFiles()
+    public void PageProbesFindNumberedPageFiles()
     {
         string dir = Path.Combine(Path.GetTempPath(), "p009_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
@@ -76,11 +76,11 @@ public unsafe class Part009Tests
             fixed (byte* szName = name, szFmt = Encoding.ASCII.GetBytes("%d.tif\0"))
             {
                 sbyte* pnum = (sbyte*)szName + prefix.Length;
-                Assert.Equal(3, M.avh((sbyte*)szName, (sbyte*)szFmt, pnum, 1));
-                Assert.Equal(5, M.avh((sbyte*)szName, (sbyte*)szFmt, pnum, 5));
-                Assert.Equal(1, M.avg((sbyte*)szName, (sbyte*)szFmt, pnum, 3));
+                Assert.Equal(3, M.FindPageCount((sbyte*)szName, (sbyte*)szFmt, pnum, 1));
+                Assert.Equal(5, M.FindPageCount((sbyte*)szName, (sbyte*)szFmt, pnum, 5));
+                Assert.Equal(1, M.PagesBeforeExist((sbyte*)szName, (sbyte*)szFmt, pnum, 3));
                 File.Delete(Path.Combine(dir, "page1.tif"));
-                Assert.Equal(0, M.avg((sbyte*)szName, (sbyte*)szFmt, pnum, 3));
+                Assert.Equal(0, M.PagesBeforeExist((sbyte*)szName, (sbyte*)szFmt, pnum, 3));
             }
         }
         finally { Directory.Delete(dir, true); }

@@ -171,35 +171,34 @@ internal partial class Module1
         Module1.SetWorldTransform(hDC, prwas);
     }
     
-    internal static unsafe int avg([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
+    internal static unsafe int PagesBeforeExist([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
     {
-        int val = frompage - 1;
-        while (val > 0)
+        int page = frompage - 1;
+        while (page > 0)
         {
-            Module1.sprintf(pnum, szFmt, val);
+            Module1.sprintf(pnum, szFmt, page);
             if (Module1.FileExists(szName) == 0)
             {
                 return 0;
             }
-            val += -1;
+            page--;
         }
         return 1;
     }
     
-    internal static unsafe int avh([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
+    internal static unsafe int FindPageCount([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
     {
-        int val = frompage + 1;
-        while (val > 0)
+        int page = frompage + 1;
+        while (page > 0)
         {
-            Module1.sprintf(pnum, szFmt, val);
+            Module1.sprintf(pnum, szFmt, page);
             if (Module1.FileExists(szName) == 0)
             {
                 break;
             }
-            val++;
+            page++;
         }
-        int lastPage = val - 1;
-        return lastPage;
+        return page - 1;
     }
     
     internal static unsafe ImageIO* avi([In] ImageIO* self)
@@ -554,11 +553,10 @@ internal partial class Module1
         return (CImgDil*)result;
     }
     
-    internal static unsafe int bcu([In] CTifDil* self, [In] byte* lpVerfBuf, [In] int fHand)
+    internal static unsafe int IsTiffHeader([In] CTifDil* self, [In] byte* lpVerfBuf, [In] int fHand)
     {
         int num;
-        ushort val = *(ushort*)lpVerfBuf;
-        switch (val)
+        switch (*(ushort*)lpVerfBuf)
         {
             case 18761:
             case 19789:
