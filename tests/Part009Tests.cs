@@ -13,10 +13,10 @@ public unsafe class Part009Tests
     [DllImport("libc")] static extern int close(int fd);
 
     [Fact]
-    public void AtjAcceptsFormatsOneToFour()
+    public void IsSupportedFormatAcceptsFormatsOneToFour()
     {
         for (int format = 0; format <= 5; format++)
-            Assert.Equal(format >= 1 && format <= 4 ? 1 : 0, M.atj(null, format));
+            Assert.Equal(format >= 1 && format <= 4 ? 1 : 0, M.IsSupportedFormat(null, format));
     }
 
     [Theory]
@@ -25,16 +25,16 @@ public unsafe class Part009Tests
     [InlineData(1111835972u, true)]
     [InlineData(1112360019u, true)]
     [InlineData(0x12345678u, false)]
-    public void AtkAndAtmReadTheBlockTag(uint tag, bool accepted)
+    public void LockImageDataChecksTheBlockTag(uint tag, bool accepted)
     {
         void* hData = M.GlobalAlloc(66u, 64ul);
         *(uint*)M.GlobalLock(hData) = tag;
         M.GlobalUnlock(hData);
-        Assert.Equal(tag, M.atm(null, hData));
-        void* data = M.atk(null, hData);
+        Assert.Equal(tag, M.GetImageDataTag(null, hData));
+        void* data = M.LockImageData(null, hData);
         Assert.Equal(accepted, data != null);
         if (accepted) Assert.Equal(tag, *(uint*)data);
-        Assert.True(M.atk(null, null) == null);
+        Assert.True(M.LockImageData(null, null) == null);
         M.GlobalFree(hData);
     }
 

@@ -54,7 +54,7 @@ internal partial class Module1
         return Module1.MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
     
-    internal static unsafe int atj([In] CPtv* self, [In] int iFormat)
+    internal static unsafe int IsSupportedFormat([In] CPtv* self, [In] int iFormat)
     {
         switch (iFormat)
         {
@@ -79,7 +79,7 @@ internal partial class Module1
         return result;
     }
     
-    internal static unsafe vpImageData* atk([In] CPtv* self, [In] void* hData)
+    internal static unsafe vpImageData* LockImageData([In] CPtv* self, [In] void* hData)
     {
         if (hData == null)
         {
@@ -107,38 +107,38 @@ internal partial class Module1
         return data;
     }
     
-    internal static unsafe void atl([In] CPtv* self, [In] void* hData)
+    internal static unsafe void UnlockImageData([In] CPtv* self, [In] void* hData)
     {
         Module1.GlobalUnlock(hData);
     }
     
-    internal static unsafe uint atm([In] CPtv* self, [In] void* hData)
+    internal static unsafe uint GetImageDataTag([In] CPtv* self, [In] void* hData)
     {
         uint* pointer = (uint*)Module1.GlobalLock(hData);
         if (pointer == null)
         {
             return 0u;
         }
-        int val = *(int*)pointer;
+        uint tag = *pointer;
         Module1.GlobalUnlock(hData);
-        return (uint)val;
+        return tag;
     }
     
-    internal static unsafe int ato([In] CPtv* self, [In] HWND__* hWnd, [In] HDC__* hDC, [In] void* hData, [In] tagRECT rcSize, [In] int bKeepAspect, [In] int bBorder)
+    internal static unsafe int DrawImageData([In] CPtv* self, [In] HWND__* hWnd, [In] HDC__* hDC, [In] void* hData, [In] tagRECT rcSize, [In] int bKeepAspect, [In] int bBorder)
     {
         if (hData == null)
         {
             return 0;
         }
-        uint beginVal = Module1.atm(self, hData);
-        switch (beginVal)
+        uint tag = Module1.GetImageDataTag(self, hData);
+        switch (tag)
         {
             case 1296450643:
             case 1162232915:
             case 1111835972:
                 return Module1.auc(self, hWnd, hDC, hData, rcSize, bKeepAspect, bBorder);
         }
-        if (beginVal == 1112360019u)
+        if (tag == 1112360019u)
         {
             return Module1.aug(self, hWnd, hDC, hData, rcSize, bKeepAspect, bBorder);
         }
@@ -151,24 +151,24 @@ internal partial class Module1
         {
             return 0;
         }
-        uint beginVal = Module1.atm(self, hData);
-        switch (beginVal)
+        uint tag = Module1.GetImageDataTag(self, hData);
+        switch (tag)
         {
             case 1296450643:
             case 1162232915:
             case 1111835972:
                 return Module1.aud(self, hData);
         }
-        if (beginVal == 1112360019u)
+        if (tag == 1112360019u)
         {
             return Module1.auh(self, hData);
         }
         return 0;
     }
     
-    internal static unsafe void aub([In] HDC__* hDC, [In] tagXFORM* prwas)
+    internal static unsafe void ApplyWorldTransform([In] HDC__* hDC, [In] tagXFORM* lpXform)
     {
-        Module1.SetWorldTransform(hDC, prwas);
+        Module1.SetWorldTransform(hDC, lpXform);
     }
     
     internal static unsafe int PagesBeforeExist([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
