@@ -50,15 +50,15 @@ public unsafe class Part009Tests
     }
 
     [Fact]
-    public void AzbSeesEndOfLine()
+    public void IsEndOfLineSeesLineAndStringEnds()
     {
         fixed (byte* s = Encoding.ASCII.GetBytes("\0\r\nA "))
         {
-            Assert.Equal(1, M.azb((sbyte*)s));
-            Assert.Equal(1, M.azb((sbyte*)s + 1));
-            Assert.Equal(1, M.azb((sbyte*)s + 2));
-            Assert.Equal(0, M.azb((sbyte*)s + 3));
-            Assert.Equal(0, M.azb((sbyte*)s + 4));
+            Assert.Equal(1, M.IsEndOfLine((sbyte*)s));
+            Assert.Equal(1, M.IsEndOfLine((sbyte*)s + 1));
+            Assert.Equal(1, M.IsEndOfLine((sbyte*)s + 2));
+            Assert.Equal(0, M.IsEndOfLine((sbyte*)s + 3));
+            Assert.Equal(0, M.IsEndOfLine((sbyte*)s + 4));
         }
     }
 

@@ -207,7 +207,7 @@ internal partial class Module1
         return self;
     }
     
-    internal static unsafe int avm([In] ImageIO* self)
+    internal static unsafe int CloseImageFile([In] ImageIO* self)
     {
         ulong file = (ulong)*(long*)self;
         if (file != 0ul)
@@ -338,10 +338,10 @@ internal partial class Module1
         return Module1.awz(self, hImage, rect, 32u, flag);
     }
     
-    internal static unsafe void* axx([In] CImgMan* self, [In] void* hSrc)
+    internal static unsafe void* CopyGlobalHandle([In] CImgMan* self, [In] void* hSrc)
     {
         ulong size = (uint)Module1.GlobalSize(hSrc);
-        void* hCopy = Module1.GlobalAlloc((uint)66, size);
+        void* hCopy = Module1.GlobalAlloc(66u, size);
         if (hCopy == null)
         {
             Module1.axi(self, null, 6, 0, null, 200);
@@ -407,11 +407,11 @@ internal partial class Module1
         return (CImgDil*)result;
     }
     
-    internal static unsafe int azb(sbyte* p)
+    internal static unsafe int IsEndOfLine(sbyte* p)
     {
-        sbyte vall = *p;
+        sbyte ch = *p;
         int num;
-        if (vall == 0 || vall == 13 || vall == 10)
+        if (ch == 0 || ch == 13 || ch == 10)
         {
             num = 1;
         }
@@ -432,12 +432,12 @@ internal partial class Module1
         return 1;
     }
     
-    internal static unsafe void* ban([In] void* pMemCtx, [In] int nbytes)
+    internal static unsafe void* AllocMemory([In] void* pMemCtx, [In] int nbytes)
     {
         return Module1.malloc((ulong)nbytes);
     }
     
-    internal static unsafe void bao([In] void* pMemCtx, [In] void* pMem)
+    internal static unsafe void FreeMemory([In] void* pMemCtx, [In] void* pMem)
     {
         Module1.free(pMem);
     }
@@ -670,7 +670,7 @@ internal partial class Module1
         {
             bytesToRead = allocSize >> 1;
         }
-        void* hMem = Module1.GlobalAlloc((uint)8258, allocSize);
+        void* hMem = Module1.GlobalAlloc(8258u, allocSize);
         if (hMem == null)
         {
             return null;
