@@ -719,18 +719,16 @@ internal partial class Module1
     
     internal static int jdiv_round_up(int dividend, int divisor)
     {
-        int quotient = (dividend + divisor - 1) / divisor;
-        return quotient;
+        return (dividend + divisor - 1) / divisor;
     }
     
     internal static int jround_up(int value, int multiple)
     {
         value = value + (multiple - 1);
-        int rounded = value - value % multiple;
-        return rounded;
+        return value - value % multiple;
     }
     
-    internal static unsafe void jcopy_block_row(g.dq* input_row, g.dq* output_row, uint num_blocks)
+    internal static unsafe void jcopy_block_row(JBLOCK* input_row, JBLOCK* output_row, uint num_blocks)
     {
         Module1.memcpy(output_row, input_row, num_blocks * 128ul);
     }
@@ -742,16 +740,15 @@ internal partial class Module1
     
     internal static unsafe int bgs(jpeg_decompress_struct* cinfo)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
     
-    internal static unsafe void bhn(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
+    internal static unsafe void fullsize_upsample(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
     {
         *output_data_ptr = input_data;
     }
     
-    internal static unsafe void bho(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
+    internal static unsafe void noop_upsample(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
     {
         *output_data_ptr = null;
     }
@@ -764,16 +761,14 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe int bjd(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
+    internal static unsafe int output_value(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
-        int value = (j * 255 + maxj / 2) / maxj;
-        return value;
+        return (j * 255 + maxj / 2) / maxj;
     }
     
-    internal static unsafe int bje(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
+    internal static unsafe int largest_input_value(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
-        int value = ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
-        return value;
+        return ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
     }
     
     internal static unsafe void bjq(jpeg_decompress_struct* cinfo)
@@ -782,8 +777,7 @@ internal partial class Module1
     
     internal static unsafe void* jpeg_get_small(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* memory = Module1.malloc(sizeofobject);
-        return memory;
+        return Module1.malloc(sizeofobject);
     }
     
     internal static unsafe void jpeg_free_small(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -793,8 +787,7 @@ internal partial class Module1
     
     internal static unsafe void* jpeg_get_large(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* memory = Module1.malloc(sizeofobject);
-        return memory;
+        return Module1.malloc(sizeofobject);
     }
     
     internal static unsafe void jpeg_free_large(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -814,8 +807,7 @@ internal partial class Module1
     
     internal static unsafe int inflateInit_(z_stream_s* z, sbyte* version, int stream_size)
     {
-        int result = Module1.inflateInit2_(z, 15, version, stream_size);
-        return result;
+        return Module1.inflateInit2_(z, 15, version, stream_size);
     }
     
     internal static unsafe int inflate_blocks_sync_point(inflate_blocks_state* s)
@@ -834,8 +826,7 @@ internal partial class Module1
     
     internal static unsafe void* zcalloc(void* opaque, uint items, uint size)
     {
-        void* memory = Module1.calloc(items, size);
-        return memory;
+        return Module1.calloc(items, size);
     }
     
     internal static unsafe void zcfree(void* opaque, void* ptr)

@@ -30,6 +30,11 @@ internal struct tagRECT
 internal struct jpeg_common_struct { }
 internal struct jpeg_decompress_struct { }
 internal struct jpeg_component_info { }
+
+// libjpeg's JBLOCK: 64 coefficients.
+[StructLayout(LayoutKind.Sequential, Size = 128)]
+internal struct JBLOCK { }
+
 internal struct z_stream_s { }
 internal struct inflate_blocks_state { }
 
@@ -60,13 +65,6 @@ internal enum __enative_startup_state
     __uninitialized,
     __initializing,
     __initialized
-}
-
-namespace g
-{
-    // libjpeg's JBLOCK: 64 coefficients.
-    [StructLayout(LayoutKind.Sequential, Size = 128)]
-    internal struct dq { }
 }
 
 namespace h
