@@ -898,14 +898,14 @@ internal partial class Module1
     
     internal static unsafe void blt(h.LanguageSupport* self)
     {
-        Module1.bmj((ez*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        Module1.bmj((gcroot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         Module1.blk();
     }
     
     [DebuggerStepThrough]
     internal static unsafe void blx(h.LanguageSupport* self)
     {
-        Module1.bmj((ez*)self, "The C++ module failed to load during registration for the unload events.\n");
+        Module1.bmj((gcroot*)self, "The C++ module failed to load during registration for the unload events.\n");
         Module1.bob(new EventHandler(Module1.bmc));
     }
     
@@ -974,7 +974,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            Module1.bmj((ez*)self, "The C++ module failed to load.\n");
+            Module1.bmj((gcroot*)self, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -992,7 +992,7 @@ internal partial class Module1
             {
                 Module1.bmd(self, exception);
             }
-            Module1.bny(Module1.bmk((ez*)self), exception);
+            Module1.bny(Module1.bmk((gcroot*)self), exception);
         }
         catch
         {
@@ -1000,23 +1000,23 @@ internal partial class Module1
             {
                 Module1.bmd(self, null);
             }
-            Module1.bny(Module1.bmk((ez*)self), (Exception)null);
+            Module1.bny(Module1.bmk((gcroot*)self), null);
         }
     }
     
     internal static unsafe h.LanguageSupport* bmf(h.LanguageSupport* self)
     {
-        Module1.bmh((ez*)self);
+        Module1.bmh((gcroot*)self);
         return self;
     }
     
     internal static unsafe void bmg(h.LanguageSupport* self)
     {
-        Module1.bmi((ez*)self);
+        Module1.bmi((gcroot*)self);
     }
     
     [DebuggerStepThrough]
-    internal static unsafe ez* bmh(ez* self)
+    internal static unsafe gcroot* bmh(gcroot* self)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)self = handle.ToPointer();
@@ -1024,7 +1024,7 @@ internal partial class Module1
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void bmi(ez* self)
+    internal static unsafe void bmi(gcroot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Free();
@@ -1032,14 +1032,14 @@ internal partial class Module1
     }
     
     [DebuggerStepThrough]
-    internal static unsafe ez* bmj(ez* self, string t)
+    internal static unsafe gcroot* bmj(gcroot* self, string t)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Target = t;
         return self;
     }
     
-    internal static unsafe string bmk(ez* self)
+    internal static unsafe string bmk(gcroot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         return (string)handle.Target;

@@ -54,8 +54,8 @@ internal struct tagINTERNALINFO { }
 internal struct tagLZWCONTEXT { }
 internal struct JTERunR { }
 
-// The GCHandle holder: one pointer-sized slot holding the handle.
-internal struct ez
+// C++/CLI's gcroot: one pointer-sized slot holding a GCHandle.
+internal struct gcroot
 {
     private unsafe void* handle;
 }
@@ -81,7 +81,7 @@ namespace h
 
     internal struct LanguageSupport
     {
-        private ez message;
+        private gcroot message;
     }
 
     internal class ThisModule { }
