@@ -18,9 +18,9 @@ internal partial class Module1
     internal static __enative_startup_state __native_startup_state;
 
     // Process at-exit list (_initatexit_m).
-    internal static unsafe delegate*<void>* aiw;
-    internal static unsafe delegate*<void>* aix;
-    internal static ulong aiv;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
+    internal static ulong __exit_list_size;
 
     [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]

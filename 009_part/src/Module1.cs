@@ -1100,9 +1100,9 @@ internal partial class Module1
         if (Module1.bmr())
         {
             IntPtr table = Marshal.AllocHGlobal(256);
-            Module1.aiw = (delegate*<void>*)Module1._encode_pointer(table.ToPointer());
-            Module1.aix = Module1.aiw;
-            Module1.aiv = 32ul;
+            Module1.__onexitbegin_m = (delegate*<void>*)Module1._encode_pointer(table.ToPointer());
+            Module1.__onexitend_m = Module1.__onexitbegin_m;
+            Module1.__exit_list_size = 32ul;
             result = 1;
         }
         return result;
