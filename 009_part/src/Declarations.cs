@@ -1,4 +1,4 @@
-// Static fields and C library declarations that Module1 uses and its decompiled source does not declare.
+// Static fields and C library declarations that Module1 uses beyond those in Module1.cs.
 using System.Runtime.InteropServices;
 using System.Security;
 

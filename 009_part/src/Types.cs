@@ -1,5 +1,5 @@
-// Types the module uses and its decompiled source does not hold: Win32 and C runtime structs, the
-// libjpeg and zlib structs, the module's own image classes and the C++/CLI runtime types.
+// Types the module uses: Win32 and C runtime structs, the libjpeg and zlib structs, the module's own
+// image classes and the C++/CLI runtime types.
 // Only pointers to most of them are used, so they stay empty; tagRECT, passed by value, has its Win32 layout.
 using System.Runtime.InteropServices;
 
