@@ -4,7 +4,7 @@ using System.Security;
 
 internal partial class Module1
 {
-    // Thread-local slot of the per-thread CPtv (bmv): index, and whether it was allocated.
+    // Thread-local slot of the per-thread CPtv (GetThreadPtv): index, and whether it was allocated.
     internal static uint ata;
     internal static int atb;
 

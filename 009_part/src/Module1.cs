@@ -389,7 +389,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.ays(pointer);
+                result = Module1.ConstructCPclmDil(pointer);
             }
             else
             {
@@ -456,7 +456,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bax(pointer);
+                result = Module1.ConstructCPwgDil(pointer);
             }
             else
             {
@@ -493,7 +493,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bcf(pointer);
+                result = Module1.ConstructCJpgDil(pointer);
             }
             else
             {
@@ -535,7 +535,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bct(pointer);
+                result = Module1.ConstructCTifDil(pointer);
             }
             else
             {
@@ -584,7 +584,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bdr(pointer);
+                result = Module1.ConstructCBmpDil(pointer);
             }
             else
             {
@@ -621,7 +621,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bef(pointer);
+                result = Module1.ConstructCPcxDil(pointer);
             }
             else
             {
@@ -1136,7 +1136,7 @@ internal partial class Module1
         return (delegate*<void*>)functionPointer.ToPointer();
     }
     
-    internal static unsafe CPtv* bmv()
+    internal static unsafe CPtv* GetThreadPtv()
     {
         CPtv* instance;
         if (Module1.atb != 0)
@@ -1156,7 +1156,7 @@ internal partial class Module1
             {
                 if (pointer != null)
                 {
-                    created = Module1.auu(pointer);
+                    created = Module1.ConstructCPtv(pointer);
                 }
                 else
                 {

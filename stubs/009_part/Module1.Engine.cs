@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe CPtv* auu([In] CPtv* self) => null;
+    internal static unsafe CPtv* ConstructCPtv([In] CPtv* self) => null;
     internal static unsafe int auc([In] CPtv* self, [In] HWND__* hWnd, [In] HDC__* hDC, [In] void* hData, [In] tagRECT rcSize, [In] int bKeepAspect, [In] int bBorder) => 0;
     internal static unsafe int aug([In] CPtv* self, [In] HWND__* hWnd, [In] HDC__* hDC, [In] void* hData, [In] tagRECT rcSize, [In] int bKeepAspect, [In] int bBorder) => 0;
     internal static unsafe int aud([In] CPtv* self, [In] void* hData) => 0;
@@ -18,12 +18,12 @@ internal partial class Module1
 
     internal static unsafe void avk([In] ImageIO* self) { }
 
-    internal static unsafe CPclmDil* ays([In] CPclmDil* self) => null;
-    internal static unsafe CPwgDil* bax([In] CPwgDil* self) => null;
-    internal static unsafe CJpgDil* bcf([In] CJpgDil* self) => null;
-    internal static unsafe CTifDil* bct([In] CTifDil* self) => null;
-    internal static unsafe CBmpDil* bdr([In] CBmpDil* self) => null;
-    internal static unsafe CPcxDil* bef([In] CPcxDil* self) => null;
+    internal static unsafe CPclmDil* ConstructCPclmDil([In] CPclmDil* self) => null;
+    internal static unsafe CPwgDil* ConstructCPwgDil([In] CPwgDil* self) => null;
+    internal static unsafe CJpgDil* ConstructCJpgDil([In] CJpgDil* self) => null;
+    internal static unsafe CTifDil* ConstructCTifDil([In] CTifDil* self) => null;
+    internal static unsafe CBmpDil* ConstructCBmpDil([In] CBmpDil* self) => null;
+    internal static unsafe CPcxDil* ConstructCPcxDil([In] CPcxDil* self) => null;
 
     internal static unsafe int bmz([In] sbyte* pStr, [In] int* rVal, [In] int flag) => 0;
 }
