@@ -1,10 +1,10 @@
-// Static fields and C library declarations that Module1 uses and its decompiled source does not declare.
+// Static fields and C library declarations that Module1 uses beyond those in Module1.cs.
 using System.Runtime.InteropServices;
 using System.Security;
 
 internal partial class Module1
 {
-    // Thread-local slot of the per-thread CPtv (bmv): index, and whether it was allocated.
+    // Thread-local slot of the per-thread CPtv (GetThreadPtv): index, and whether it was allocated.
     internal static uint ata;
     internal static int atb;
 
@@ -18,9 +18,9 @@ internal partial class Module1
     internal static __enative_startup_state __native_startup_state;
 
     // Process at-exit list (_initatexit_m).
-    internal static unsafe delegate*<void>* aiw;
-    internal static unsafe delegate*<void>* aix;
-    internal static ulong aiv;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
+    internal static ulong __exit_list_size;
 
     [DllImport("msvcrt",
         CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity]

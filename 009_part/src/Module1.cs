@@ -54,7 +54,7 @@ internal partial class Module1
         return Module1.MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
     
-    internal static unsafe int atj([In] CPtv* self, [In] int iFormat)
+    internal static unsafe int IsSupportedFormat([In] CPtv* self, [In] int iFormat)
     {
         switch (iFormat)
         {
@@ -79,7 +79,7 @@ internal partial class Module1
         return result;
     }
     
-    internal static unsafe vpImageData* atk([In] CPtv* self, [In] void* hData)
+    internal static unsafe vpImageData* LockImageData([In] CPtv* self, [In] void* hData)
     {
         if (hData == null)
         {
@@ -107,38 +107,38 @@ internal partial class Module1
         return data;
     }
     
-    internal static unsafe void atl([In] CPtv* self, [In] void* hData)
+    internal static unsafe void UnlockImageData([In] CPtv* self, [In] void* hData)
     {
         Module1.GlobalUnlock(hData);
     }
     
-    internal static unsafe uint atm([In] CPtv* self, [In] void* hData)
+    internal static unsafe uint GetImageDataTag([In] CPtv* self, [In] void* hData)
     {
         uint* pointer = (uint*)Module1.GlobalLock(hData);
         if (pointer == null)
         {
             return 0u;
         }
-        int val = *(int*)pointer;
+        uint tag = *pointer;
         Module1.GlobalUnlock(hData);
-        return (uint)val;
+        return tag;
     }
     
-    internal static unsafe int ato([In] CPtv* self, [In] HWND__* hWnd, [In] HDC__* hDC, [In] void* hData, [In] tagRECT rcSize, [In] int bKeepAspect, [In] int bBorder)
+    internal static unsafe int DrawImageData([In] CPtv* self, [In] HWND__* hWnd, [In] HDC__* hDC, [In] void* hData, [In] tagRECT rcSize, [In] int bKeepAspect, [In] int bBorder)
     {
         if (hData == null)
         {
             return 0;
         }
-        uint beginVal = Module1.atm(self, hData);
-        switch (beginVal)
+        uint tag = Module1.GetImageDataTag(self, hData);
+        switch (tag)
         {
             case 1296450643:
             case 1162232915:
             case 1111835972:
                 return Module1.auc(self, hWnd, hDC, hData, rcSize, bKeepAspect, bBorder);
         }
-        if (beginVal == 1112360019u)
+        if (tag == 1112360019u)
         {
             return Module1.aug(self, hWnd, hDC, hData, rcSize, bKeepAspect, bBorder);
         }
@@ -151,55 +151,54 @@ internal partial class Module1
         {
             return 0;
         }
-        uint beginVal = Module1.atm(self, hData);
-        switch (beginVal)
+        uint tag = Module1.GetImageDataTag(self, hData);
+        switch (tag)
         {
             case 1296450643:
             case 1162232915:
             case 1111835972:
                 return Module1.aud(self, hData);
         }
-        if (beginVal == 1112360019u)
+        if (tag == 1112360019u)
         {
             return Module1.auh(self, hData);
         }
         return 0;
     }
     
-    internal static unsafe void aub([In] HDC__* hDC, [In] tagXFORM* prwas)
+    internal static unsafe void ApplyWorldTransform([In] HDC__* hDC, [In] tagXFORM* lpXform)
     {
-        Module1.SetWorldTransform(hDC, prwas);
+        Module1.SetWorldTransform(hDC, lpXform);
     }
     
-    internal static unsafe int avg([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
+    internal static unsafe int PagesBeforeExist([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
     {
-        int val = frompage - 1;
-        while (val > 0)
+        int page = frompage - 1;
+        while (page > 0)
         {
-            Module1.sprintf(pnum, szFmt, val);
-            if (Module1.avf(szName) == 0)
+            Module1.sprintf(pnum, szFmt, page);
+            if (Module1.FileExists(szName) == 0)
             {
                 return 0;
             }
-            val += -1;
+            page--;
         }
         return 1;
     }
     
-    internal static unsafe int avh([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
+    internal static unsafe int FindPageCount([In] sbyte* szName, [In] sbyte* szFmt, [In] sbyte* pnum, [In] int frompage)
     {
-        int val = frompage + 1;
-        while (val > 0)
+        int page = frompage + 1;
+        while (page > 0)
         {
-            Module1.sprintf(pnum, szFmt, val);
-            if (Module1.avf(szName) == 0)
+            Module1.sprintf(pnum, szFmt, page);
+            if (Module1.FileExists(szName) == 0)
             {
                 break;
             }
-            val++;
+            page++;
         }
-        int lastPage = val - 1;
-        return lastPage;
+        return page - 1;
     }
     
     internal static unsafe ImageIO* avi([In] ImageIO* self)
@@ -208,7 +207,7 @@ internal partial class Module1
         return self;
     }
     
-    internal static unsafe int avm([In] ImageIO* self)
+    internal static unsafe int CloseImageFile([In] ImageIO* self)
     {
         ulong file = (ulong)*(long*)self;
         if (file != 0ul)
@@ -339,10 +338,10 @@ internal partial class Module1
         return Module1.awz(self, hImage, rect, 32u, flag);
     }
     
-    internal static unsafe void* axx([In] CImgMan* self, [In] void* hSrc)
+    internal static unsafe void* CopyGlobalHandle([In] CImgMan* self, [In] void* hSrc)
     {
         ulong size = (uint)Module1.GlobalSize(hSrc);
-        void* hCopy = Module1.GlobalAlloc((uint)66, size);
+        void* hCopy = Module1.GlobalAlloc(66u, size);
         if (hCopy == null)
         {
             Module1.axi(self, null, 6, 0, null, 200);
@@ -390,7 +389,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.ays(pointer);
+                result = Module1.ConstructCPclmDil(pointer);
             }
             else
             {
@@ -408,11 +407,11 @@ internal partial class Module1
         return (CImgDil*)result;
     }
     
-    internal static unsafe int azb(sbyte* p)
+    internal static unsafe int IsEndOfLine(sbyte* p)
     {
-        sbyte vall = *p;
+        sbyte ch = *p;
         int num;
-        if (vall == 0 || vall == 13 || vall == 10)
+        if (ch == 0 || ch == 13 || ch == 10)
         {
             num = 1;
         }
@@ -433,12 +432,12 @@ internal partial class Module1
         return 1;
     }
     
-    internal static unsafe void* ban([In] void* pMemCtx, [In] int nbytes)
+    internal static unsafe void* AllocMemory([In] void* pMemCtx, [In] int nbytes)
     {
         return Module1.malloc((ulong)nbytes);
     }
     
-    internal static unsafe void bao([In] void* pMemCtx, [In] void* pMem)
+    internal static unsafe void FreeMemory([In] void* pMemCtx, [In] void* pMem)
     {
         Module1.free(pMem);
     }
@@ -457,7 +456,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bax(pointer);
+                result = Module1.ConstructCPwgDil(pointer);
             }
             else
             {
@@ -494,7 +493,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bcf(pointer);
+                result = Module1.ConstructCJpgDil(pointer);
             }
             else
             {
@@ -536,7 +535,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bct(pointer);
+                result = Module1.ConstructCTifDil(pointer);
             }
             else
             {
@@ -554,11 +553,10 @@ internal partial class Module1
         return (CImgDil*)result;
     }
     
-    internal static unsafe int bcu([In] CTifDil* self, [In] byte* lpVerfBuf, [In] int fHand)
+    internal static unsafe int IsTiffHeader([In] CTifDil* self, [In] byte* lpVerfBuf, [In] int fHand)
     {
         int num;
-        ushort val = *(ushort*)lpVerfBuf;
-        switch (val)
+        switch (*(ushort*)lpVerfBuf)
         {
             case 18761:
             case 19789:
@@ -586,7 +584,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bdr(pointer);
+                result = Module1.ConstructCBmpDil(pointer);
             }
             else
             {
@@ -623,7 +621,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                result = Module1.bef(pointer);
+                result = Module1.ConstructCPcxDil(pointer);
             }
             else
             {
@@ -656,7 +654,7 @@ internal partial class Module1
         return 0;
     }
     
-    internal static unsafe void* bfm([In] int fHand, [In] int offset, [In] uint num, [In] int order, [In] int size)
+    internal static unsafe void* ReadTagArray([In] int fHand, [In] int offset, [In] uint num, [In] int order, [In] int size)
     {
         uint bytesToRead;
         if (num > 0x3FFFFFFFu)
@@ -672,7 +670,7 @@ internal partial class Module1
         {
             bytesToRead = allocSize >> 1;
         }
-        void* hMem = Module1.GlobalAlloc((uint)8258, allocSize);
+        void* hMem = Module1.GlobalAlloc(8258u, allocSize);
         if (hMem == null)
         {
             return null;
@@ -691,15 +689,15 @@ internal partial class Module1
         {
             if (size == 4)
             {
-                Module1.bfp(buffer, num);
+                Module1.SwapLongBytes(buffer, num);
                 Module1.GlobalUnlock(hMem);
                 return hMem;
             }
-            Module1.bfo(buffer, num);
+            Module1.SwapShortBytes(buffer, num);
         }
         if (size == 3)
         {
-            Module1.bfn((uint*)buffer, num);
+            Module1.ExpandShortsToLongs((uint*)buffer, num);
         }
         Module1.GlobalUnlock(hMem);
         return hMem;
@@ -721,18 +719,16 @@ internal partial class Module1
     
     internal static int jdiv_round_up(int dividend, int divisor)
     {
-        int quotient = (dividend + divisor - 1) / divisor;
-        return quotient;
+        return (dividend + divisor - 1) / divisor;
     }
     
     internal static int jround_up(int value, int multiple)
     {
         value = value + (multiple - 1);
-        int rounded = value - value % multiple;
-        return rounded;
+        return value - value % multiple;
     }
     
-    internal static unsafe void jcopy_block_row(g.dq* input_row, g.dq* output_row, uint num_blocks)
+    internal static unsafe void jcopy_block_row(JBLOCK* input_row, JBLOCK* output_row, uint num_blocks)
     {
         Module1.memcpy(output_row, input_row, num_blocks * 128ul);
     }
@@ -744,16 +740,15 @@ internal partial class Module1
     
     internal static unsafe int bgs(jpeg_decompress_struct* cinfo)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
     
-    internal static unsafe void bhn(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
+    internal static unsafe void fullsize_upsample(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
     {
         *output_data_ptr = input_data;
     }
     
-    internal static unsafe void bho(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
+    internal static unsafe void noop_upsample(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
     {
         *output_data_ptr = null;
     }
@@ -766,16 +761,14 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe int bjd(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
+    internal static unsafe int output_value(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
-        int value = (j * 255 + maxj / 2) / maxj;
-        return value;
+        return (j * 255 + maxj / 2) / maxj;
     }
     
-    internal static unsafe int bje(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
+    internal static unsafe int largest_input_value(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
-        int value = ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
-        return value;
+        return ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
     }
     
     internal static unsafe void bjq(jpeg_decompress_struct* cinfo)
@@ -784,8 +777,7 @@ internal partial class Module1
     
     internal static unsafe void* jpeg_get_small(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* memory = Module1.malloc(sizeofobject);
-        return memory;
+        return Module1.malloc(sizeofobject);
     }
     
     internal static unsafe void jpeg_free_small(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -795,8 +787,7 @@ internal partial class Module1
     
     internal static unsafe void* jpeg_get_large(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* memory = Module1.malloc(sizeofobject);
-        return memory;
+        return Module1.malloc(sizeofobject);
     }
     
     internal static unsafe void jpeg_free_large(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -816,8 +807,7 @@ internal partial class Module1
     
     internal static unsafe int inflateInit_(z_stream_s* z, sbyte* version, int stream_size)
     {
-        int result = Module1.inflateInit2_(z, 15, version, stream_size);
-        return result;
+        return Module1.inflateInit2_(z, 15, version, stream_size);
     }
     
     internal static unsafe int inflate_blocks_sync_point(inflate_blocks_state* s)
@@ -836,8 +826,7 @@ internal partial class Module1
     
     internal static unsafe void* zcalloc(void* opaque, uint items, uint size)
     {
-        void* memory = Module1.calloc(items, size);
-        return memory;
+        return Module1.calloc(items, size);
     }
     
     internal static unsafe void zcfree(void* opaque, void* ptr)
@@ -909,14 +898,14 @@ internal partial class Module1
     
     internal static unsafe void blt(h.LanguageSupport* self)
     {
-        Module1.bmj((ez*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        Module1.bmj((gcroot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         Module1.blk();
     }
     
     [DebuggerStepThrough]
     internal static unsafe void blx(h.LanguageSupport* self)
     {
-        Module1.bmj((ez*)self, "The C++ module failed to load during registration for the unload events.\n");
+        Module1.bmj((gcroot*)self, "The C++ module failed to load during registration for the unload events.\n");
         Module1.bob(new EventHandler(Module1.bmc));
     }
     
@@ -985,7 +974,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            Module1.bmj((ez*)self, "The C++ module failed to load.\n");
+            Module1.bmj((gcroot*)self, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -1003,7 +992,7 @@ internal partial class Module1
             {
                 Module1.bmd(self, exception);
             }
-            Module1.bny(Module1.bmk((ez*)self), exception);
+            Module1.bny(Module1.bmk((gcroot*)self), exception);
         }
         catch
         {
@@ -1011,23 +1000,23 @@ internal partial class Module1
             {
                 Module1.bmd(self, null);
             }
-            Module1.bny(Module1.bmk((ez*)self), (Exception)null);
+            Module1.bny(Module1.bmk((gcroot*)self), null);
         }
     }
     
     internal static unsafe h.LanguageSupport* bmf(h.LanguageSupport* self)
     {
-        Module1.bmh((ez*)self);
+        Module1.bmh((gcroot*)self);
         return self;
     }
     
     internal static unsafe void bmg(h.LanguageSupport* self)
     {
-        Module1.bmi((ez*)self);
+        Module1.bmi((gcroot*)self);
     }
     
     [DebuggerStepThrough]
-    internal static unsafe ez* bmh(ez* self)
+    internal static unsafe gcroot* bmh(gcroot* self)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)self = handle.ToPointer();
@@ -1035,7 +1024,7 @@ internal partial class Module1
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void bmi(ez* self)
+    internal static unsafe void bmi(gcroot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Free();
@@ -1043,14 +1032,14 @@ internal partial class Module1
     }
     
     [DebuggerStepThrough]
-    internal static unsafe ez* bmj(ez* self, string t)
+    internal static unsafe gcroot* bmj(gcroot* self, string t)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Target = t;
         return self;
     }
     
-    internal static unsafe string bmk(ez* self)
+    internal static unsafe string bmk(gcroot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         return (string)handle.Target;
@@ -1111,9 +1100,9 @@ internal partial class Module1
         if (Module1.bmr())
         {
             IntPtr table = Marshal.AllocHGlobal(256);
-            Module1.aiw = (delegate*<void>*)Module1._encode_pointer(table.ToPointer());
-            Module1.aix = Module1.aiw;
-            Module1.aiv = 32ul;
+            Module1.__onexitbegin_m = (delegate*<void>*)Module1._encode_pointer(table.ToPointer());
+            Module1.__onexitend_m = Module1.__onexitbegin_m;
+            Module1.__exit_list_size = 32ul;
             result = 1;
         }
         return result;
@@ -1147,7 +1136,7 @@ internal partial class Module1
         return (delegate*<void*>)functionPointer.ToPointer();
     }
     
-    internal static unsafe CPtv* bmv()
+    internal static unsafe CPtv* GetThreadPtv()
     {
         CPtv* instance;
         if (Module1.atb != 0)
@@ -1167,7 +1156,7 @@ internal partial class Module1
             {
                 if (pointer != null)
                 {
-                    created = Module1.auu(pointer);
+                    created = Module1.ConstructCPtv(pointer);
                 }
                 else
                 {

@@ -1,5 +1,5 @@
-// Types the module uses and its decompiled source does not hold: Win32 and C runtime structs, the
-// libjpeg and zlib structs, the module's own image classes and the C++/CLI runtime types.
+// Types the module uses: Win32 and C runtime structs, the libjpeg and zlib structs, the module's own
+// image classes and the C++/CLI runtime types.
 // Only pointers to most of them are used, so they stay empty; tagRECT, passed by value, has its Win32 layout.
 using System.Runtime.InteropServices;
 
@@ -30,6 +30,11 @@ internal struct tagRECT
 internal struct jpeg_common_struct { }
 internal struct jpeg_decompress_struct { }
 internal struct jpeg_component_info { }
+
+// libjpeg's JBLOCK: 64 coefficients.
+[StructLayout(LayoutKind.Sequential, Size = 128)]
+internal struct JBLOCK { }
+
 internal struct z_stream_s { }
 internal struct inflate_blocks_state { }
 
@@ -49,8 +54,8 @@ internal struct tagINTERNALINFO { }
 internal struct tagLZWCONTEXT { }
 internal struct JTERunR { }
 
-// The GCHandle holder: one pointer-sized slot holding the handle.
-internal struct ez
+// C++/CLI's gcroot: one pointer-sized slot holding a GCHandle.
+internal struct gcroot
 {
     private unsafe void* handle;
 }
@@ -60,13 +65,6 @@ internal enum __enative_startup_state
     __uninitialized,
     __initializing,
     __initialized
-}
-
-namespace g
-{
-    // libjpeg's JBLOCK: 64 coefficients.
-    [StructLayout(LayoutKind.Sequential, Size = 128)]
-    internal struct dq { }
 }
 
 namespace h
@@ -83,7 +81,7 @@ namespace h
 
     internal struct LanguageSupport
     {
-        private ez message;
+        private gcroot message;
     }
 
     internal class ThisModule { }
