@@ -75,7 +75,7 @@ internal unsafe partial class Module1
     public static extern sbyte* _getcwd(sbyte* p0, int p1);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
-    public static extern sbyte* crt_strrchr(sbyte* p0, int p1);
+    public static extern sbyte* strrchr(sbyte* p0, int p1);
 
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
     public static extern int WritePrivateProfileStringA(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3);
@@ -432,7 +432,7 @@ internal unsafe partial class Module1
     public static extern uint GetTickCount();
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
-    public static extern sbyte* crt_strstr(sbyte* p0, sbyte* p1);
+    public static extern sbyte* strstr(sbyte* p0, sbyte* p1);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
     public static extern void exit(int p0);
@@ -795,12 +795,6 @@ internal unsafe partial class Module1
     internal static int amapoutWriteStr(sbyte* p)
     {
         int x = amapoutWrite(p, (int)strlen(p));
-        return x;
-    }
-
-    internal static sbyte* strrchr(sbyte* _Str, int _Ch)
-    {
-        sbyte* x = crt_strrchr(_Str, _Ch);
         return x;
     }
 
@@ -2941,12 +2935,6 @@ internal unsafe partial class Module1
     internal static int tptmain_get_last_search_y()
     {
         int x = dlq;
-        return x;
-    }
-
-    internal static sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
-    {
-        sbyte* x = crt_strstr(_Str, _SubStr);
         return x;
     }
 
