@@ -4351,14 +4351,14 @@ internal unsafe partial class Module1
 
     internal static void InitializeDefaultAppDomain(g.LanguageSupport* a)
     {
-        SetHandleMessage((ju*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleMessage((gcroot*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         iky();
     }
 
     [DebuggerStepThrough()]
     internal static void RegisterUnloadEvents(g.LanguageSupport* a)
     {
-        SetHandleMessage((ju*)a, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleMessage((gcroot*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
     }
 
@@ -4416,7 +4416,7 @@ internal unsafe partial class Module1
         bool x = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            SetHandleMessage((ju*)a, "The C++ module failed to load.\n");
+            SetHandleMessage((gcroot*)a, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             }
@@ -4429,28 +4429,28 @@ internal unsafe partial class Module1
         catch (System.Exception vb) {
             if (x)
                 CleanupAfterFailure(a, vb);
-            ThrowModuleLoadException(GetHandleMessage((ju*)a), vb);
+            ThrowModuleLoadException(GetHandleMessage((gcroot*)a), vb);
         }
         catch {
             if (x)
                 CleanupAfterFailure(a, null);
-            ThrowModuleLoadException(GetHandleMessage((ju*)a), (System.Exception)null);
+            ThrowModuleLoadException(GetHandleMessage((gcroot*)a), (System.Exception)null);
         }
     }
 
     internal static g.LanguageSupport* ConstructLanguageSupport(g.LanguageSupport* a)
     {
-        AllocHandle((ju*)a);
+        AllocHandle((gcroot*)a);
         return a;
     }
 
     internal static void DestructLanguageSupport(g.LanguageSupport* a)
     {
-        FreeHandle((ju*)a);
+        FreeHandle((gcroot*)a);
     }
 
     [DebuggerStepThrough()]
-    internal static ju* AllocHandle(ju* a)
+    internal static gcroot* AllocHandle(gcroot* a)
     {
         System.IntPtr x = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         (*(void**)a) = x.ToPointer();
@@ -4458,7 +4458,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static void FreeHandle(ju* a)
+    internal static void FreeHandle(gcroot* a)
     {
         System.IntPtr x = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle y = (System.Runtime.InteropServices.GCHandle)x;
@@ -4467,7 +4467,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static ju* SetHandleMessage(ju* a, string t)
+    internal static gcroot* SetHandleMessage(gcroot* a, string t)
     {
         System.IntPtr x = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle y = (System.Runtime.InteropServices.GCHandle)x;
@@ -4475,7 +4475,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static string GetHandleMessage(ju* a)
+    internal static string GetHandleMessage(gcroot* a)
     {
         System.IntPtr x = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle y = (System.Runtime.InteropServices.GCHandle)x;

@@ -142,8 +142,8 @@ internal enum __enative_startup_state
     __initialized
 }
 
-// The GCHandle holder: one pointer-sized slot.
-internal unsafe struct ju
+// The GCHandle holder (C++/CLI gcroot): one pointer-sized slot.
+internal unsafe struct gcroot
 {
     internal void* handle;
 }
@@ -160,7 +160,7 @@ namespace g
 
     internal struct LanguageSupport
     {
-        internal ju root;
+        internal gcroot root;
     }
 
     internal class ThisModule
