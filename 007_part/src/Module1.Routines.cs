@@ -66,7 +66,7 @@ internal unsafe partial class Module1
 
     // StringCchCopyA's worker: copies at most cchToCopy characters of pszSrc into pszDest of cchDest characters,
     // always terminated; 0 (S_OK), or 0x8007007A (STRSAFE_E_INSUFFICIENT_BUFFER) when it was cut short.
-    internal static int gta(sbyte* pszDest, ulong cchDest, ulong* pcchNewDestLength, sbyte* pszSrc, ulong cchToCopy)
+    internal static int StringCopyWorkerA(sbyte* pszDest, ulong cchDest, ulong* pcchNewDestLength, sbyte* pszSrc, ulong cchToCopy)
     {
         int x = 0;
         ulong n = 0UL;

@@ -1054,21 +1054,21 @@ internal unsafe partial class Module1
 
     internal static int StringCchCopyA(sbyte* pszDest, ulong cchDest, sbyte* pszSrc)
     {
-        int x = ValidateDestCch(pszDest, cchDest, 2147483647UL);
-        if (x >= 0) x = gta(pszDest, cchDest, (ulong*)0L, pszSrc, 2147483646UL);
+        int x = StringValidateDestA(pszDest, cchDest, 2147483647UL);
+        if (x >= 0) x = StringCopyWorkerA(pszDest, cchDest, (ulong*)0L, pszSrc, 2147483646UL);
         return x;
     }
 
     internal static int StringCbCopyA(sbyte* pszDest, ulong cbDest, sbyte* pszSrc)
     {
         int x;
-        ulong y = cbDest;
-        x = ValidateDestCch(pszDest, y, 2147483647UL);
-        if (x >= 0) x = gta(pszDest, y, (ulong*)0L, pszSrc, 2147483646UL);
+        ulong cchDest = cbDest;
+        x = StringValidateDestA(pszDest, cchDest, 2147483647UL);
+        if (x >= 0) x = StringCopyWorkerA(pszDest, cchDest, (ulong*)0L, pszSrc, 2147483646UL);
         return x;
     }
 
-    internal static int ValidateDestCch(sbyte* pszDest, ulong cchDest, ulong cchMax)
+    internal static int StringValidateDestA(sbyte* pszDest, ulong cchDest, ulong cchMax)
     {
         int x = 0;
         if (0UL == cchDest || cchDest > cchMax) x = unchecked((int)0x80070057);
