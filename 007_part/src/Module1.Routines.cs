@@ -45,14 +45,14 @@ internal unsafe partial class Module1
     }
 
     // tptmain_file_exists: 1 when the file is there.
-    internal static int hgd(sbyte* p)
+    internal static int FileExists(sbyte* p)
     {
         int x = (0 == _access(p, 0)) ? 1 : 0;
         return x;
     }
 
     // ParseDigits: exactly nd decimal digits from p into *rval; 0 when one is not a digit.
-    internal static int icw(sbyte* p, int nd, int* rval)
+    internal static int ReadDecimalDigits(sbyte* p, int nd, int* rval)
     {
         int x = 0;
         for (int i = 0; i < nd; i = i + 1)
@@ -103,7 +103,7 @@ internal unsafe partial class Module1
     }
 
     // ReadTiffArray: swaps the bytes of num 32-bit values read from a big-endian file.
-    internal static void ikr(sbyte* p, uint num)
+    internal static void SwapLongBytes(sbyte* p, uint num)
     {
         byte* b = (byte*)p;
         for (uint i = 0; i < num; i = i + 1, b = b + 4)
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     }
 
     // ReadTiffArray: swaps the bytes of num 16-bit values read from a big-endian file.
-    internal static void ikq(sbyte* p, uint num)
+    internal static void SwapShortBytes(sbyte* p, uint num)
     {
         byte* b = (byte*)p;
         for (uint i = 0; i < num; i = i + 1, b = b + 2)
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
     }
 
     // ReadTiffArray: widens num 16-bit values, in place, to 32-bit ones (the buffer holds num of those).
-    internal static void ikp(uint* p, uint num)
+    internal static void ExpandShortsToLongs(uint* p, uint num)
     {
         ushort* s = (ushort*)p;
         for (uint i = num; i > 0; i = i - 1)

@@ -2683,7 +2683,7 @@ internal unsafe partial class Module1
 
     internal static int tptmain_file_exists(sbyte* p)
     {
-        int x = hgd(p);
+        int x = FileExists(p);
         return x;
     }
 
@@ -3666,7 +3666,7 @@ internal unsafe partial class Module1
 
     internal static int ParseDigits(sbyte** ps, int nd, int* rval)
     {
-        int x = icw(*ps, nd, rval);
+        int x = ReadDecimalDigits(*ps, nd, rval);
         if (0 != x) (*ps) = (*ps) + nd;
         return x;
     }
@@ -4269,11 +4269,11 @@ internal unsafe partial class Module1
         if (19789 == order)
         {
             if (4 == size)
-                ikr(y, num);
+                SwapLongBytes(y, num);
             else
-                ikq(y, num);
+                SwapShortBytes(y, num);
         }
-        if (3 == size) ikp((uint*)y, num);
+        if (3 == size) ExpandShortsToLongs((uint*)y, num);
         GlobalUnlock(x);
         return x;
     }
