@@ -2322,10 +2322,10 @@ internal unsafe partial class Module1
 
     internal static void InitAsciiPageFromDims()
     {
-        int x;
-        int y = PtsToCol(cyk - 1);
-        x = PtsToRow(cyb - 1);
-        hee(y, x);
+        int rows;
+        int cols = PtsToCol(cyk - 1);
+        rows = PtsToRow(cyb - 1);
+        hee(cols, rows);
     }
 
     internal static void FreeAsciiPageBuffer()
@@ -2915,13 +2915,13 @@ internal unsafe partial class Module1
     {
         if (0 == dpi)
             return;
-        int x;
-        int y = (dx * 1000 + dpi / 2) / dpi;
-        x = (dy * 1000 + dpi / 2) / dpi;
-        if (y != dij || x != dia)
+        int mdy;
+        int mdx = (dx * 1000 + dpi / 2) / dpi;
+        mdy = (dy * 1000 + dpi / 2) / dpi;
+        if (mdx != dij || mdy != dia)
         {
-            dij = y;
-            dia = x;
+            dij = mdx;
+            dia = mdy;
             hfi();
         }
     }
@@ -3374,10 +3374,10 @@ internal unsafe partial class Module1
 
     internal static void txovldibTextOut(int x, int y, sbyte* ptx)
     {
-        int x_;
-        int y_ = fnw + fnz * x + fob * y;
-        x_ = fod + foa * x + fnx * y;
-        TextOutA(fny, y_, x_, ptx, lstrlenA(ptx));
+        int ty;
+        int tx = fnw + fnz * x + fob * y;
+        ty = fod + foa * x + fnx * y;
+        TextOutA(fny, tx, ty, ptx, lstrlenA(ptx));
     }
 
     internal static void tmgrSetFormContext(int id)
