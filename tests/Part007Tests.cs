@@ -216,10 +216,10 @@ public unsafe class Part007Tests
         try
         {
             fixed (byte* name = Encoding.ASCII.GetBytes(path + "\0"), mode = Encoding.ASCII.GetBytes("rb\0"))
-                M.gbi = M.fopen((sbyte*)name, (sbyte*)mode);
-            Assert.True(M.gbi != null);
+                M.tiffFile = M.fopen((sbyte*)name, (sbyte*)mode);
+            Assert.True(M.tiffFile != null);
             M.ResetTiffMem();
-            M.gao = 40;                                      // the window: the first 40 bytes
+            M.tiffMemSize = 40;                              // the window: the first 40 bytes
             var buf = new byte[16];
             fixed (byte* b = buf)
             {
@@ -238,8 +238,8 @@ public unsafe class Part007Tests
         }
         finally
         {
-            if (M.gbi != null) M.fclose(M.gbi);
-            M.gbi = null;
+            if (M.tiffFile != null) M.fclose(M.tiffFile);
+            M.tiffFile = null;
             M.ResetTiffMem();
             File.Delete(path);
         }

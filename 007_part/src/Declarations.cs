@@ -193,11 +193,11 @@ internal unsafe partial class Module1
     // rcrmJobCancel
     internal static int fzj, fzf;
     // notify_tiff_data_mode
-    internal static int gak;
+    internal static int tiffDataMode;
     // ResetTiffMem
-    internal static int gao, gaw;
+    internal static int tiffMemSize, tiffMemPos;
     // TiffMemRead
-    internal static _iobuf* gbi;
+    internal static _iobuf* tiffFile;
     // tiffwritQuit
     internal static bmpMonoR* gav;
     internal static sbyte* gau;

@@ -3955,23 +3955,23 @@ internal unsafe partial class Module1
 
     internal static void notify_tiff_data_mode(int bData)
     {
-        gak = bData;
+        tiffDataMode = bData;
     }
 
     internal static void ResetTiffMem()
     {
-        gaw = gao = gak = 0;
+        tiffMemPos = tiffMemSize = tiffDataMode = 0;
     }
 
     internal static int TiffMemRead(void* fd, void* buf, int size)
     {
-        if (gaw >= gao)
+        if (tiffMemPos >= tiffMemSize)
             return 0;
-        if (gaw + size > gao)
-            size = gao - gaw;
-        fseek(gbi, gaw, 0);
-        fread(buf, (ulong)size, 1UL, gbi);
-        gaw = gaw + size;
+        if (tiffMemPos + size > tiffMemSize)
+            size = tiffMemSize - tiffMemPos;
+        fseek(tiffFile, tiffMemPos, 0);
+        fread(buf, (ulong)size, 1UL, tiffFile);
+        tiffMemPos = tiffMemPos + size;
         return size;
     }
 
@@ -3984,15 +3984,15 @@ internal unsafe partial class Module1
             x = off;
             break;
         case 1:
-            x = gaw + off;
+            x = tiffMemPos + off;
             break;
         case 2:
-            x = gao + off;
+            x = tiffMemSize + off;
             break;
         }
         if (x < 0)
             return -1;
-        gaw = x;
+        tiffMemPos = x;
         return x;
     }
 
@@ -4003,7 +4003,7 @@ internal unsafe partial class Module1
 
     internal static int TiffMemSize(void* fd)
     {
-        return gao;
+        return tiffMemSize;
     }
 
     internal static int TiffMemMap(void* fd, void** pbase, int* psize)
@@ -4043,8 +4043,8 @@ internal unsafe partial class Module1
     internal static int tiffwritCloseDoc()
     {
         TifFinalize();
-        fclose(gbi);
-        gbi = (_iobuf*)0L;
+        fclose(tiffFile);
+        tiffFile = (_iobuf*)0L;
         if (0 == gam) remove(gau);
         return 1;
     }
