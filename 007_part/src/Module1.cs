@@ -1690,10 +1690,7 @@ internal unsafe partial class Module1
 
     internal static void* GetDllProc(HINSTANCE__* hD, sbyte* pszFxnName)
     {
-        void* x;
-        void* y = (void*)GetProcAddress(hD, pszFxnName);
-        x = y;
-        return x;
+        return GetProcAddress(hD, pszFxnName);
     }
 
     internal static int LinkToSolroFen()
@@ -2139,11 +2136,8 @@ internal unsafe partial class Module1
             x = 1;
         else
             x = 0;
-        int y;
-        int z = x;
         cvz = 0;
-        y = z;
-        return y;
+        return x;
     }
 
     internal static int CountBits8(byte uc)
@@ -2159,7 +2153,6 @@ internal unsafe partial class Module1
 
     internal static int RunLengthMarked(bmapR* pBMap, int x, int w, int* rn)
     {
-        int x_;
         int y = x;
         if (x % 8 != 0)
         {
@@ -2186,13 +2179,11 @@ internal unsafe partial class Module1
         int z;
         if ((*rn) > 0) z = 1;
         else z = 0;
-        x_ = z;
-        return x_;
+        return z;
     }
 
     internal static int RunLengthBlank(bmapR* pBMap, int x, int w, int* rn)
     {
-        int x_;
         int y = x;
         if (x % 8 != 0)
         {
@@ -2219,8 +2210,7 @@ internal unsafe partial class Module1
         int z;
         if ((*rn) > 0) z = 1;
         else z = 0;
-        x_ = z;
-        return x_;
+        return z;
     }
 
     internal static void strpoolQuit()
@@ -2594,9 +2584,7 @@ internal unsafe partial class Module1
 
     internal static int showbug()
     {
-        int x;
-        x = 0;
-        return x;
+        return 0;
     }
 
     internal static int ClampDecrease(int val, int delta, int limit)
@@ -2884,8 +2872,7 @@ internal unsafe partial class Module1
 
     internal static void tptmain_set_pclxform_pref(int prefinx, int value)
     {
-        int x = prefinx;
-        switch (x)
+        switch (prefinx)
         {
         case 2000:
             if (0 != value)
@@ -2983,13 +2970,11 @@ internal unsafe partial class Module1
         exu = 0;
         ezc = GetTickCount();
         int x;
-        int y;
         if (0 != hvv(eSegType.eSegStartJob, 1) && 0 == eze && 0 == ewy)
             x = 1;
         else
             x = 0;
-        y = x;
-        return y;
+        return x;
     }
 
     internal static int tptParseEndJob()
@@ -3534,10 +3519,7 @@ internal unsafe partial class Module1
 
     internal static void* GetZumboxProc(HINSTANCE__* hD, sbyte* pszFxnName)
     {
-        void* x;
-        void* y = (void*)GetProcAddress(hD, pszFxnName);
-        x = y;
-        return x;
+        return GetProcAddress(hD, pszFxnName);
     }
 
     internal static void EnsureZumboxLinked()
@@ -3762,8 +3744,7 @@ internal unsafe partial class Module1
                     x = 1;
                 else
                     x = 2;
-                int y = x;
-                EndDialog(hDlg, y);
+                EndDialog(hDlg, x);
                 break;
             case 2:
                 EndDialog(hDlg, 0L);
@@ -3858,8 +3839,7 @@ internal unsafe partial class Module1
             x = 0;
         else
             x = 255;
-        int y = x;
-        XlPutUByte(a, y);
+        XlPutUByte(a, x);
         XlPutAttr(a, 9);
         XlPutOp(a, 99);
         XlPutUByte(a, 0);
@@ -4172,8 +4152,7 @@ internal unsafe partial class Module1
                 y = x;
             else
                 y = 1;
-            int z = y;
-            s = 8192 / (uint)z;
+            s = 8192 / (uint)y;
             if (0 == s) s = 1;
         }
         return s;
