@@ -819,8 +819,7 @@ internal unsafe partial class Module1
 
     internal static int IsTokenChar(sbyte cc)
     {
-        int x = (32 != cc && 9 != cc && 13 != cc && 10 != cc && 0 != cc) ? 1 : 0;
-        return x;
+        return (32 != cc && 9 != cc && 13 != cc && 10 != cc && 0 != cc) ? 1 : 0;
     }
 
     internal static srchR* bmptraceGetOutlines(int pixwd, int rows, int bpr, void* p)
@@ -849,20 +848,17 @@ internal unsafe partial class Module1
 
     internal static int IsLineEndChar(sbyte cc)
     {
-        int x = (13 != cc && 10 != cc && 0 != cc) ? 0 : 1;
-        return x;
+        return (13 != cc && 10 != cc && 0 != cc) ? 0 : 1;
     }
 
     internal static int IsFieldSepChar(sbyte cc)
     {
-        int x = (0 == IsLineEndChar(cc) && 9 != cc && 32 != cc && 59 != cc) ? 0 : 1;
-        return x;
+        return (0 == IsLineEndChar(cc) && 9 != cc && 32 != cc && 59 != cc) ? 0 : 1;
     }
 
     internal static int IsDigitChar(sbyte cc)
     {
-        int x = (cc >= 48 && cc <= 57) ? 1 : 0;
-        return x;
+        return (cc >= 48 && cc <= 57) ? 1 : 0;
     }
 
     internal static int HexDigitValue(sbyte cc, int* rv)
@@ -979,14 +975,12 @@ internal unsafe partial class Module1
 
     internal static uint HiDword(ulong lVal)
     {
-        uint x = (uint)(lVal >> 16 >> 16);
-        return x;
+        return (uint)(lVal >> 16 >> 16);
     }
 
     internal static ulong MakeQword(ulong hiword, ulong loword)
     {
-        ulong x = (hiword << 16 << 16) + loword;
-        return x;
+        return (hiword << 16 << 16) + loword;
     }
 
     internal static void fileasmInit()
@@ -1077,8 +1071,7 @@ internal unsafe partial class Module1
 
     internal static int CheckLine(sbyte* pLine)
     {
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static int IsIdentChar(sbyte cc)
@@ -1094,8 +1087,7 @@ internal unsafe partial class Module1
     internal static int SetErrorIndex(int einx)
     {
         blx = einx;
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static int addr_status_is_exception(eMailItemStatus status)
@@ -1130,8 +1122,7 @@ internal unsafe partial class Module1
 
     internal static int mailsetReadyMail(mailPclTptR* pM)
     {
-        int x = (2 == (*pM).mailer) ? 1 : 0;
-        return x;
+        return (2 == (*pM).mailer) ? 1 : 0;
     }
 
     internal static int IsAddrChar(sbyte cc)
@@ -1161,8 +1152,7 @@ internal unsafe partial class Module1
         if (null != rerr) (*rerr) = errcode;
         if (null != f) fclose(f);
         if (null != pb) free((void*)pb);
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static void formmgrInit(int maxfxns, int maxforms)
@@ -1279,8 +1269,7 @@ internal unsafe partial class Module1
 
     internal static uint ArgbToRgbOnWhite(uint argb)
     {
-        uint x = BlendChannel(argb >> 24 & 255, argb >> 16 & 255) | BlendChannel(argb >> 24 & 255, argb >> 8 & 255) << 8 | BlendChannel(argb >> 24 & 255, argb & 255) << 16;
-        return x;
+        return BlendChannel(argb >> 24 & 255, argb >> 16 & 255) | BlendChannel(argb >> 24 & 255, argb >> 8 & 255) << 8 | BlendChannel(argb >> 24 & 255, argb & 255) << 16;
     }
 
     internal static int MatchPrefix(sbyte** pp, sbyte* pmatch)
@@ -2059,20 +2048,17 @@ internal unsafe partial class Module1
 
     internal static int IsUpperChar(sbyte cc)
     {
-        int x = (cc >= 65 && cc <= 90) ? 1 : 0;
-        return x;
+        return (cc >= 65 && cc <= 90) ? 1 : 0;
     }
 
     internal static int IsLowerChar(sbyte cc)
     {
-        int x = (cc >= 97 && cc <= 122) ? 1 : 0;
-        return x;
+        return (cc >= 97 && cc <= 122) ? 1 : 0;
     }
 
     internal static int IsNumeralChar(sbyte cc)
     {
-        int x = (cc >= 48 && cc <= 57) ? 1 : 0;
-        return x;
+        return (cc >= 48 && cc <= 57) ? 1 : 0;
     }
 
     internal static void FreeSlMem(slMemR* pM)
@@ -2300,14 +2286,12 @@ internal unsafe partial class Module1
 
     internal static int PtsToRow(int pts)
     {
-        int x = ((pts * cyd + 36) / 72 + cym) / cyh;
-        return x;
+        return ((pts * cyd + 36) / 72 + cym) / cyh;
     }
 
     internal static int PtsToCol(int pts)
     {
-        int x = ((pts * cyd + 36) / 72 + cxv) / cyc;
-        return x;
+        return ((pts * cyd + 36) / 72 + cxv) / cyc;
     }
 
     internal static void InitAsciiPageFromDims()
@@ -2385,8 +2369,7 @@ internal unsafe partial class Module1
             else
                 x = false;
         }
-        int y = x ? 1 : 0;
-        return y;
+        return x ? 1 : 0;
     }
 
     internal static void tptmain_set_finish_file(sbyte* ppath, sbyte* pfilename)
@@ -2442,20 +2425,17 @@ internal unsafe partial class Module1
 
     internal static int tptmain_win_dlfonts_used()
     {
-        int x = pclGetPreference(1001);
-        return x;
+        return pclGetPreference(1001);
     }
 
     internal static int tptmain_get_param_set(int inx)
     {
-        int x = (int)pclGetLongPreference((short)(inx + 2000));
-        return x;
+        return (int)pclGetLongPreference((short)(inx + 2000));
     }
 
     internal static int tptmain_get_param_val(int inx)
     {
-        int x = (int)pclGetLongPreference((short)(inx + 3000));
-        return x;
+        return (int)pclGetLongPreference((short)(inx + 3000));
     }
 
     internal static sbyte* SetBaseName(sbyte* ppath, sbyte* pbase, sbyte* basename)
@@ -2472,22 +2452,19 @@ internal unsafe partial class Module1
 
     internal static int tptmain_sed_insert_str(sbyte* s, int bNoAdv)
     {
-        int x = SedInsert(s, (int)strlen(s), bNoAdv);
-        return x;
+        return SedInsert(s, (int)strlen(s), bNoAdv);
     }
 
     internal static int tptmain_sed_donepage(int bKeep)
     {
         if (0 == bKeep) ClearSedActive();
-        int x = hio();
-        return x;
+        return hio();
     }
 
     internal static int tptmain_add_outline_leaf(sbyte* desc)
     {
         pclSetStringPref(1018, desc);
-        int x = 1;
-        return x;
+        return 1;
     }
 
     internal static int tptmain_set_tiff_olay(sbyte* pname, int bAllPages)
@@ -2517,8 +2494,7 @@ internal unsafe partial class Module1
 
     internal static int tptmain_copyfile(sbyte* pd, sbyte* ps, ulong lfrom, ulong llen, int bAppend)
     {
-        int x = tptmain_copyfile_ex(pd, ps, lfrom, llen, bAppend, 0, 0UL);
-        return x;
+        return tptmain_copyfile_ex(pd, ps, lfrom, llen, bAppend, 0, 0UL);
     }
 
     internal static int tptmain_callfilter(sbyte* ps)
@@ -2531,14 +2507,12 @@ internal unsafe partial class Module1
 
     internal static int tptmain_extract_pages(sbyte* pszSrc, sbyte* pszDst, int iPgFrom, int iNPages, int bInx)
     {
-        int x = pclExtractPages(pszSrc, (uint)(iPgFrom + 1), (uint)iNPages, pszDst, bInx, 1);
-        return x;
+        return pclExtractPages(pszSrc, (uint)(iPgFrom + 1), (uint)iNPages, pszDst, bInx, 1);
     }
 
     internal static int tptmain_file_append_str(sbyte* pszFile, sbyte* pszIns)
     {
-        int x = tptmain_file_append_binary(pszFile, pszIns, (int)strlen(pszIns));
-        return x;
+        return tptmain_file_append_binary(pszFile, pszIns, (int)strlen(pszIns));
     }
 
     internal static int tptmain_ConfigAsciiBMPageGrid(int dpi, int w, int h, int xo, int yo, int xmargin, int ymargin)
@@ -2556,14 +2530,12 @@ internal unsafe partial class Module1
         else
             x = 0;
         dku = x;
-        int y = 1;
-        return y;
+        return 1;
     }
 
     internal static int Square(int n)
     {
-        int x = n * n;
-        return x;
+        return n * n;
     }
 
     internal static int FindBestMatch(int* psrc, int* pdst, int dim)
@@ -2648,14 +2620,12 @@ internal unsafe partial class Module1
 
     internal static int tptmain_rastgridScan(void** rpCtx, int* rCols, int* rRows)
     {
-        int x = rastgridScan(rpCtx, rCols, rRows);
-        return x;
+        return rastgridScan(rpCtx, rCols, rRows);
     }
 
     internal static int tptmain_Edit_Stream_Insert(void* p, int len)
     {
-        int x = (int)fwrite(p, (ulong)len, 1UL, djp);
-        return x;
+        return (int)fwrite(p, (ulong)len, 1UL, djp);
     }
 
     internal static int tptmain_get_tpt_name(sbyte** pp)
@@ -2671,8 +2641,7 @@ internal unsafe partial class Module1
 
     internal static int tptmain_file_exists(sbyte* p)
     {
-        int x = FileExists(p);
-        return x;
+        return FileExists(p);
     }
 
     internal static void InitOverlay()
@@ -2860,8 +2829,7 @@ internal unsafe partial class Module1
     internal static int SetResultPtr(sbyte** rp, sbyte* p)
     {
         if (null != rp) (*rp) = p;
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static void tptmain_commit_notify(int bSkip)
@@ -2915,14 +2883,12 @@ internal unsafe partial class Module1
 
     internal static int tptmain_debugging()
     {
-        int x = dgp;
-        return x;
+        return dgp;
     }
 
     internal static int tptmain_get_last_search_y()
     {
-        int x = dlq;
-        return x;
+        return dlq;
     }
 
     internal static void tptParseInit()
@@ -2959,8 +2925,7 @@ internal unsafe partial class Module1
     {
         ewv = nbytes;
         eyc = (sbyte*)malloc((ulong)(ewv + 2));
-        sbyte* x = eyc;
-        return x;
+        return eyc;
     }
 
     internal static int tptParseStartJob()
@@ -2979,14 +2944,12 @@ internal unsafe partial class Module1
 
     internal static int tptParseEndJob()
     {
-        int x = hvv(eSegType.eSegEndJob, 1);
-        return x;
+        return hvv(eSegType.eSegEndJob, 1);
     }
 
     internal static int tptParseGetNFields()
     {
-        int x = get_nrects();
-        return x;
+        return get_nrects();
     }
 
     internal static int StartsWithNoCase(sbyte* pstr, sbyte* psub)
@@ -3001,8 +2964,7 @@ internal unsafe partial class Module1
 
     internal static int seterr(sbyte* msg)
     {
-        int x = hkm(msg, 1);
-        return x;
+        return hkm(msg, 1);
     }
 
     internal static int CmdGridKeepPage(sbyte** pp, int bExec)
@@ -3725,8 +3687,7 @@ internal unsafe partial class Module1
 
     internal static int HalfDim(int dim)
     {
-        int x = dim * 2 / 4;
-        return x;
+        return dim * 2 / 4;
     }
 
     internal static long CheckDlgProc(HWND__* hDlg, uint message, ulong wParam, long lParam)
@@ -4214,8 +4175,7 @@ internal unsafe partial class Module1
 
     internal static int PelsPerMeterToDpi(int pelspermeter)
     {
-        int x = (pelspermeter * 100 + 1968) / 3937;
-        return x;
+        return (pelspermeter * 100 + 1968) / 3937;
     }
 
     internal static int LZWCloseContext(tagLZWCONTEXT* lpLZW)
