@@ -658,14 +658,12 @@ internal unsafe partial class Module1
 
     internal static int allsymsGetNCharSets()
     {
-        int x = 39;
-        return x;
+        return 39;
     }
 
     internal static int allsymsNFF1s()
     {
-        int x = 406;
-        return x;
+        return 406;
     }
 
     internal static void amapmgrQuit()
@@ -685,8 +683,7 @@ internal unsafe partial class Module1
 
     internal static int amapmgrIsAvail()
     {
-        int x = my;
-        return x;
+        return my;
     }
 
     internal static int amapmgrMapStream(void* pmem, int len, int* rval)
@@ -800,14 +797,12 @@ internal unsafe partial class Module1
 
     internal static uint GetPrivateProfileInt(sbyte* lpAppName, sbyte* lpKeyName, int nDefault, sbyte* lpFileName)
     {
-        uint x = GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
-        return x;
+        return GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
     }
 
     internal static uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
     {
-        uint x = GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
-        return x;
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
 
     internal static void Array_Init()
@@ -883,14 +878,12 @@ internal unsafe partial class Module1
 
     internal static long DispatchMessage(tagMSG* lpMsg)
     {
-        long x = DispatchMessageA(lpMsg);
-        return x;
+        return DispatchMessageA(lpMsg);
     }
 
     internal static long SendMessage(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
     {
-        long x = SendMessageA(hWnd, Msg, wParam, lParam);
-        return x;
+        return SendMessageA(hWnd, Msg, wParam, lParam);
     }
 
     internal static void EnableControls(HWND__* hDlg, short bDestStarted)
@@ -932,14 +925,12 @@ internal unsafe partial class Module1
 
     internal static int cvstatusAborted()
     {
-        int x = baq;
-        return x;
+        return baq;
     }
 
     internal static int MessageBox(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
     {
-        int x = MessageBoxA(hWnd, lpText, lpCaption, uType);
-        return x;
+        return MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
 
     internal static void quitDemoOverlay()
@@ -957,8 +948,7 @@ internal unsafe partial class Module1
 
     internal static int DeleteFile(sbyte* lpFileName)
     {
-        int x = DeleteFileA(lpFileName);
-        return x;
+        return DeleteFileA(lpFileName);
     }
 
     internal static int ffutilDeleteFile(sbyte* pName)
@@ -1168,14 +1158,12 @@ internal unsafe partial class Module1
 
     internal static int formmgrGetNForms()
     {
-        int x = bom;
-        return x;
+        return bom;
     }
 
     internal static int formmgrGetNFxns()
     {
-        int x = boq;
-        return x;
+        return boq;
     }
 
     internal static int fseeki64(_iobuf* f, uint os, int whence)
@@ -1808,8 +1796,7 @@ internal unsafe partial class Module1
 
     internal static int qrastchrIsInit()
     {
-        int x = cvi;
-        return x;
+        return cvi;
     }
 
     internal static void qrastchrSetDebug(sbyte* pszPCL, int bAppend)
@@ -1847,20 +1834,17 @@ internal unsafe partial class Module1
 
     internal static int qrastchrGetSpaceWidth()
     {
-        int x = cuz;
-        return x;
+        return cuz;
     }
 
     internal static int qrastchrGetSpaceWidthPad()
     {
-        int x = cvg;
-        return x;
+        return cvg;
     }
 
     internal static int qrastchrGetRastFitWidth()
     {
-        int x = cuw;
-        return x;
+        return cuw;
     }
 
     internal static void qrastchrFreeBitmap(byte* pb)
@@ -1976,8 +1960,7 @@ internal unsafe partial class Module1
 
     internal static int qrastchrGetFlags()
     {
-        int x = cvb;
-        return x;
+        return cvb;
     }
 
     internal static void FloodStep(byte* pe, byte* pt, int w, int h, int cbpr, int x, int y)
@@ -2712,8 +2695,7 @@ internal unsafe partial class Module1
 
     internal static uint GetSedPosition()
     {
-        uint x = djq;
-        return x;
+        return djq;
     }
 
     internal static void ClearSedActive()
@@ -3261,8 +3243,7 @@ internal unsafe partial class Module1
 
     internal static HINSTANCE__* get_hInst()
     {
-        HINSTANCE__* x = hInst;
-        return x;
+        return hInst;
     }
 
     internal static void* get_overlay(sbyte* pszName)
@@ -3294,8 +3275,7 @@ internal unsafe partial class Module1
 
     internal static int GetObject(void* h, int c, void* pv)
     {
-        int x = GetObjectA(h, c, pv);
-        return x;
+        return GetObjectA(h, c, pv);
     }
 
     internal static void SetTextTransform(int x_from_x, int x_from_y, int x_add, int y_from_x, int y_from_y, int y_add)
@@ -3339,8 +3319,7 @@ internal unsafe partial class Module1
 
     internal static int tmgrGetFormState()
     {
-        int x = fre;
-        return x;
+        return fre;
     }
 
     internal static void tmgrSetFormState(int state)
@@ -3350,14 +3329,12 @@ internal unsafe partial class Module1
 
     internal static int get_nrects()
     {
-        int x = fqu;
-        return x;
+        return fqu;
     }
 
     internal static int get_nqrects()
     {
-        int x = fqx;
-        return x;
+        return fqx;
     }
 
     internal static int get_lookup_inx(sbyte* pname, int* rlinx)
