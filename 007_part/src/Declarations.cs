@@ -164,7 +164,7 @@ internal unsafe partial class Module1
     // set_quiet
     internal static int bQuiet;
     // SetTextTransform
-    internal static int fnz, fob, fnw, foa, fnx, fod;
+    internal static int textXFromX, textXFromY, textXAdd, textYFromX, textYFromY, textYAdd;
     // txovldibCloseMemDC
     internal static HDC__* fny;
     internal static HBITMAP__* foe, fnv;

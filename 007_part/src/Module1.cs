@@ -3280,12 +3280,12 @@ internal unsafe partial class Module1
 
     internal static void SetTextTransform(int x_from_x, int x_from_y, int x_add, int y_from_x, int y_from_y, int y_add)
     {
-        fnz = x_from_x;
-        fob = x_from_y;
-        fnw = x_add;
-        foa = y_from_x;
-        fnx = y_from_y;
-        fod = y_add;
+        textXFromX = x_from_x;
+        textXFromY = x_from_y;
+        textXAdd = x_add;
+        textYFromX = y_from_x;
+        textYFromY = y_from_y;
+        textYAdd = y_add;
     }
 
     internal static void txovldibCloseMemDC(void** rDib)
@@ -3302,8 +3302,8 @@ internal unsafe partial class Module1
     internal static void txovldibTextOut(int x, int y, sbyte* ptx)
     {
         int ty;
-        int tx = fnw + fnz * x + fob * y;
-        ty = fod + foa * x + fnx * y;
+        int tx = textXAdd + textXFromX * x + textXFromY * y;
+        ty = textYAdd + textYFromX * x + textYFromY * y;
         TextOutA(fny, tx, ty, ptx, lstrlenA(ptx));
     }
 
