@@ -23,15 +23,15 @@ internal unsafe partial class Module1
     // Array_Init
     internal static int uj, uk, ui;
     // cvstatusSetMask
-    internal static int bba;
+    internal static int statusMask;
     // cvstatusDstPage
-    internal static int bau;
+    internal static int statusDstPage;
     // cvstatusSrcPct
-    internal static int bax;
+    internal static int statusSrcPct;
     // cvstatusClose
-    internal static HWND__* bas;
+    internal static HWND__* statusDlg;
     // cvstatusAborted
-    internal static int baq;
+    internal static int statusAborted;
     // quitDemoOverlay
     internal static sbyte* bbl;
     internal static void* bbj;

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
         tagMSG msg;
         while (0 != PeekMessageA(&msg, null, 0U, 0U, 1U))
         {
-            if (null == bas || 0 == IsDialogMessageA(bas, &msg))
+            if (null == statusDlg || 0 == IsDialogMessageA(statusDlg, &msg))
             {
                 TranslateMessage(&msg);
                 DispatchMessageA(&msg);

@@ -897,35 +897,35 @@ internal unsafe partial class Module1
 
     internal static int cvstatusSetMask(int newmask)
     {
-        int x = bba;
-        bba = newmask;
+        int x = statusMask;
+        statusMask = newmask;
         return x;
     }
 
     internal static void cvstatusDstPage(int pg)
     {
-        bau = pg;
+        statusDstPage = pg;
     }
 
     internal static void cvstatusSrcPct(int pct)
     {
-        bax = pct;
+        statusSrcPct = pct;
     }
 
     internal static void cvstatusClose()
     {
-        if (null != bas)
+        if (null != statusDlg)
         {
-            DestroyWindow(bas);
-            bas = (HWND__*)0L;
+            DestroyWindow(statusDlg);
+            statusDlg = (HWND__*)0L;
         }
-        bba = 0;
+        statusMask = 0;
         DoPeeks();
     }
 
     internal static int cvstatusAborted()
     {
-        return baq;
+        return statusAborted;
     }
 
     internal static int MessageBox(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
