@@ -18,16 +18,14 @@ internal unsafe partial class Module1
     // Creates or opens a registry key for full access; rDisposition, when not 0, points to where the disposition goes.
     internal static int PtRegCreateKeyExA(HKEY__* hKey, sbyte* pKey, HKEY__** rKey, long rDisposition)
     {
-        int x = RegCreateKeyExA(hKey, pKey, 0U, null, 0U, 983103U, null, rKey, (uint*)rDisposition);
-        return x;
+        return RegCreateKeyExA(hKey, pKey, 0U, null, 0U, 983103U, null, rKey, (uint*)rDisposition);
     }
 
     // The stream's position, as fseeki64 compares it with its 32-bit offsets.
     internal static uint ftelli64(_iobuf* f)
     {
         fflush(f);
-        uint x = (uint)_telli64(_fileno(f));
-        return x;
+        return (uint)_telli64(_fileno(f));
     }
 
     // Appends nb bytes to the file, creating it; 1 when all were written.
@@ -47,8 +45,7 @@ internal unsafe partial class Module1
     // tptmain_file_exists: 1 when the file is there.
     internal static int FileExists(sbyte* p)
     {
-        int x = (0 == _access(p, 0)) ? 1 : 0;
-        return x;
+        return (0 == _access(p, 0)) ? 1 : 0;
     }
 
     // ParseDigits: exactly nd decimal digits from p into *rval; 0 when one is not a digit.
