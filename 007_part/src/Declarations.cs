@@ -23,15 +23,15 @@ internal unsafe partial class Module1
     // Array_Init
     internal static int uj, uk, ui;
     // cvstatusSetMask
-    internal static int bba;
+    internal static int statusMask;
     // cvstatusDstPage
-    internal static int bau;
+    internal static int statusDstPage;
     // cvstatusSrcPct
-    internal static int bax;
+    internal static int statusSrcPct;
     // cvstatusClose
-    internal static HWND__* bas;
+    internal static HWND__* statusDlg;
     // cvstatusAborted
-    internal static int baq;
+    internal static int statusAborted;
     // quitDemoOverlay
     internal static sbyte* bbl;
     internal static void* bbj;
@@ -164,7 +164,7 @@ internal unsafe partial class Module1
     // set_quiet
     internal static int bQuiet;
     // SetTextTransform
-    internal static int fnz, fob, fnw, foa, fnx, fod;
+    internal static int textXFromX, textXFromY, textXAdd, textYFromX, textYFromY, textYAdd;
     // txovldibCloseMemDC
     internal static HDC__* fny;
     internal static HBITMAP__* foe, fnv;
@@ -193,11 +193,11 @@ internal unsafe partial class Module1
     // rcrmJobCancel
     internal static int fzj, fzf;
     // notify_tiff_data_mode
-    internal static int gak;
+    internal static int tiffDataMode;
     // ResetTiffMem
-    internal static int gao, gaw;
+    internal static int tiffMemSize, tiffMemPos;
     // TiffMemRead
-    internal static _iobuf* gbi;
+    internal static _iobuf* tiffFile;
     // tiffwritQuit
     internal static bmpMonoR* gav;
     internal static sbyte* gau;

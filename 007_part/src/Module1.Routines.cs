@@ -7,7 +7,7 @@ internal unsafe partial class Module1
         tagMSG msg;
         while (0 != PeekMessageA(&msg, null, 0U, 0U, 1U))
         {
-            if (null == bas || 0 == IsDialogMessageA(bas, &msg))
+            if (null == statusDlg || 0 == IsDialogMessageA(statusDlg, &msg))
             {
                 TranslateMessage(&msg);
                 DispatchMessageA(&msg);
@@ -18,16 +18,14 @@ internal unsafe partial class Module1
     // Creates or opens a registry key for full access; rDisposition, when not 0, points to where the disposition goes.
     internal static int PtRegCreateKeyExA(HKEY__* hKey, sbyte* pKey, HKEY__** rKey, long rDisposition)
     {
-        int x = RegCreateKeyExA(hKey, pKey, 0U, null, 0U, 983103U, null, rKey, (uint*)rDisposition);
-        return x;
+        return RegCreateKeyExA(hKey, pKey, 0U, null, 0U, 983103U, null, rKey, (uint*)rDisposition);
     }
 
     // The stream's position, as fseeki64 compares it with its 32-bit offsets.
     internal static uint ftelli64(_iobuf* f)
     {
         fflush(f);
-        uint x = (uint)_telli64(_fileno(f));
-        return x;
+        return (uint)_telli64(_fileno(f));
     }
 
     // Appends nb bytes to the file, creating it; 1 when all were written.
@@ -45,14 +43,13 @@ internal unsafe partial class Module1
     }
 
     // tptmain_file_exists: 1 when the file is there.
-    internal static int hgd(sbyte* p)
+    internal static int FileExists(sbyte* p)
     {
-        int x = (0 == _access(p, 0)) ? 1 : 0;
-        return x;
+        return (0 == _access(p, 0)) ? 1 : 0;
     }
 
     // ParseDigits: exactly nd decimal digits from p into *rval; 0 when one is not a digit.
-    internal static int icw(sbyte* p, int nd, int* rval)
+    internal static int ReadDecimalDigits(sbyte* p, int nd, int* rval)
     {
         int x = 0;
         for (int i = 0; i < nd; i = i + 1)
@@ -66,7 +63,7 @@ internal unsafe partial class Module1
 
     // StringCchCopyA's worker: copies at most cchToCopy characters of pszSrc into pszDest of cchDest characters,
     // always terminated; 0 (S_OK), or 0x8007007A (STRSAFE_E_INSUFFICIENT_BUFFER) when it was cut short.
-    internal static int gta(sbyte* pszDest, ulong cchDest, ulong* pcchNewDestLength, sbyte* pszSrc, ulong cchToCopy)
+    internal static int StringCopyWorkerA(sbyte* pszDest, ulong cchDest, ulong* pcchNewDestLength, sbyte* pszSrc, ulong cchToCopy)
     {
         int x = 0;
         ulong n = 0UL;
@@ -103,7 +100,7 @@ internal unsafe partial class Module1
     }
 
     // ReadTiffArray: swaps the bytes of num 32-bit values read from a big-endian file.
-    internal static void ikr(sbyte* p, uint num)
+    internal static void SwapLongBytes(sbyte* p, uint num)
     {
         byte* b = (byte*)p;
         for (uint i = 0; i < num; i = i + 1, b = b + 4)
@@ -118,7 +115,7 @@ internal unsafe partial class Module1
     }
 
     // ReadTiffArray: swaps the bytes of num 16-bit values read from a big-endian file.
-    internal static void ikq(sbyte* p, uint num)
+    internal static void SwapShortBytes(sbyte* p, uint num)
     {
         byte* b = (byte*)p;
         for (uint i = 0; i < num; i = i + 1, b = b + 2)
@@ -130,7 +127,7 @@ internal unsafe partial class Module1
     }
 
     // ReadTiffArray: widens num 16-bit values, in place, to 32-bit ones (the buffer holds num of those).
-    internal static void ikp(uint* p, uint num)
+    internal static void ExpandShortsToLongs(uint* p, uint num)
     {
         ushort* s = (ushort*)p;
         for (uint i = num; i > 0; i = i - 1)

@@ -75,7 +75,7 @@ internal unsafe partial class Module1
     public static extern sbyte* _getcwd(sbyte* p0, int p1);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
-    public static extern sbyte* crt_strrchr(sbyte* p0, int p1);
+    public static extern sbyte* strrchr(sbyte* p0, int p1);
 
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
     public static extern int WritePrivateProfileStringA(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3);
@@ -432,7 +432,7 @@ internal unsafe partial class Module1
     public static extern uint GetTickCount();
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
-    public static extern sbyte* crt_strstr(sbyte* p0, sbyte* p1);
+    public static extern sbyte* strstr(sbyte* p0, sbyte* p1);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity()]
     public static extern void exit(int p0);
@@ -658,14 +658,12 @@ internal unsafe partial class Module1
 
     internal static int allsymsGetNCharSets()
     {
-        int x = 39;
-        return x;
+        return 39;
     }
 
     internal static int allsymsNFF1s()
     {
-        int x = 406;
-        return x;
+        return 406;
     }
 
     internal static void amapmgrQuit()
@@ -685,8 +683,7 @@ internal unsafe partial class Module1
 
     internal static int amapmgrIsAvail()
     {
-        int x = my;
-        return x;
+        return my;
     }
 
     internal static int amapmgrMapStream(void* pmem, int len, int* rval)
@@ -798,22 +795,14 @@ internal unsafe partial class Module1
         return x;
     }
 
-    internal static sbyte* strrchr(sbyte* _Str, int _Ch)
-    {
-        sbyte* x = crt_strrchr(_Str, _Ch);
-        return x;
-    }
-
     internal static uint GetPrivateProfileInt(sbyte* lpAppName, sbyte* lpKeyName, int nDefault, sbyte* lpFileName)
     {
-        uint x = GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
-        return x;
+        return GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
     }
 
     internal static uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
     {
-        uint x = GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
-        return x;
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
 
     internal static void Array_Init()
@@ -825,8 +814,7 @@ internal unsafe partial class Module1
 
     internal static int IsTokenChar(sbyte cc)
     {
-        int x = (32 != cc && 9 != cc && 13 != cc && 10 != cc && 0 != cc) ? 1 : 0;
-        return x;
+        return (32 != cc && 9 != cc && 13 != cc && 10 != cc && 0 != cc) ? 1 : 0;
     }
 
     internal static srchR* bmptraceGetOutlines(int pixwd, int rows, int bpr, void* p)
@@ -855,20 +843,17 @@ internal unsafe partial class Module1
 
     internal static int IsLineEndChar(sbyte cc)
     {
-        int x = (13 != cc && 10 != cc && 0 != cc) ? 0 : 1;
-        return x;
+        return (13 != cc && 10 != cc && 0 != cc) ? 0 : 1;
     }
 
     internal static int IsFieldSepChar(sbyte cc)
     {
-        int x = (0 == IsLineEndChar(cc) && 9 != cc && 32 != cc && 59 != cc) ? 0 : 1;
-        return x;
+        return (0 == IsLineEndChar(cc) && 9 != cc && 32 != cc && 59 != cc) ? 0 : 1;
     }
 
     internal static int IsDigitChar(sbyte cc)
     {
-        int x = (cc >= 48 && cc <= 57) ? 1 : 0;
-        return x;
+        return (cc >= 48 && cc <= 57) ? 1 : 0;
     }
 
     internal static int HexDigitValue(sbyte cc, int* rv)
@@ -893,14 +878,12 @@ internal unsafe partial class Module1
 
     internal static long DispatchMessage(tagMSG* lpMsg)
     {
-        long x = DispatchMessageA(lpMsg);
-        return x;
+        return DispatchMessageA(lpMsg);
     }
 
     internal static long SendMessage(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
     {
-        long x = SendMessageA(hWnd, Msg, wParam, lParam);
-        return x;
+        return SendMessageA(hWnd, Msg, wParam, lParam);
     }
 
     internal static void EnableControls(HWND__* hDlg, short bDestStarted)
@@ -914,42 +897,40 @@ internal unsafe partial class Module1
 
     internal static int cvstatusSetMask(int newmask)
     {
-        int x = bba;
-        bba = newmask;
+        int x = statusMask;
+        statusMask = newmask;
         return x;
     }
 
     internal static void cvstatusDstPage(int pg)
     {
-        bau = pg;
+        statusDstPage = pg;
     }
 
     internal static void cvstatusSrcPct(int pct)
     {
-        bax = pct;
+        statusSrcPct = pct;
     }
 
     internal static void cvstatusClose()
     {
-        if (null != bas)
+        if (null != statusDlg)
         {
-            DestroyWindow(bas);
-            bas = (HWND__*)0L;
+            DestroyWindow(statusDlg);
+            statusDlg = (HWND__*)0L;
         }
-        bba = 0;
+        statusMask = 0;
         DoPeeks();
     }
 
     internal static int cvstatusAborted()
     {
-        int x = baq;
-        return x;
+        return statusAborted;
     }
 
     internal static int MessageBox(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
     {
-        int x = MessageBoxA(hWnd, lpText, lpCaption, uType);
-        return x;
+        return MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
 
     internal static void quitDemoOverlay()
@@ -967,8 +948,7 @@ internal unsafe partial class Module1
 
     internal static int DeleteFile(sbyte* lpFileName)
     {
-        int x = DeleteFileA(lpFileName);
-        return x;
+        return DeleteFileA(lpFileName);
     }
 
     internal static int ffutilDeleteFile(sbyte* pName)
@@ -985,14 +965,12 @@ internal unsafe partial class Module1
 
     internal static uint HiDword(ulong lVal)
     {
-        uint x = (uint)(lVal >> 16 >> 16);
-        return x;
+        return (uint)(lVal >> 16 >> 16);
     }
 
     internal static ulong MakeQword(ulong hiword, ulong loword)
     {
-        ulong x = (hiword << 16 << 16) + loword;
-        return x;
+        return (hiword << 16 << 16) + loword;
     }
 
     internal static void fileasmInit()
@@ -1060,21 +1038,21 @@ internal unsafe partial class Module1
 
     internal static int StringCchCopyA(sbyte* pszDest, ulong cchDest, sbyte* pszSrc)
     {
-        int x = ValidateDestCch(pszDest, cchDest, 2147483647UL);
-        if (x >= 0) x = gta(pszDest, cchDest, (ulong*)0L, pszSrc, 2147483646UL);
+        int x = StringValidateDestA(pszDest, cchDest, 2147483647UL);
+        if (x >= 0) x = StringCopyWorkerA(pszDest, cchDest, (ulong*)0L, pszSrc, 2147483646UL);
         return x;
     }
 
     internal static int StringCbCopyA(sbyte* pszDest, ulong cbDest, sbyte* pszSrc)
     {
         int x;
-        ulong y = cbDest;
-        x = ValidateDestCch(pszDest, y, 2147483647UL);
-        if (x >= 0) x = gta(pszDest, y, (ulong*)0L, pszSrc, 2147483646UL);
+        ulong cchDest = cbDest;
+        x = StringValidateDestA(pszDest, cchDest, 2147483647UL);
+        if (x >= 0) x = StringCopyWorkerA(pszDest, cchDest, (ulong*)0L, pszSrc, 2147483646UL);
         return x;
     }
 
-    internal static int ValidateDestCch(sbyte* pszDest, ulong cchDest, ulong cchMax)
+    internal static int StringValidateDestA(sbyte* pszDest, ulong cchDest, ulong cchMax)
     {
         int x = 0;
         if (0UL == cchDest || cchDest > cchMax) x = unchecked((int)0x80070057);
@@ -1083,8 +1061,7 @@ internal unsafe partial class Module1
 
     internal static int CheckLine(sbyte* pLine)
     {
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static int IsIdentChar(sbyte cc)
@@ -1100,8 +1077,7 @@ internal unsafe partial class Module1
     internal static int SetErrorIndex(int einx)
     {
         blx = einx;
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static int addr_status_is_exception(eMailItemStatus status)
@@ -1136,8 +1112,7 @@ internal unsafe partial class Module1
 
     internal static int mailsetReadyMail(mailPclTptR* pM)
     {
-        int x = (2 == (*pM).mailer) ? 1 : 0;
-        return x;
+        return (2 == (*pM).mailer) ? 1 : 0;
     }
 
     internal static int IsAddrChar(sbyte cc)
@@ -1167,8 +1142,7 @@ internal unsafe partial class Module1
         if (null != rerr) (*rerr) = errcode;
         if (null != f) fclose(f);
         if (null != pb) free((void*)pb);
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static void formmgrInit(int maxfxns, int maxforms)
@@ -1184,14 +1158,12 @@ internal unsafe partial class Module1
 
     internal static int formmgrGetNForms()
     {
-        int x = bom;
-        return x;
+        return bom;
     }
 
     internal static int formmgrGetNFxns()
     {
-        int x = boq;
-        return x;
+        return boq;
     }
 
     internal static int fseeki64(_iobuf* f, uint os, int whence)
@@ -1285,8 +1257,7 @@ internal unsafe partial class Module1
 
     internal static uint ArgbToRgbOnWhite(uint argb)
     {
-        uint x = BlendChannel(argb >> 24 & 255, argb >> 16 & 255) | BlendChannel(argb >> 24 & 255, argb >> 8 & 255) << 8 | BlendChannel(argb >> 24 & 255, argb & 255) << 16;
-        return x;
+        return BlendChannel(argb >> 24 & 255, argb >> 16 & 255) | BlendChannel(argb >> 24 & 255, argb >> 8 & 255) << 8 | BlendChannel(argb >> 24 & 255, argb & 255) << 16;
     }
 
     internal static int MatchPrefix(sbyte** pp, sbyte* pmatch)
@@ -1696,10 +1667,7 @@ internal unsafe partial class Module1
 
     internal static void* GetDllProc(HINSTANCE__* hD, sbyte* pszFxnName)
     {
-        void* x;
-        void* y = (void*)GetProcAddress(hD, pszFxnName);
-        x = y;
-        return x;
+        return GetProcAddress(hD, pszFxnName);
     }
 
     internal static int LinkToSolroFen()
@@ -1828,8 +1796,7 @@ internal unsafe partial class Module1
 
     internal static int qrastchrIsInit()
     {
-        int x = cvi;
-        return x;
+        return cvi;
     }
 
     internal static void qrastchrSetDebug(sbyte* pszPCL, int bAppend)
@@ -1867,20 +1834,17 @@ internal unsafe partial class Module1
 
     internal static int qrastchrGetSpaceWidth()
     {
-        int x = cuz;
-        return x;
+        return cuz;
     }
 
     internal static int qrastchrGetSpaceWidthPad()
     {
-        int x = cvg;
-        return x;
+        return cvg;
     }
 
     internal static int qrastchrGetRastFitWidth()
     {
-        int x = cuw;
-        return x;
+        return cuw;
     }
 
     internal static void qrastchrFreeBitmap(byte* pb)
@@ -1996,8 +1960,7 @@ internal unsafe partial class Module1
 
     internal static int qrastchrGetFlags()
     {
-        int x = cvb;
-        return x;
+        return cvb;
     }
 
     internal static void FloodStep(byte* pe, byte* pt, int w, int h, int cbpr, int x, int y)
@@ -2068,20 +2031,17 @@ internal unsafe partial class Module1
 
     internal static int IsUpperChar(sbyte cc)
     {
-        int x = (cc >= 65 && cc <= 90) ? 1 : 0;
-        return x;
+        return (cc >= 65 && cc <= 90) ? 1 : 0;
     }
 
     internal static int IsLowerChar(sbyte cc)
     {
-        int x = (cc >= 97 && cc <= 122) ? 1 : 0;
-        return x;
+        return (cc >= 97 && cc <= 122) ? 1 : 0;
     }
 
     internal static int IsNumeralChar(sbyte cc)
     {
-        int x = (cc >= 48 && cc <= 57) ? 1 : 0;
-        return x;
+        return (cc >= 48 && cc <= 57) ? 1 : 0;
     }
 
     internal static void FreeSlMem(slMemR* pM)
@@ -2145,11 +2105,8 @@ internal unsafe partial class Module1
             x = 1;
         else
             x = 0;
-        int y;
-        int z = x;
         cvz = 0;
-        y = z;
-        return y;
+        return x;
     }
 
     internal static int CountBits8(byte uc)
@@ -2165,7 +2122,6 @@ internal unsafe partial class Module1
 
     internal static int RunLengthMarked(bmapR* pBMap, int x, int w, int* rn)
     {
-        int x_;
         int y = x;
         if (x % 8 != 0)
         {
@@ -2192,13 +2148,11 @@ internal unsafe partial class Module1
         int z;
         if ((*rn) > 0) z = 1;
         else z = 0;
-        x_ = z;
-        return x_;
+        return z;
     }
 
     internal static int RunLengthBlank(bmapR* pBMap, int x, int w, int* rn)
     {
-        int x_;
         int y = x;
         if (x % 8 != 0)
         {
@@ -2225,8 +2179,7 @@ internal unsafe partial class Module1
         int z;
         if ((*rn) > 0) z = 1;
         else z = 0;
-        x_ = z;
-        return x_;
+        return z;
     }
 
     internal static void strpoolQuit()
@@ -2316,22 +2269,20 @@ internal unsafe partial class Module1
 
     internal static int PtsToRow(int pts)
     {
-        int x = ((pts * cyd + 36) / 72 + cym) / cyh;
-        return x;
+        return ((pts * cyd + 36) / 72 + cym) / cyh;
     }
 
     internal static int PtsToCol(int pts)
     {
-        int x = ((pts * cyd + 36) / 72 + cxv) / cyc;
-        return x;
+        return ((pts * cyd + 36) / 72 + cxv) / cyc;
     }
 
     internal static void InitAsciiPageFromDims()
     {
-        int x;
-        int y = PtsToCol(cyk - 1);
-        x = PtsToRow(cyb - 1);
-        hee(y, x);
+        int rows;
+        int cols = PtsToCol(cyk - 1);
+        rows = PtsToRow(cyb - 1);
+        hee(cols, rows);
     }
 
     internal static void FreeAsciiPageBuffer()
@@ -2401,8 +2352,7 @@ internal unsafe partial class Module1
             else
                 x = false;
         }
-        int y = x ? 1 : 0;
-        return y;
+        return x ? 1 : 0;
     }
 
     internal static void tptmain_set_finish_file(sbyte* ppath, sbyte* pfilename)
@@ -2458,20 +2408,17 @@ internal unsafe partial class Module1
 
     internal static int tptmain_win_dlfonts_used()
     {
-        int x = pclGetPreference(1001);
-        return x;
+        return pclGetPreference(1001);
     }
 
     internal static int tptmain_get_param_set(int inx)
     {
-        int x = (int)pclGetLongPreference((short)(inx + 2000));
-        return x;
+        return (int)pclGetLongPreference((short)(inx + 2000));
     }
 
     internal static int tptmain_get_param_val(int inx)
     {
-        int x = (int)pclGetLongPreference((short)(inx + 3000));
-        return x;
+        return (int)pclGetLongPreference((short)(inx + 3000));
     }
 
     internal static sbyte* SetBaseName(sbyte* ppath, sbyte* pbase, sbyte* basename)
@@ -2488,22 +2435,19 @@ internal unsafe partial class Module1
 
     internal static int tptmain_sed_insert_str(sbyte* s, int bNoAdv)
     {
-        int x = SedInsert(s, (int)strlen(s), bNoAdv);
-        return x;
+        return SedInsert(s, (int)strlen(s), bNoAdv);
     }
 
     internal static int tptmain_sed_donepage(int bKeep)
     {
         if (0 == bKeep) ClearSedActive();
-        int x = hio();
-        return x;
+        return hio();
     }
 
     internal static int tptmain_add_outline_leaf(sbyte* desc)
     {
         pclSetStringPref(1018, desc);
-        int x = 1;
-        return x;
+        return 1;
     }
 
     internal static int tptmain_set_tiff_olay(sbyte* pname, int bAllPages)
@@ -2533,8 +2477,7 @@ internal unsafe partial class Module1
 
     internal static int tptmain_copyfile(sbyte* pd, sbyte* ps, ulong lfrom, ulong llen, int bAppend)
     {
-        int x = tptmain_copyfile_ex(pd, ps, lfrom, llen, bAppend, 0, 0UL);
-        return x;
+        return tptmain_copyfile_ex(pd, ps, lfrom, llen, bAppend, 0, 0UL);
     }
 
     internal static int tptmain_callfilter(sbyte* ps)
@@ -2547,14 +2490,12 @@ internal unsafe partial class Module1
 
     internal static int tptmain_extract_pages(sbyte* pszSrc, sbyte* pszDst, int iPgFrom, int iNPages, int bInx)
     {
-        int x = pclExtractPages(pszSrc, (uint)(iPgFrom + 1), (uint)iNPages, pszDst, bInx, 1);
-        return x;
+        return pclExtractPages(pszSrc, (uint)(iPgFrom + 1), (uint)iNPages, pszDst, bInx, 1);
     }
 
     internal static int tptmain_file_append_str(sbyte* pszFile, sbyte* pszIns)
     {
-        int x = tptmain_file_append_binary(pszFile, pszIns, (int)strlen(pszIns));
-        return x;
+        return tptmain_file_append_binary(pszFile, pszIns, (int)strlen(pszIns));
     }
 
     internal static int tptmain_ConfigAsciiBMPageGrid(int dpi, int w, int h, int xo, int yo, int xmargin, int ymargin)
@@ -2572,14 +2513,12 @@ internal unsafe partial class Module1
         else
             x = 0;
         dku = x;
-        int y = 1;
-        return y;
+        return 1;
     }
 
     internal static int Square(int n)
     {
-        int x = n * n;
-        return x;
+        return n * n;
     }
 
     internal static int FindBestMatch(int* psrc, int* pdst, int dim)
@@ -2600,9 +2539,7 @@ internal unsafe partial class Module1
 
     internal static int showbug()
     {
-        int x;
-        x = 0;
-        return x;
+        return 0;
     }
 
     internal static int ClampDecrease(int val, int delta, int limit)
@@ -2666,14 +2603,12 @@ internal unsafe partial class Module1
 
     internal static int tptmain_rastgridScan(void** rpCtx, int* rCols, int* rRows)
     {
-        int x = rastgridScan(rpCtx, rCols, rRows);
-        return x;
+        return rastgridScan(rpCtx, rCols, rRows);
     }
 
     internal static int tptmain_Edit_Stream_Insert(void* p, int len)
     {
-        int x = (int)fwrite(p, (ulong)len, 1UL, djp);
-        return x;
+        return (int)fwrite(p, (ulong)len, 1UL, djp);
     }
 
     internal static int tptmain_get_tpt_name(sbyte** pp)
@@ -2689,8 +2624,7 @@ internal unsafe partial class Module1
 
     internal static int tptmain_file_exists(sbyte* p)
     {
-        int x = hgd(p);
-        return x;
+        return FileExists(p);
     }
 
     internal static void InitOverlay()
@@ -2761,8 +2695,7 @@ internal unsafe partial class Module1
 
     internal static uint GetSedPosition()
     {
-        uint x = djq;
-        return x;
+        return djq;
     }
 
     internal static void ClearSedActive()
@@ -2878,8 +2811,7 @@ internal unsafe partial class Module1
     internal static int SetResultPtr(sbyte** rp, sbyte* p)
     {
         if (null != rp) (*rp) = p;
-        int x = 0;
-        return x;
+        return 0;
     }
 
     internal static void tptmain_commit_notify(int bSkip)
@@ -2890,8 +2822,7 @@ internal unsafe partial class Module1
 
     internal static void tptmain_set_pclxform_pref(int prefinx, int value)
     {
-        int x = prefinx;
-        switch (x)
+        switch (prefinx)
         {
         case 2000:
             if (0 != value)
@@ -2921,33 +2852,25 @@ internal unsafe partial class Module1
     {
         if (0 == dpi)
             return;
-        int x;
-        int y = (dx * 1000 + dpi / 2) / dpi;
-        x = (dy * 1000 + dpi / 2) / dpi;
-        if (y != dij || x != dia)
+        int mdy;
+        int mdx = (dx * 1000 + dpi / 2) / dpi;
+        mdy = (dy * 1000 + dpi / 2) / dpi;
+        if (mdx != dij || mdy != dia)
         {
-            dij = y;
-            dia = x;
+            dij = mdx;
+            dia = mdy;
             hfi();
         }
     }
 
     internal static int tptmain_debugging()
     {
-        int x = dgp;
-        return x;
+        return dgp;
     }
 
     internal static int tptmain_get_last_search_y()
     {
-        int x = dlq;
-        return x;
-    }
-
-    internal static sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
-    {
-        sbyte* x = crt_strstr(_Str, _SubStr);
-        return x;
+        return dlq;
     }
 
     internal static void tptParseInit()
@@ -2984,8 +2907,7 @@ internal unsafe partial class Module1
     {
         ewv = nbytes;
         eyc = (sbyte*)malloc((ulong)(ewv + 2));
-        sbyte* x = eyc;
-        return x;
+        return eyc;
     }
 
     internal static int tptParseStartJob()
@@ -2995,25 +2917,21 @@ internal unsafe partial class Module1
         exu = 0;
         ezc = GetTickCount();
         int x;
-        int y;
         if (0 != hvv(eSegType.eSegStartJob, 1) && 0 == eze && 0 == ewy)
             x = 1;
         else
             x = 0;
-        y = x;
-        return y;
+        return x;
     }
 
     internal static int tptParseEndJob()
     {
-        int x = hvv(eSegType.eSegEndJob, 1);
-        return x;
+        return hvv(eSegType.eSegEndJob, 1);
     }
 
     internal static int tptParseGetNFields()
     {
-        int x = get_nrects();
-        return x;
+        return get_nrects();
     }
 
     internal static int StartsWithNoCase(sbyte* pstr, sbyte* psub)
@@ -3028,8 +2946,7 @@ internal unsafe partial class Module1
 
     internal static int seterr(sbyte* msg)
     {
-        int x = hkm(msg, 1);
-        return x;
+        return hkm(msg, 1);
     }
 
     internal static int CmdGridKeepPage(sbyte** pp, int bExec)
@@ -3326,8 +3243,7 @@ internal unsafe partial class Module1
 
     internal static HINSTANCE__* get_hInst()
     {
-        HINSTANCE__* x = hInst;
-        return x;
+        return hInst;
     }
 
     internal static void* get_overlay(sbyte* pszName)
@@ -3359,18 +3275,17 @@ internal unsafe partial class Module1
 
     internal static int GetObject(void* h, int c, void* pv)
     {
-        int x = GetObjectA(h, c, pv);
-        return x;
+        return GetObjectA(h, c, pv);
     }
 
     internal static void SetTextTransform(int x_from_x, int x_from_y, int x_add, int y_from_x, int y_from_y, int y_add)
     {
-        fnz = x_from_x;
-        fob = x_from_y;
-        fnw = x_add;
-        foa = y_from_x;
-        fnx = y_from_y;
-        fod = y_add;
+        textXFromX = x_from_x;
+        textXFromY = x_from_y;
+        textXAdd = x_add;
+        textYFromX = y_from_x;
+        textYFromY = y_from_y;
+        textYAdd = y_add;
     }
 
     internal static void txovldibCloseMemDC(void** rDib)
@@ -3386,10 +3301,10 @@ internal unsafe partial class Module1
 
     internal static void txovldibTextOut(int x, int y, sbyte* ptx)
     {
-        int x_;
-        int y_ = fnw + fnz * x + fob * y;
-        x_ = fod + foa * x + fnx * y;
-        TextOutA(fny, y_, x_, ptx, lstrlenA(ptx));
+        int ty;
+        int tx = textXAdd + textXFromX * x + textXFromY * y;
+        ty = textYAdd + textYFromX * x + textYFromY * y;
+        TextOutA(fny, tx, ty, ptx, lstrlenA(ptx));
     }
 
     internal static void tmgrSetFormContext(int id)
@@ -3404,8 +3319,7 @@ internal unsafe partial class Module1
 
     internal static int tmgrGetFormState()
     {
-        int x = fre;
-        return x;
+        return fre;
     }
 
     internal static void tmgrSetFormState(int state)
@@ -3415,14 +3329,12 @@ internal unsafe partial class Module1
 
     internal static int get_nrects()
     {
-        int x = fqu;
-        return x;
+        return fqu;
     }
 
     internal static int get_nqrects()
     {
-        int x = fqx;
-        return x;
+        return fqx;
     }
 
     internal static int get_lookup_inx(sbyte* pname, int* rlinx)
@@ -3546,10 +3458,7 @@ internal unsafe partial class Module1
 
     internal static void* GetZumboxProc(HINSTANCE__* hD, sbyte* pszFxnName)
     {
-        void* x;
-        void* y = (void*)GetProcAddress(hD, pszFxnName);
-        x = y;
-        return x;
+        return GetProcAddress(hD, pszFxnName);
     }
 
     internal static void EnsureZumboxLinked()
@@ -3678,7 +3587,7 @@ internal unsafe partial class Module1
 
     internal static int ParseDigits(sbyte** ps, int nd, int* rval)
     {
-        int x = icw(*ps, nd, rval);
+        int x = ReadDecimalDigits(*ps, nd, rval);
         if (0 != x) (*ps) = (*ps) + nd;
         return x;
     }
@@ -3755,8 +3664,7 @@ internal unsafe partial class Module1
 
     internal static int HalfDim(int dim)
     {
-        int x = dim * 2 / 4;
-        return x;
+        return dim * 2 / 4;
     }
 
     internal static long CheckDlgProc(HWND__* hDlg, uint message, ulong wParam, long lParam)
@@ -3774,8 +3682,7 @@ internal unsafe partial class Module1
                     x = 1;
                 else
                     x = 2;
-                int y = x;
-                EndDialog(hDlg, y);
+                EndDialog(hDlg, x);
                 break;
             case 2:
                 EndDialog(hDlg, 0L);
@@ -3870,8 +3777,7 @@ internal unsafe partial class Module1
             x = 0;
         else
             x = 255;
-        int y = x;
-        XlPutUByte(a, y);
+        XlPutUByte(a, x);
         XlPutAttr(a, 9);
         XlPutOp(a, 99);
         XlPutUByte(a, 0);
@@ -3967,23 +3873,23 @@ internal unsafe partial class Module1
 
     internal static void notify_tiff_data_mode(int bData)
     {
-        gak = bData;
+        tiffDataMode = bData;
     }
 
     internal static void ResetTiffMem()
     {
-        gaw = gao = gak = 0;
+        tiffMemPos = tiffMemSize = tiffDataMode = 0;
     }
 
     internal static int TiffMemRead(void* fd, void* buf, int size)
     {
-        if (gaw >= gao)
+        if (tiffMemPos >= tiffMemSize)
             return 0;
-        if (gaw + size > gao)
-            size = gao - gaw;
-        fseek(gbi, gaw, 0);
-        fread(buf, (ulong)size, 1UL, gbi);
-        gaw = gaw + size;
+        if (tiffMemPos + size > tiffMemSize)
+            size = tiffMemSize - tiffMemPos;
+        fseek(tiffFile, tiffMemPos, 0);
+        fread(buf, (ulong)size, 1UL, tiffFile);
+        tiffMemPos = tiffMemPos + size;
         return size;
     }
 
@@ -3996,15 +3902,15 @@ internal unsafe partial class Module1
             x = off;
             break;
         case 1:
-            x = gaw + off;
+            x = tiffMemPos + off;
             break;
         case 2:
-            x = gao + off;
+            x = tiffMemSize + off;
             break;
         }
         if (x < 0)
             return -1;
-        gaw = x;
+        tiffMemPos = x;
         return x;
     }
 
@@ -4015,7 +3921,7 @@ internal unsafe partial class Module1
 
     internal static int TiffMemSize(void* fd)
     {
-        return gao;
+        return tiffMemSize;
     }
 
     internal static int TiffMemMap(void* fd, void** pbase, int* psize)
@@ -4055,8 +3961,8 @@ internal unsafe partial class Module1
     internal static int tiffwritCloseDoc()
     {
         TifFinalize();
-        fclose(gbi);
-        gbi = (_iobuf*)0L;
+        fclose(tiffFile);
+        tiffFile = (_iobuf*)0L;
         if (0 == gam) remove(gau);
         return 1;
     }
@@ -4184,8 +4090,7 @@ internal unsafe partial class Module1
                 y = x;
             else
                 y = 1;
-            int z = y;
-            s = 8192 / (uint)z;
+            s = 8192 / (uint)y;
             if (0 == s) s = 1;
         }
         return s;
@@ -4247,8 +4152,7 @@ internal unsafe partial class Module1
 
     internal static int PelsPerMeterToDpi(int pelspermeter)
     {
-        int x = (pelspermeter * 100 + 1968) / 3937;
-        return x;
+        return (pelspermeter * 100 + 1968) / 3937;
     }
 
     internal static int LZWCloseContext(tagLZWCONTEXT* lpLZW)
@@ -4281,11 +4185,11 @@ internal unsafe partial class Module1
         if (19789 == order)
         {
             if (4 == size)
-                ikr(y, num);
+                SwapLongBytes(y, num);
             else
-                ikq(y, num);
+                SwapShortBytes(y, num);
         }
-        if (3 == size) ikp((uint*)y, num);
+        if (3 == size) ExpandShortsToLongs((uint*)y, num);
         GlobalUnlock(x);
         return x;
     }
@@ -4363,14 +4267,14 @@ internal unsafe partial class Module1
 
     internal static void InitializeDefaultAppDomain(g.LanguageSupport* a)
     {
-        SetHandleMessage((ju*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleMessage((gcroot*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         iky();
     }
 
     [DebuggerStepThrough()]
     internal static void RegisterUnloadEvents(g.LanguageSupport* a)
     {
-        SetHandleMessage((ju*)a, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleMessage((gcroot*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
     }
 
@@ -4428,7 +4332,7 @@ internal unsafe partial class Module1
         bool x = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            SetHandleMessage((ju*)a, "The C++ module failed to load.\n");
+            SetHandleMessage((gcroot*)a, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             }
@@ -4441,28 +4345,28 @@ internal unsafe partial class Module1
         catch (System.Exception vb) {
             if (x)
                 CleanupAfterFailure(a, vb);
-            ThrowModuleLoadException(GetHandleMessage((ju*)a), vb);
+            ThrowModuleLoadException(GetHandleMessage((gcroot*)a), vb);
         }
         catch {
             if (x)
                 CleanupAfterFailure(a, null);
-            ThrowModuleLoadException(GetHandleMessage((ju*)a), (System.Exception)null);
+            ThrowModuleLoadException(GetHandleMessage((gcroot*)a), (System.Exception)null);
         }
     }
 
     internal static g.LanguageSupport* ConstructLanguageSupport(g.LanguageSupport* a)
     {
-        AllocHandle((ju*)a);
+        AllocHandle((gcroot*)a);
         return a;
     }
 
     internal static void DestructLanguageSupport(g.LanguageSupport* a)
     {
-        FreeHandle((ju*)a);
+        FreeHandle((gcroot*)a);
     }
 
     [DebuggerStepThrough()]
-    internal static ju* AllocHandle(ju* a)
+    internal static gcroot* AllocHandle(gcroot* a)
     {
         System.IntPtr x = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         (*(void**)a) = x.ToPointer();
@@ -4470,7 +4374,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static void FreeHandle(ju* a)
+    internal static void FreeHandle(gcroot* a)
     {
         System.IntPtr x = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle y = (System.Runtime.InteropServices.GCHandle)x;
@@ -4479,7 +4383,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static ju* SetHandleMessage(ju* a, string t)
+    internal static gcroot* SetHandleMessage(gcroot* a, string t)
     {
         System.IntPtr x = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle y = (System.Runtime.InteropServices.GCHandle)x;
@@ -4487,7 +4391,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static string GetHandleMessage(ju* a)
+    internal static string GetHandleMessage(gcroot* a)
     {
         System.IntPtr x = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle y = (System.Runtime.InteropServices.GCHandle)x;
