@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    #region extern
-
     internal unsafe static sbyte* FindLastChar(sbyte* _Str, int _Ch)
     {
         return (sbyte*)ahqt(_Str, _Ch);
@@ -49,8 +47,6 @@ internal partial class Module1
     {
         return *(byte*)a;
     }
-
-    #endregion
 
 
     internal static unsafe SignedByte* InitSignedByteValue(SignedByte* _Mysrc)
@@ -173,8 +169,6 @@ internal partial class Module1
         return (int)((cqh != 0) ? TlsSetValue((uint)(cqg), (void*)(sbyte*)(pLocal)) : 0);
     }
 
-
-    #region Our Functions
 
 
     internal static unsafe sbyte* CopyToUnmanagedString(string pS)
@@ -1307,7 +1301,7 @@ internal partial class Module1
     }
 
 
-    #region Cout and supporting functions based on SD
+    #region Cout and supporting functions
     internal static unsafe std.ios_base* SetIosBaseFlags512(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 512, 3584);
@@ -1425,7 +1419,5 @@ internal partial class Module1
     {
         netnameGetNameCPP(pszExe, pszIn, pszOut, rbNet);
     }
-
-    #endregion
 
 }
