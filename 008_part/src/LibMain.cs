@@ -233,11 +233,6 @@ partial class Module1
         return ans;
     }
 
-    unsafe static sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
-    {
-        return FindSubstring(_Str, _SubStr);
-    }
-
     unsafe static void DeleteEmfDriver(COMDriver* pDrv)
     {
         EmfDriver* d = (EmfDriver*)pDrv;

@@ -168,7 +168,7 @@ internal partial class Module1
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* FindChar(sbyte* p0, int p1);
+	public unsafe static extern sbyte* strchr(sbyte* p0, int p1);
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -570,7 +570,7 @@ internal partial class Module1
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* FindCharLast(sbyte* p0, int p1);
+	public unsafe static extern sbyte* strrchr(sbyte* p0, int p1);
 
 	/// <summary>
 	/// Compares at most p2 bytes and stops early at a terminator; comparing "abcX" with "abcY" and
@@ -1272,7 +1272,7 @@ internal partial class Module1
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* FindSubstring(sbyte* p0, sbyte* p1);
+	public unsafe static extern sbyte* strstr(sbyte* p0, sbyte* p1);
 
 	/// <summary>
 	/// Can exceed the size requested at allocation, so the data length is kept separately; returns
@@ -2897,7 +2897,7 @@ internal partial class Module1
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void RaiseSignal(int p0);
+	public static extern void raise(int p0);
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
