@@ -151,15 +151,15 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int inflateInit2_(z_stream_s* p0, int p1, sbyte* p2, int p3);
 
-	internal static int gfq;
+	internal static int winHelpActive;
 	internal static int wininetUseProxy;
-	internal unsafe static HINSTANCE__* cig;
-	internal static int cqh;
-	internal static uint cqg;
-	internal unsafe static HINSTANCE__* cqi;
-	internal unsafe static FF1CodeStr* dwo;
-	internal static stream_format gci;
-	internal static bool_format gcj;
+	internal unsafe static HINSTANCE__* dllInstance;
+	internal static int tlsAllocated;
+	internal static uint tlsSlot;
+	internal unsafe static HINSTANCE__* tlsInstance;
+	internal unsafe static FF1CodeStr* ff1Codes;
+	internal static stream_format streamFormat;
+	internal static bool_format boolFormat;
 	internal static int counterValue;
 	internal static ushort cipherState;
 	internal static ushort cipherMultiplier;

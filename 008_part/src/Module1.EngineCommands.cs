@@ -95,11 +95,11 @@ internal unsafe partial class Module1
 
 	internal static void htmlhelpUtilClose()
 	{
-		if (gfq != 0)
+		if (winHelpActive != 0)
 		{
 			WinHelpA(null, null, 2u, 0ul);
 		}
-		gfq = 0;
+		winHelpActive = 0;
 	}
 
 	internal static long GetTimeStamp(long* _Time)

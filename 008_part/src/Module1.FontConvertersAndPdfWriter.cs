@@ -73,7 +73,7 @@ internal partial class Module1
     {
         // Store the instance handle
 
-        cig = hInst;
+        dllInstance = hInst;
 
         return 1;
     }
@@ -124,7 +124,7 @@ internal partial class Module1
 
     internal unsafe static void PutPtcLocal(PclConverterHandle* pPtc)
     {
-        mtdllPutLocalInit(cig, (long)((sbyte*)pPtc));
+        mtdllPutLocalInit(dllInstance, (long)pPtc);
     }
 
 
@@ -140,13 +140,13 @@ internal partial class Module1
 
     internal unsafe static int mtdllPutLocal(long pLocal)
     {
-        if (0 == cqh)
+        if (0 == tlsAllocated)
         {
-            cqg = (uint)TlsAlloc();
-            cqh = (int)(cqg != uint.MaxValue ? 1 : 0);
+            tlsSlot = TlsAlloc();
+            tlsAllocated = tlsSlot != uint.MaxValue ? 1 : 0;
         }
 
-        return (int)((cqh != 0) ? TlsSetValue((uint)(cqg), (void*)(sbyte*)(pLocal)) : 0);
+        return (tlsAllocated != 0) ? TlsSetValue(tlsSlot, (void*)pLocal) : 0;
 
     }
 
@@ -159,14 +159,14 @@ internal partial class Module1
     {
 
 
-        if (0 == cqh)
+        if (0 == tlsAllocated)
         {
-            cqg = (uint)TlsAlloc();
-            cqh = (int)(cqg != uint.MaxValue ? 1 : 0);
-            cqi = hI;
+            tlsSlot = TlsAlloc();
+            tlsAllocated = tlsSlot != uint.MaxValue ? 1 : 0;
+            tlsInstance = hI;
         }
 
-        return (int)((cqh != 0) ? TlsSetValue((uint)(cqg), (void*)(sbyte*)(pLocal)) : 0);
+        return (tlsAllocated != 0) ? TlsSetValue(tlsSlot, (void*)pLocal) : 0;
     }
 
 
@@ -663,7 +663,7 @@ internal partial class Module1
 
     internal static unsafe FF1CodeStr* getFf1Codes()
     {
-        return dwo;
+        return ff1Codes;
     }
 
     internal static int getNFf1Codes()
@@ -1333,56 +1333,56 @@ internal partial class Module1
 
     internal static unsafe std.cy* normal(std.cy* ostr)
     {
-        gci = (stream_format)0;
+        streamFormat = (stream_format)0;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* SetSwapFormat(std.cy* ostr)
     {
-        gci = (stream_format)1;
+        streamFormat = (stream_format)1;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* dec_hex(std.cy* ostr)
     {
-        gci = (stream_format)2;
+        streamFormat = (stream_format)2;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* hex_dec(std.cy* ostr)
     {
-        gci = (stream_format)3;
+        streamFormat = (stream_format)3;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* dec_only(std.cy* ostr)
     {
-        gci = (stream_format)4;
+        streamFormat = (stream_format)4;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* hex_only(std.cy* ostr)
     {
-        gci = (stream_format)5;
+        streamFormat = (stream_format)5;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* bool_int(std.cy* ostr)
     {
-        gcj = (bool_format)0;
+        boolFormat = (bool_format)0;
         std.cy* retVal = ostr;
         return retVal;
     }
 
     internal static unsafe std.cy* bool_text(std.cy* ostr)
     {
-        gcj = (bool_format)1;
+        boolFormat = (bool_format)1;
         std.cy* retVal = ostr;
         return retVal;
     }

@@ -10,7 +10,7 @@ internal partial class Module1
     // The current thread's converter context, stored by mtdllPutLocal in the slot it allocated.
     internal static unsafe void* mtdllGetLocal()
     {
-        return cqh != 0 ? TlsGetValue(cqg) : null;
+        return tlsAllocated != 0 ? TlsGetValue(tlsSlot) : null;
     }
 
     // Position of a stream as the 32-bit offset that vftell and fseeki64 use, read from its descriptor.
