@@ -623,31 +623,31 @@ internal partial class Module1
     internal static unsafe void RemoveFontsByName(FontCache* self, sbyte* szName)
     {
         int removed = 0;
-        for (int index = (int)acgz((AzureBlob*)self); index >= 0; index = (int)acha((AzureBlob*)self))
+        for (int index = (int)acgz((FontCacheBase*)self); index >= 0; index = (int)acha((FontCacheBase*)self))
         {
-            if (HasFontName(GetFontCacheEntry((AzureBlob*)self, (ushort)index), (void*)szName) != 0)
+            if (HasFontName(GetFontCacheEntry((FontCacheBase*)self, (ushort)index), (void*)szName) != 0)
             {
-                acgu((AzureBlob*)self, (ushort)index);
+                acgu((FontCacheBase*)self, (ushort)index);
                 removed++;
             }
         }
         if (removed != 0)
         {
-            acgv((AzureBlob*)self);
+            acgv((FontCacheBase*)self);
         }
     }
 
-    internal static unsafe void ResetFontCacheBase(AzureBlob* self)
+    internal static unsafe void ResetFontCacheBase(FontCacheBase* self)
     {
         achf(self);
     }
 
-    internal static unsafe FontCacheEntry* GetFontCacheEntry(AzureBlob* self, ushort uIndex)
+    internal static unsafe FontCacheEntry* GetFontCacheEntry(FontCacheBase* self, ushort uIndex)
     {
         return achc(self, uIndex);
     }
 
-    internal static unsafe void InitFontCacheBase(AzureBlob* self)
+    internal static unsafe void InitFontCacheBase(FontCacheBase* self)
     {
         achf(self);
         ache(self, 10u, 10u);

@@ -14,7 +14,6 @@ internal struct AxvHandleBlock { }
 internal struct AxwHandleBlock { }
 internal struct AxxHandleBlock { }
 internal struct AxyHandleBlock { }
-internal struct AzureBlob { }
 internal struct BMapR { }
 internal struct Bitmap2TtfConverter { }
 internal struct BitmapBlock { }
@@ -127,6 +126,7 @@ internal struct FixedPointRecord { }
 internal struct FntCsManager { }
 internal struct FntHead { }
 internal struct FontCache { }
+internal struct FontCacheBase { }
 internal struct FontCacheEntry { }
 internal struct FontDescriptor { }
 internal struct FontStrT { }

@@ -232,14 +232,14 @@ internal unsafe partial class Module1
     internal static void acem(CHixCreate* self, uint attribInx, uint p2, eAttrOp op) {}
     internal static void aceo(CHixCreate* self, ulong oset, uint len) {}
     internal static void acfc(CHixExtract* self) {}
-    internal static int acgz(AzureBlob* p0) { return 0; }
-    internal static int acha(AzureBlob* p0) { return 0; }
+    internal static int acgz(FontCacheBase* p0) { return 0; }
+    internal static int acha(FontCacheBase* p0) { return 0; }
     internal static int HasFontName(FontCacheEntry* p0, void* p1) { return 0; }
-    internal static void acgu(AzureBlob* p0, ushort p1) {}
-    internal static void acgv(AzureBlob* p0) {}
-    internal static void achf(AzureBlob* self) {}
-    internal static FontCacheEntry* achc(AzureBlob* self, ushort uIndex) { return null; }
-    internal static void ache(AzureBlob* self, uint p1, uint p2) {}
+    internal static void acgu(FontCacheBase* p0, ushort p1) {}
+    internal static void acgv(FontCacheBase* p0) {}
+    internal static void achf(FontCacheBase* self) {}
+    internal static FontCacheEntry* achc(FontCacheBase* self, ushort uIndex) { return null; }
+    internal static void ache(FontCacheBase* self, uint p1, uint p2) {}
     internal static void achy(CFont* p0, short x, short y, int* rx, int* ry) {}
     internal static void acjd(SymbolSetManager* self) {}
     internal static int acir(CFont* self, ushort p1) { return 0; }
