@@ -2,19 +2,19 @@ using System.Runtime.CompilerServices;
 
 internal unsafe partial class Module1
 {
-	internal static void DispatchEnableFontStyle4(CHpem* pHpem)
+	internal static void DispatchEnableRenderingMode(CHpem* pHpem)
 	{
-		EnableFontStyle4(pHpem);
+		EnableRenderingMode(pHpem);
 	}
 
-	internal static void DispatchEnableFontStyle6(CHpem* pHpem)
+	internal static void DispatchEnableFontVariant(CHpem* pHpem)
 	{
-		EnableFontStyle6(pHpem);
+		EnableFontVariant(pHpem);
 	}
 
-	internal static void DispatchEnableFontStyle3(CHpem* pHpem)
+	internal static void DispatchEnablePitchScale(CHpem* pHpem)
 	{
-		EnableFontStyle3(pHpem);
+		EnablePitchScale(pHpem);
 	}
 
 	internal static void DispatchAction04(CHpem* pHpem)
@@ -47,34 +47,34 @@ internal unsafe partial class Module1
 		EnableFontScaling(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle5(CHpem* pHpem)
+	internal static void DispatchDisableUnderlining(CHpem* pHpem)
 	{
-		DisableFontStyle5(pHpem);
+		DisableUnderlining(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle2(CHpem* pHpem)
+	internal static void DispatchDisableStrokeWeight(CHpem* pHpem)
 	{
-		DisableFontStyle2(pHpem);
+		DisableStrokeWeight(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle1(CHpem* pHpem)
+	internal static void DispatchDisablePropSpacing(CHpem* pHpem)
 	{
-		DisableFontStyle1(pHpem);
+		DisablePropSpacing(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle4(CHpem* pHpem)
+	internal static void DispatchDisableRenderingMode(CHpem* pHpem)
 	{
-		DisableFontStyle4(pHpem);
+		DisableRenderingMode(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle6(CHpem* pHpem)
+	internal static void DispatchDisableFontVariant(CHpem* pHpem)
 	{
-		DisableFontStyle6(pHpem);
+		DisableFontVariant(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle3(CHpem* pHpem)
+	internal static void DispatchDisablePitchScale(CHpem* pHpem)
 	{
-		DisableFontStyle3(pHpem);
+		DisablePitchScale(pHpem);
 	}
 
 	internal static void DispatchAction16(CHpem* pHpem)

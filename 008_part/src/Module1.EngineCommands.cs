@@ -370,27 +370,27 @@ internal unsafe partial class Module1
 	internal static void OnReset(CHpem* hpem)
 	{
 	}
-	internal static void EnableFontStyle5(CHpem* hpem)
+	internal static void EnableUnderlining(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_CHAR_UNDERLINING, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle2(CHpem* hpem)
+	internal static void EnableStrokeWeight(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_STROKE_WEIGHT, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle1(CHpem* hpem)
+	internal static void EnablePropSpacing(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PROP_SPACING, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle4(CHpem* hpem)
+	internal static void EnableRenderingMode(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_RENDERING_MODE, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle6(CHpem* hpem)
+	internal static void EnableFontVariant(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_FONTVARIANT, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle3(CHpem* hpem)
+	internal static void EnablePitchScale(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PITCH_SCALE, xlb(hpem), 1);
 	}
@@ -398,27 +398,27 @@ internal unsafe partial class Module1
 	{
 		yfr(hpem, 1);
 	}
-	internal static void DisableFontStyle5(CHpem* hpem)
+	internal static void DisableUnderlining(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_CHAR_UNDERLINING, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle2(CHpem* hpem)
+	internal static void DisableStrokeWeight(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_STROKE_WEIGHT, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle1(CHpem* hpem)
+	internal static void DisablePropSpacing(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PROP_SPACING, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle4(CHpem* hpem)
+	internal static void DisableRenderingMode(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_RENDERING_MODE, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle6(CHpem* hpem)
+	internal static void DisableFontVariant(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_FONTVARIANT, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle3(CHpem* hpem)
+	internal static void DisablePitchScale(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PITCH_SCALE, xlb(hpem), 0);
 	}

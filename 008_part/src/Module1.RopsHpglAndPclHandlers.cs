@@ -1436,18 +1436,18 @@ internal partial class Module1
         PclAction37(pHpem);
     }
 
-    internal unsafe static void HandleEnableFontStyle5(CHpem* pHpem)
+    internal unsafe static void HandleEnableUnderlining(CHpem* pHpem)
     {
-        EnableFontStyle5(pHpem);
+        EnableUnderlining(pHpem);
     }
 
-    internal unsafe static void HandleEnableFontStyle2(CHpem* pHpem)
+    internal unsafe static void HandleEnableStrokeWeight(CHpem* pHpem)
     {
-        EnableFontStyle2(pHpem);
+        EnableStrokeWeight(pHpem);
     }
 
-    internal unsafe static void HandleEnableFontStyle1(CHpem* pHpem)
+    internal unsafe static void HandleEnablePropSpacing(CHpem* pHpem)
     {
-        EnableFontStyle1(pHpem);
+        EnablePropSpacing(pHpem);
     }
 }
