@@ -1302,14 +1302,14 @@ internal partial class Module1
 
 
     #region Cout and supporting functions
-    internal static unsafe std.ios_base* SetIosBaseFlags512(std.ios_base* _Iosbase)
+    internal static unsafe std.ios_base* dec(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 512, 3584);
         std.ios_base* retVal = _Iosbase;
         return retVal;
     }
 
-    internal static unsafe std.ios_base* SetIosBaseFlags2048(std.ios_base* _Iosbase)
+    internal static unsafe std.ios_base* hex(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 2048, 3584);
         std.ios_base* retVal = _Iosbase;
