@@ -190,7 +190,7 @@ partial class Module1
 
     unsafe static UInt32 vftell(_iobuf* f)
     {
-        return (UInt32)ftelli64(f);
+        return ftelli64(f);
     }
 
     unsafe static int vsfseek(_iobuf* f, UInt32 oset, int whence)

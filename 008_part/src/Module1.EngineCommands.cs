@@ -873,7 +873,7 @@ internal unsafe partial class Module1
 		{
 			hyplength = xdelta;
 
-			cpwidth = (int) ((((double) (linewidth) * (double) (hyplength)) / sqrt(hyplength * hyplength + (double) (ydelta) * ((double) ydelta))) + .5);
+			cpwidth = (int) ((((double) (linewidth) * hyplength) / sqrt(hyplength * hyplength + (double) (ydelta) * ((double) ydelta))) + .5);
 		}
 
 		return cpwidth;

@@ -90,9 +90,9 @@ internal partial class Module1
     internal static unsafe void mtdlloutThreadDetach(HINSTANCE__* hInst, long pLocal)
     {
 
-        var pPtc = (PclConverterHandle*)(sbyte*)pLocal;
+        var pPtc = (PclConverterHandle*)pLocal;
         if (pPtc != null)
-            DestroyThreadContext((PclConverterHandle*)pPtc, 0b1);
+            DestroyThreadContext(pPtc, 0b1);
 
     }
 
@@ -117,7 +117,7 @@ internal partial class Module1
         //
         // Get our PTC class associated with this thread.
         //
-        var pPtc = (PclConverterHandle*)(sbyte*)(mtdllGetLocal());
+        var pPtc = (PclConverterHandle*)mtdllGetLocal();
 
         return pPtc;
     }
@@ -183,9 +183,9 @@ internal partial class Module1
         {
             var ps = Marshal.StringToHGlobalAnsi(pS);
             var p = (sbyte*)ps.ToPointer();
-            var n = (int)strlen((sbyte*)p) + 1;
+            var n = (int)strlen(p) + 1;
             pd = (sbyte*)affr((ulong)n);
-            strcpy_s(pd, (ulong)n, (sbyte*)(p));
+            strcpy_s(pd, (ulong)n, p);
             Marshal.FreeHGlobal(ps);
         }
 
@@ -202,7 +202,7 @@ internal partial class Module1
             var ps = Marshal.StringToHGlobalAnsi(pS);
             sbyte* p = (sbyte*)ps.ToPointer();
 
-            strcpy_s(pd, (ulong)nmax, (sbyte*)(p));
+            strcpy_s(pd, (ulong)nmax, p);
             Marshal.FreeHGlobal(ps);
         }
 

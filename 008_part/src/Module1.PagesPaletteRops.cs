@@ -99,12 +99,12 @@ internal partial class Module1
 			newlen = 129600;
 		}
 		int num = newlen - *pPhys;
-		if (newlen <= 0 || *(int*)pPrint + num <= 0)
+		if (newlen <= 0 || *pPrint + num <= 0)
 		{
 			return 0;
 		}
-		*(int*)pPhys = newlen;
-		*(int*)pPrint = *(int*)pPrint + num;
+		*pPhys = newlen;
+		*pPrint = *pPrint + num;
 		return 1;
 	}
 
@@ -114,10 +114,10 @@ internal partial class Module1
 		{
 			return;
 		}
-		int num = *(int*)pamax - amin;
+		int num = *pamax - amin;
 		num *= 100;
 		num /= pct;
-		*(int*)pamax = amin + num;
+		*pamax = amin + num;
 	}
 
 	internal unsafe static void SetPageFont2(CHpem* hp, pgfontR* pf)
@@ -392,7 +392,7 @@ internal partial class Module1
 				{
 					num = ain - 32768 + 128;
 				}
-				*(int*)rout = num;
+				*rout = num;
 			}
 			result = 1;
 		}
@@ -1288,16 +1288,16 @@ internal partial class Module1
 		n_cw %= 4;
 		while (n_cw >= 2)
 		{
-			int num = *(int*)px;
-			*(int*)px = w - num;
-			*(int*)py = h - *(int*)py;
+			int num = *px;
+			*px = w - num;
+			*py = h - *py;
 			n_cw -= 2;
 		}
 		while (n_cw != 0)
 		{
-			int num = *(int*)px;
-			*(int*)px = h - *(int*)py;
-			*(int*)py = num;
+			int num = *px;
+			*px = h - *py;
+			*py = num;
 			n_cw--;
 		}
 	}

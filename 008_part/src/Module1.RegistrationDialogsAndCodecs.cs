@@ -841,22 +841,22 @@ internal partial class Module1
 
     internal static unsafe void _TIFFsetShortArray(ushort** wpp, ushort* wp, int n)
     {
-        _TIFFsetByteArray((void**)wpp, (void*)wp, (int)(n * 2));
+        _TIFFsetByteArray((void**)wpp, (void*)wp, n * 2);
     }
 
     internal static unsafe void _TIFFsetLongArray(uint** lpp, uint* lp, int n)
     {
-        _TIFFsetByteArray((void**)lpp, (void*)lp, (int)(n * 4));
+        _TIFFsetByteArray((void**)lpp, (void*)lp, n * 4);
     }
 
     internal static unsafe void _TIFFsetFloatArray(float** fpp, float* fp, int n)
     {
-        _TIFFsetByteArray((void**)fpp, (void*)fp, (int)(n * 4));
+        _TIFFsetByteArray((void**)fpp, (void*)fp, n * 4);
     }
 
     internal static unsafe void _TIFFsetDoubleArray(double** dpp, double* dp, int n)
     {
-        _TIFFsetByteArray((void**)dpp, (void*)dp, (int)(n * 8));
+        _TIFFsetByteArray((void**)dpp, (void*)dp, n * 8);
     }
 
     internal static unsafe int TIFFSetField(tiff* tif, uint tag, void* first, void* second, void* third)
@@ -1210,7 +1210,7 @@ internal partial class Module1
 
     internal static unsafe int HandleGuiCommand(ValbezaGui* gui, HWND__* hDlg, ulong wParam, long lParam)
     {
-        int notifyCode = (ushort)(uint)(wParam >> 16 & 65535ul);
+        int notifyCode = (ushort)(wParam >> 16 & 65535ul);
         if (notifyCode == 1)
         {
             HandleGuiSelection(gui, hDlg);
