@@ -642,8 +642,7 @@ internal unsafe partial class Module1
 	internal static int rgb_to_rgb(int r, int g, int b)
 	{
 		/* DIB colors are stored in BGR order */
-		int color = (((b) << 16) + ((g) << 8) + (r));
-		return color;
+		return (((b) << 16) + ((g) << 8) + (r));
 	}
 	internal static int ConvertDimension(int dim)
 	{
@@ -769,13 +768,11 @@ internal unsafe partial class Module1
 	}
 	internal static int GetReaderCode(CTiffRd* self)
 	{
-		int ret = 11;
-		return ret;
+		return 11;
 	}
 	internal static int GetTiffError(CTiffRd* self, sbyte* msg)
 	{
-		int ret = 0;
-		return ret;
+		return 0;
 	}
 	internal static void ResetPdfManager(PdfManager* THIS)
 	{
@@ -918,105 +915,73 @@ internal unsafe partial class Module1
 	}
 	internal static int InitComDriver(COMDriver* THIS, int xres, int yres, int pixwid, int ht, uint flags, int bcolor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int GetComMemory(COMDriver* THIS, void** rpMem)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int OpenComPage(COMDriver* THIS, sbyte* pszName, int xres, int yres, uint flags)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int SetComPageSize(COMDriver* THIS, int pixwid, int ht, int bColor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int CloseComDriver(COMDriver* THIS)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int StartComPage(COMDriver* THIS)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int WriteComBitmap(COMDriver* THIS, int y, byte* pbm, int w, int h, int planes)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int ScrollComRows(COMDriver* THIS, int nrows)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComRect(COMDriver* THIS, int iHorz, int iVert, int iWidth, int iHeight, int iColor, int iFill, sbyte* pPattern)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int SelectComFont(COMDriver* THIS, int iId, int iPtSize, int iStyle, int bFixed, int iAngle, sbyte bWinFont)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComText(COMDriver* THIS, sbyte* pText, int iXPos, int iYPos, int iLeftMar, int iRightMar, short* pDX, int iCount, int iColor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComBitmap(COMDriver* THIS, byte* pbm, int iHorz, int iVert, int iWidth, int iHeight, int iColor, int iTrans, int iRes, int bitsPerPix, int iDstWidth, int iDstHeight, int palref)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComTextUnicode(COMDriver* THIS, ushort* pTx, int iXPos, int iYPos, int iLeftMar, int iRightMar, short* pDX, int iCount, int iColor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComDib(COMDriver* THIS, void* hbm, int iHorz, int iVert, int iColor, int iTrans, int iRes)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void SetComFillState(COMDriver* THIS, int refid, fillStateR* pF, int patid)
 	{
 	}
 	internal static int DefineComFont(COMDriver* THIS, uint os_ref, int masterinx, int pts100, int bMod, int iDLoadId)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void SetComTiffName(COMDriver* THIS, sbyte* pTiffName)
 	{
 	}
 	internal static int RotateComText(COMDriver* THIS, int iXPos, int iYPos, int degCCW)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void FillComPolygon(COMDriver* THIS, void* pPolyObj, uint rgb_fill, uint rgb_line)
 	{
@@ -1029,15 +994,11 @@ internal unsafe partial class Module1
 	}
 	internal static int DrawComImage(COMDriver* THIS, byte* pbm, int iWidth, int iHeight, int iColor, int iTrans, int iRes, int bitsPerPix, int iDstWidth, int iDstHeight, int palref, int* rId)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int PlaceComImage(COMDriver* THIS, int id, int x, int y, int ires)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void ResetPrintDefaults(CHpem* hpem, int pixwd, int nrows, int* pcopies, int* palign, int* rmxrpb)
 	{
