@@ -267,68 +267,57 @@ internal partial class Module1
 
 	internal unsafe static int SaveTextFile(CTnx* tnx, sbyte* szName, sbyte* szTemp, int bFontAlso)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int CloseTextContext(CTnx* tnx)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int AddFontToText(CTnx* tnx, FontStrT* pFont, sbyte* name)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int AddTextObject(CTnx* tnx, TextObjT* pText, int page)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int AddSetObject(CTnx* tnx, SSetObjT* pSSet)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int SetTextPosition(CTnx* tnx, int iNewPosn)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int FindCharacter(CTnx* tnx, sbyte cc, int iNewPosn)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int ReadTextString(CTnx* tnx, sbyte** ppStr)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int ResetTextPosition(CTnx* tnx)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int FindTextRegion(CTnx* tnx, int* r_bFound, int* rX, int* rY, int* rWidth, int* rHeight)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int ReleaseSearchCommon(CTnxSrchCommon* common)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static void* DisposeTnxFile(CTnxFile* file, uint flags)
@@ -343,8 +332,7 @@ internal partial class Module1
 
 	internal unsafe static int IsSearchEnabled(CTnxSearch* search)
 	{
-		int result = 1;
-		return result;
+		return 1;
 	}
 
 	internal unsafe static sbyte* GetIndexedString(CHpem* hp, int inx)
