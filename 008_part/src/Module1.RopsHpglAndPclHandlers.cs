@@ -186,36 +186,30 @@ internal partial class Module1
 
     internal unsafe static short ReadFontAt(CAvailFont* a, uint lFilePos)
     {
-        short ret = 1;
-        return ret;
+        return 1;
 
     }
 
     internal unsafe static short HasFontData(CAvailFont* a)
     {
 
-        short ret = 0;
-
-        return ret;
+        return 0;
 
     }
 
     internal unsafe static short IsFontUsable(CAvailFont* a)
     {
-        short ret = 1;
-        return ret;
+        return 1;
     }
 
     internal unsafe static int GetFontStatus(CAvailFont* a)
     {
-        int ret = 0;
-        return ret;
+        return 0;
     }
 
     internal unsafe static int IsDownloadFontUsable(CAvailDlFont* a)
     {
-        int ret = 1;
-        return ret;
+        return 1;
     }
 
     internal unsafe static uint GetHpemStatus(CHpem* a)
@@ -278,8 +272,7 @@ internal partial class Module1
 
     internal static int ScaleFrom1800(int in1800, int dpi)
     {
-        int num2 = in1800 * dpi / 1800;
-        return num2;
+        return in1800 * dpi / 1800;
     }
 
     internal unsafe static void FlushFileBuf(CFileBuf* a)
@@ -299,8 +292,7 @@ internal partial class Module1
     internal unsafe static int FlushFileBufChecked(CFileBuf* a)
     {
         FlushFileBufCore(a);
-        int ret = 1;
-        return ret;
+        return 1;
 
     }
 
@@ -340,8 +332,7 @@ internal partial class Module1
             num2 &= -5;
         if ((num & 8) != 0)
             num2 &= -9;
-        int num3 = (num2 != 0) ? 1 : 0;
-        return num3;
+        return (num2 != 0) ? 1 : 0;
     }
 
     internal unsafe static void ScaleAndOffset(int* px, int* py, int dx, int dy, int sx, int sy)
@@ -808,8 +799,7 @@ internal partial class Module1
     internal unsafe static double FractionalPart(double f)
     {
         int num = (int)f;
-        double num2 = f - (double)num;
-        return num2;
+        return f - (double)num;
     }
 
     internal unsafe static int ReduceRatio(int* px, int* py)
@@ -904,16 +894,14 @@ internal partial class Module1
 
     internal static int PlotterUnitsTo7200(double splu)
     {
-        int num = (int)(splu * 7200.0 / 1016.0);
-        return num;
+        return (int)(splu * 7200.0 / 1016.0);
     }
 
     internal static int SegmentCount(double splu)
     {
         if (splu < 1.0)
             splu = 1.0;
-        int num = (int)(101600.0 / (1.5 * splu));
-        return num;
+        return (int)(101600.0 / (1.5 * splu));
     }
 
     internal unsafe static void ReleaseHpgl(HpglContext* a)
@@ -925,14 +913,12 @@ internal partial class Module1
     internal static int RgbToGrayPercent(int r, int g, int b)
     {
         int num3 = (r * 3 + g * 2 + b) / 6;
-        int num2 = (255 - num3) * 100 / 255;
-        return num2;
+        return (255 - num3) * 100 / 255;
     }
 
     internal static int MakeRgb(int r, int g, int b)
     {
-        int num = (b << 16) + (g << 8) + r;
-        return num;
+        return (b << 16) + (g << 8) + r;
     }
 
     internal unsafe static void PlotDot(HpglContext* a, FixedPointRecord* pDot)
@@ -1057,8 +1043,7 @@ internal partial class Module1
 
     internal static int GetDefaultStatus()
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal unsafe static void FreeMemory(void* p)
