@@ -288,38 +288,32 @@ internal partial class Module1
 
     internal static unsafe void* inmemdlgGetHandle(void* pHandle)
     {
-        void* result = GetDialogTemplate((InMemDialogData*)pHandle);
-        return result;
+        return GetDialogTemplate((InMemDialogData*)pHandle);
     }
 
     internal static unsafe int inmemdlgSetFont(void* pHandle, int ptsize, sbyte* pszFont)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe int inmemdlgAddButton(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id)
     {
-        int result = AddDialogItem(pHandle, pR, pszTitle, id, 128, 0);
-        return result;
+        return AddDialogItem(pHandle, pR, pszTitle, id, 128, 0);
     }
 
     internal static unsafe int inmemdlgAddCheckBox(void* pHandle, tagRECT* pR, sbyte* pszTitle, int id)
     {
-        int result = AddDialogItem(pHandle, pR, pszTitle, id, 128, 3);
-        return result;
+        return AddDialogItem(pHandle, pR, pszTitle, id, 128, 3);
     }
 
     internal static unsafe int inmemdlgAddStatic(void* pHandle, tagRECT* pR, sbyte* pszTitle)
     {
-        int result = AddDialogItem(pHandle, pR, pszTitle, -1, 130, 0);
-        return result;
+        return AddDialogItem(pHandle, pR, pszTitle, -1, 130, 0);
     }
 
     internal static int ToHalfCount(int dim)
     {
-        int half = dim * 2 / 4;
-        return half;
+        return dim * 2 / 4;
     }
 
     internal static unsafe long ConfirmDialogProc(HWND__* hDlg, uint message, ulong wParam, long lParam)
@@ -377,20 +371,17 @@ internal partial class Module1
         {
             valid = 1;
         }
-        int result = valid;
-        return result;
+        return valid;
     }
 
     internal static unsafe int IMDLescape(void* hImage, int nInCnt, void* lpIn, void* lpOut)
     {
-        int result = 9;
-        return result;
+        return 9;
     }
 
     internal static unsafe int IMDLset_ext(void* hFile, sbyte* ext)
     {
-        int result = 1;
-        return result;
+        return 1;
     }
 
     internal static unsafe int IMDLimg_name(void* hFile, void** lpHand)
@@ -432,40 +423,34 @@ internal partial class Module1
     internal static unsafe int IMDLprint(void* hFile, HDC__* hPrnDC, tagRECT* lpDest, tagRECT* lpSrc)
     {
         TlsSetValue(TlsIndex, (void*)6);
-        int result = 5;
-        return result;
+        return 5;
     }
 
     internal static unsafe int IMDLrender(void* hFile, HDC__* hDC, tagRECT* lpDest, tagRECT* lpSrc)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static int PelsPerMeterToDpi(int pelspermeter)
     {
-        int dpi = (pelspermeter * 100 + 1968) / 3937;
-        return dpi;
+        return (pelspermeter * 100 + 1968) / 3937;
     }
 
     internal static unsafe int ReadTiffStringA(CTiffRd* reader, sbyte** rstr)
     {
-        int result = ReadTiffStringCore(rstr);
-        return result;
+        return ReadTiffStringCore(rstr);
     }
 
     internal static unsafe int ReadTiffStringB(CTiffRd* reader, sbyte** rstr)
     {
-        int result = ReadTiffStringCore(rstr);
-        return result;
+        return ReadTiffStringCore(rstr);
     }
 
     internal static unsafe int LZWCloseContexta(tagLZWCONTEXT* lpLZW)
     {
         GlobalUnlock(GlobalHandle((void*)lpLZW));
         GlobalFree(GlobalHandle((void*)lpLZW));
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe void* ReadBufferFromFile(int fHand, int offset, uint num, int order, int size)
@@ -557,8 +542,7 @@ internal partial class Module1
         {
             quality = 200 - quality * 2;
         }
-        int result = quality;
-        return result;
+        return quality;
     }
 
     internal static unsafe void jpeg_set_quality(jpeg_compress_struct* cinfo, int quality, int force_baseline)
@@ -607,15 +591,13 @@ internal partial class Module1
 
     internal static int jdiv_round_up(int value, int divisor)
     {
-        int result = (value + divisor - 1) / divisor;
-        return result;
+        return (value + divisor - 1) / divisor;
     }
 
     internal static int jround_up(int value, int multiple)
     {
         value = value + (multiple - 1);
-        int result = value - value % multiple;
-        return result;
+        return value - value % multiple;
     }
 
     internal static unsafe void jcopy_block_row(JBlock* input_row, JBlock* output_row, uint num_blocks)
@@ -630,8 +612,7 @@ internal partial class Module1
 
     internal static unsafe int NullDecompressStatus(jpeg_decompress_struct* cinfo)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe void PassThroughSamples(jpeg_decompress_struct* cinfo, jpeg_component_info* compptr, byte** input_data, byte*** output_data_ptr)
@@ -654,14 +635,12 @@ internal partial class Module1
 
     internal static unsafe int ScaleCoefficientRound(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
-        int result = (j * 255 + maxj / 2) / maxj;
-        return result;
+        return (j * 255 + maxj / 2) / maxj;
     }
 
     internal static unsafe int ScaleCoefficientCenter(jpeg_decompress_struct* cinfo, int ci, int j, int maxj)
     {
-        int result = ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
-        return result;
+        return ((j * 2 + 1) * 255 + maxj) / (maxj * 2);
     }
 
     internal static unsafe void FinishOutputPass(jpeg_decompress_struct* cinfo)
@@ -671,8 +650,7 @@ internal partial class Module1
 
     internal static unsafe void* jpeg_get_small(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* result = malloc(sizeofobject);
-        return result;
+        return malloc(sizeofobject);
     }
 
     internal static unsafe void jpeg_free_small(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -682,8 +660,7 @@ internal partial class Module1
 
     internal static unsafe void* jpeg_get_large(jpeg_common_struct* cinfo, ulong sizeofobject)
     {
-        void* result = malloc(sizeofobject);
-        return result;
+        return malloc(sizeofobject);
     }
 
     internal static unsafe void jpeg_free_large(jpeg_common_struct* cinfo, void* @object, ulong sizeofobject)
@@ -693,8 +670,7 @@ internal partial class Module1
 
     internal static unsafe int jpeg_mem_init(jpeg_common_struct* cinfo)
     {
-        int result = 1000000;
-        return result;
+        return 1000000;
     }
 
     internal static unsafe void jpeg_mem_term(jpeg_common_struct* cinfo)
@@ -725,20 +701,17 @@ internal partial class Module1
 
     internal static unsafe int WriteDatabaseRecord(CFSDBase* database, void* pContext, sbyte* pStream, int nBytes, ushort uVal)
     {
-        int result = WriteDatabaseRecordCore(database, pContext, pStream, nBytes, uVal, 0L);
-        return result;
+        return WriteDatabaseRecordCore(database, pContext, pStream, nBytes, uVal, 0L);
     }
 
     internal static unsafe int ReadDatabaseRecord(CFSDBase* database, void* pContext, int nBytes, sbyte* rStream, ushort* rVal)
     {
-        int result = ReadDatabaseRecordCore(database, pContext, nBytes, rStream, rVal, 0u);
-        return result;
+        return ReadDatabaseRecordCore(database, pContext, nBytes, rStream, rVal, 0u);
     }
 
     internal static unsafe int GetFileMapping(void* fd, void** pbase, int* psize)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe void ReleaseFileMapping(void* fd, void* @base, int size)
@@ -747,8 +720,7 @@ internal partial class Module1
 
     internal static unsafe int GetFileBufferMapping(void* fd, void** pbase, int* psize)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe void ReleaseFileBufferMapping(void* fd, void* @base, int size)
@@ -757,8 +729,7 @@ internal partial class Module1
 
     internal static unsafe int ReadFileBlock(void* fd, void* buf, int size)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe int CloseStream(void* fd)
@@ -767,14 +738,12 @@ internal partial class Module1
         {
             delete(fd);
         }
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe int GetStreamMapping(void* fd, void** pbase, int* psize)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe void ReleaseStreamMapping(void* fd, void* @base, int size)
@@ -784,8 +753,7 @@ internal partial class Module1
 
     internal static unsafe void* _TIFFmalloc(int s)
     {
-        void* result = malloc((ulong)s);
-        return result;
+        return malloc((ulong)s);
     }
 
     internal static unsafe void* _TIFFrealloc(void* p, int s)
@@ -813,8 +781,7 @@ internal partial class Module1
 
     internal static unsafe int _TIFFmemcmp(void* p1, void* p2, int c)
     {
-        int result = memcmp(p1, p2, (ulong)c);
-        return result;
+        return memcmp(p1, p2, (ulong)c);
     }
 
     internal static unsafe void _TIFFsetByteArray(void** vpp, void* vp, int n)
@@ -861,26 +828,22 @@ internal partial class Module1
 
     internal static unsafe int TIFFSetField(tiff* tif, uint tag, void* first, void* second, void* third)
     {
-        int result = TIFFVSetField(tif, tag, first, second, third);
-        return result;
+        return TIFFVSetField(tif, tag, first, second, third);
     }
 
     internal static unsafe int TIFFGetField(tiff* tif, uint tag, void* first)
     {
-        int result = TIFFVGetField(tif, tag, first, null, null);
-        return result;
+        return TIFFVGetField(tif, tag, first, null, null);
     }
 
     internal static unsafe int TIFFGetField(tiff* tif, uint tag, void* first, void* second)
     {
-        int result = TIFFVGetField(tif, tag, first, second, null);
-        return result;
+        return TIFFVGetField(tif, tag, first, second, null);
     }
 
     internal static unsafe int TIFFGetField(tiff* tif, uint tag, void* first, void* second, void* third)
     {
-        int result = TIFFVGetField(tif, tag, first, second, third);
-        return result;
+        return TIFFVGetField(tif, tag, first, second, third);
     }
 
     internal static unsafe int TIFFWriteTile(tiff* tif, void* buf, uint x, uint y, uint z, ushort s)
@@ -909,14 +872,12 @@ internal partial class Module1
 
     internal static unsafe int _TIFFNoPreCode(tiff* tif, ushort s)
     {
-        int result = 1;
-        return result;
+        return 1;
     }
 
     internal static unsafe int IsTileSupported(tiff* tif)
     {
-        int result = 1;
-        return result;
+        return 1;
     }
 
     internal static unsafe void ResetTileState(tiff* tif)
@@ -991,8 +952,7 @@ internal partial class Module1
                 s = 1u;
             }
         }
-        uint result = s;
-        return result;
+        return s;
     }
 
     internal static unsafe void _TIFFDefaultTileSize(tiff* tif, uint* tw, uint* th)
@@ -1017,15 +977,13 @@ internal partial class Module1
 
     internal static unsafe tm* ToUtcTime2(long* _Time)
     {
-        tm* result = _gmtime64(_Time);
-        return result;
+        return _gmtime64(_Time);
     }
 
 
     internal static unsafe void* png_create_struct(int type)
     {
-        void* result = png_create_struct_2(type, null, null);
-        return result;
+        return png_create_struct_2(type, null, null);
     }
 
     internal static unsafe void png_destroy_struct(void* struct_ptr)
@@ -1064,8 +1022,7 @@ internal partial class Module1
         {
             matches = 0;
         }
-        int result = matches;
-        return result;
+        return matches;
     }
 
     internal static unsafe void png_zfree(void* png_ptr, void* ptr)
@@ -1087,14 +1044,12 @@ internal partial class Module1
 
     internal static uint png_access_version_number()
     {
-        uint result = 10204u;
-        return result;
+        return 10204u;
     }
 
     internal static int png_mmx_support()
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     internal static unsafe void png_write_chunk(png_struct_def* png_ptr, byte* chunk_name, byte* data, ulong length)
@@ -1115,14 +1070,12 @@ internal partial class Module1
 
     internal static unsafe int deflateInit_(z_stream_s* strm, int level, sbyte* version, int stream_size)
     {
-        int result = deflateInit2_(strm, level, 8, 15, 8, 0, version, stream_size);
-        return result;
+        return deflateInit2_(strm, level, 8, 15, 8, 0, version, stream_size);
     }
 
     internal static unsafe int inflateInit_(z_stream_s* z, sbyte* version, int stream_size)
     {
-        int result = inflateInit2_(z, 15, version, stream_size);
-        return result;
+        return inflateInit2_(z, 15, version, stream_size);
     }
 
     internal static void ClearLegacyState()
@@ -1139,8 +1092,7 @@ internal partial class Module1
             reversed = reversed << 1;
             len = len - 1;
         } while (len > 0);
-        uint result = reversed >> 1;
-        return result;
+        return reversed >> 1;
     }
 
     internal static unsafe void* zcalloc(void* opaque, uint items, uint size)
@@ -1149,8 +1101,7 @@ internal partial class Module1
         {
             items = items + (size - size);
         }
-        void* result = calloc(items, size);
-        return result;
+        return calloc(items, size);
     }
 
     internal static unsafe void zcfree(void* opaque, void* ptr)
@@ -1169,27 +1120,23 @@ internal partial class Module1
         {
             atSyncPoint = 0;
         }
-        int result = atSyncPoint;
-        return result;
+        return atSyncPoint;
     }
 
     internal static unsafe long DispatchMessage(tagMSG* lpMsg)
     {
-        long result = DispatchMessageA(lpMsg);
-        return result;
+        return DispatchMessageA(lpMsg);
     }
 
     internal static unsafe long SendMessage(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
     {
-        long result = SendMessageA(hWnd, Msg, wParam, lParam);
-        return result;
+        return SendMessageA(hWnd, Msg, wParam, lParam);
     }
 
 
     internal static unsafe int ptcobjGetLongPathName(sbyte* pShort, sbyte* pDst, int dlen)
     {
-        int result = intl_pclGetLongPathName(pShort, pDst, dlen);
-        return result;
+        return intl_pclGetLongPathName(pShort, pDst, dlen);
     }
 
     internal static unsafe ulong GuiDialogProc(HWND__* hDlg, uint msg, ulong wParam, long lParam)
@@ -1204,8 +1151,7 @@ internal partial class Module1
         {
             handled = 0u;
         }
-        ulong result = handled;
-        return result;
+        return handled;
     }
 
     internal static unsafe int HandleGuiCommand(ValbezaGui* gui, HWND__* hDlg, ulong wParam, long lParam)
@@ -1239,8 +1185,7 @@ internal partial class Module1
 
     internal static unsafe int DefStatusCallback(void* data)
     {
-        int result = 1;
-        return result;
+        return 1;
     }
 
     internal static unsafe int IsAffirmativeChar(sbyte* p)
@@ -1254,8 +1199,7 @@ internal partial class Module1
         {
             affirmative = 1;
         }
-        int result = affirmative;
-        return result;
+        return affirmative;
     }
 
     internal static unsafe uint ForwardGuiMessageA(HWND__* hDlg, uint msg, ulong wParam, long lParam)
@@ -1270,8 +1214,7 @@ internal partial class Module1
         {
             handled = 0u;
         }
-        uint result = handled;
-        return result;
+        return handled;
     }
 
     internal static unsafe uint ForwardGuiMessageB(HWND__* hDlg, uint msg, ulong wParam, long lParam)
@@ -1286,8 +1229,7 @@ internal partial class Module1
         {
             handled = 0u;
         }
-        uint result = handled;
-        return result;
+        return handled;
     }
 
     internal static unsafe uint ForwardGuiMessageC(HWND__* hDlg, uint msg, ulong wParam, long lParam)
@@ -1302,7 +1244,6 @@ internal partial class Module1
         {
             handled = 0u;
         }
-        uint result = handled;
-        return result;
+        return handled;
     }
 }
