@@ -117,9 +117,7 @@ internal partial class Module1
         //
         // Get our PTC class associated with this thread.
         //
-        var pPtc = (PclConverterHandle*)mtdllGetLocal();
-
-        return pPtc;
+        return (PclConverterHandle*)mtdllGetLocal();
     }
 
     internal unsafe static void PutPtcLocal(PclConverterHandle* pPtc)
@@ -249,9 +247,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyHpgl(HpglContext* a, uint b)
@@ -262,9 +258,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFont(CFont* a, uint b)
@@ -275,9 +269,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyTiffRd(CTiffRd* a, uint b)
@@ -288,9 +280,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyOverlayDib(COverlayDib* a, uint b)
@@ -301,9 +291,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPclTfPdf(PclTfPdfWriter* a, uint b)
@@ -314,9 +302,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPtcGui(PtcGui* a, uint b)
@@ -327,9 +313,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPdfMgr(PdfManager* a, uint b)
@@ -340,9 +324,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void* DestroyFsdBase(CFSDBase* a, uint b)
@@ -353,9 +335,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void* DestroyRCode(CRCode* a, uint b)
@@ -379,9 +359,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void* DestroyFontConv(CFontConv* a, uint b)
@@ -392,9 +370,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void ReleaseHgObject(HashGroup* a)
@@ -404,44 +380,37 @@ internal partial class Module1
 
     internal static unsafe int ConvertFontStringList(CFontConverter* a, StringList* s, sbyte* path)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontStringListAlt(CFontConverter* a, StringList* s, sbyte* path)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontFileFace(CFontConverter* a, sbyte* iFilename, sbyte* oFilename, uint faceId)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontFile(CFontConverter* a, sbyte* iFilename, sbyte* oFilename)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontProps(CFontConverter* a, ATCFontProperties* props)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontPropsAlt(CFontConverter* a, ATCFontProperties* props)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontFileToDest(CFontConverter* a, sbyte* iFilename, ATCFontProperties* dest)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static int IsCommandFive(int cmd, long p1, long p2)
@@ -478,9 +447,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFConvSFS(CFConvSFS* a, uint b)
@@ -491,9 +458,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyBmp2Ttf(Bitmap2TtfConverter* a, uint b)
@@ -504,59 +469,47 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe int ConvertTTStringList(CFConvTT* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-
-
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTStringListAlt(CFConvTT* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTFile(CFConvTT* a, sbyte* iFilename, sbyte* oFilename)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTProps(CFConvTT* a, ATCFontProperties* props)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertSfsStringList(CFConvSFS* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertSfsStringListAlt(CFConvSFS* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertSfsFile(CFConvSFS* a, sbyte* iFilename, sbyte* oFilename)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTDefault(CFConvTT* a)
     {
-        var pVar2 = wfu(a, 0);
-        return pVar2;
+        return wfu(a, 0);
     }
 
     internal static double F26Dot6ToDouble(int n)
@@ -624,8 +577,7 @@ internal partial class Module1
             num2 = (int)uc;
         }
 
-        uint r = (uint)num2;
-        return r;
+        return (uint)num2;
     }
 
     internal static unsafe sbyte* FindFirstChar(sbyte* _Str, int _Ch)
@@ -638,14 +590,12 @@ internal partial class Module1
         whk(a);
         whl(a);
         whe(a);
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal unsafe static int GetFileStatus(vv_FILE* pF)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe void ApplyFontError(CFontConv* a, int errSel)
@@ -798,8 +748,7 @@ internal partial class Module1
       
         }
 
-        var ret_val = value;
-        return ret_val;
+        return value;
     }
 
     internal static unsafe int ComputeCubicCurveAlt(CFConvSFS* a, double x1, double y1, double x2, double y2, double x3, double y3, double* px1p, double* py1p, double* px2p, double* py2p)
@@ -929,9 +878,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFntCsMgr(FntCsManager* a, uint b)
@@ -942,9 +889,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPdfCrypt(CPdfCrypt* a, uint b)
@@ -955,9 +900,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void ReleasePdfWriter(CPdfWrite* a)
@@ -972,8 +915,7 @@ internal partial class Module1
 
     internal static unsafe uint FormatMessage(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId, sbyte* lpBuffer, uint nSize, sbyte** Arguments)
     {
-        var pVar2 = FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
-        return pVar2;
+        return FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
     }
 
 
@@ -1074,9 +1016,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFntHead(FntHead* a, uint b)
@@ -1087,15 +1027,12 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe int GetFntCsMgrStatus(FntCsManager* a)
     {
-        int retVal = 1;
-        return retVal;
+        return 1;
     }
 
     internal static unsafe int WriteString(CPdfWrite* a, sbyte* p)
@@ -1116,26 +1053,22 @@ internal partial class Module1
 
     internal static unsafe int WriteRefId(CPdfWrite* a, int* rId)
     {
-        var pVal = wso(a, rId, null);
-        return pVal;
+        return wso(a, rId, null);
     }
 
     internal static unsafe int WriteKeyValue(CPdfWrite* a, sbyte* pszKey, sbyte* pszValue)
     {
-        var pVal = wrm(a, pszKey, null, pszValue);
-        return pVal;
+        return wrm(a, pszKey, null, pszValue);
     }
 
     internal static unsafe int FlushPdfWriter(CPdfWrite* a)
     {
-        var pVar2 = wsm(a);
-        return pVar2;
+        return wsm(a);
     }
 
     internal static unsafe int GetPdfWriterStatus(CPdfWrite* a)
     {
-        int retVal = 1;
-        return retVal;
+        return 1;
     }
 
     internal static unsafe int IsNonEmptyString(sbyte* p)
@@ -1163,56 +1096,47 @@ internal partial class Module1
             j++;
         }
 
-        var retVal = statusX;
-        return retVal;
+        return statusX;
     }
 
     internal static unsafe int CloseStream(CPdfWrite* a)
     {
-        var retVal = wmp(a);
-        return retVal;
+        return wmp(a);
     }
 
     internal static unsafe int WriteImageAtPoint(CPdfWrite* a, void* p, int nBytes, int width, int height, int ptX100, int ptY100)
     {
-        var pVar2 = wto(a, p, nBytes, width, height, ptX100, ptY100, 300, 300);
-        return pVar2;
+        return wto(a, p, nBytes, width, height, ptX100, ptY100, 300, 300);
     }
 
     internal static unsafe int WriteImageHeader(CPdfWrite* a, int width, int height, int length, int K)
     {
-        var pVal = wtt(a, width, height, K, 0);
-        return pVal;
+        return wtt(a, width, height, K, 0);
     }
 
     internal static unsafe int BeginPage(CPdfWrite* a)
     {
-        var pVal = wtu(a, 0, 1, null);
-        return pVal;
+        return wtu(a, 0, 1, null);
     }
 
     internal static unsafe int WriteImageColor(CPdfWrite* a, int width, int height, int K, int bColor)
     {
-        var pVal = wtt(a, width, height, K, bColor);
-        return pVal;
+        return wtt(a, width, height, K, bColor);
     }
 
     internal static unsafe int BeginObject(CPdfWrite* a, int* rId)
     {
-        var pVal = wtu(a, 1, 0, rId);
-        return pVal;
+        return wtu(a, 1, 0, rId);
     }
 
     internal static unsafe int BeginPermanentObject(CPdfWrite* a, int* rId, int bPerm)
     {
-        var pVal = wtu(a, bPerm, 0, rId);
-        return pVal;
+        return wtu(a, bPerm, 0, rId);
     }
 
     internal static unsafe int WriteTextAtPoint(CPdfWrite* a, int ptX, int ptY, sbyte* pText)
     {
-        var pVal = wuq(a, ptX * 100, ptY * 100, pText);
-        return pVal;
+        return wuq(a, ptX * 100, ptY * 100, pText);
     }
 
     internal static unsafe int WriteFontWidths(CPdfWrite* a, pdfwFontR* pF, ushort* pWid, int* rInx)
@@ -1233,8 +1157,7 @@ internal partial class Module1
 
     internal static unsafe int WriteObjectRef(CPdfWrite* a, int refid)
     {
-        var pVal = wvz(a, refid, null);
-        return pVal;
+        return wvz(a, refid, null);
     }
 
     internal static unsafe int WriteTrailer(CPdfWrite* a, int lenId)
@@ -1254,26 +1177,22 @@ internal partial class Module1
 
     internal static unsafe int WriteFinalStream(CPdfWrite* a)
     {
-        var pVal = wwk(a, wsh(a));
-        return pVal;
+        return wwk(a, wsh(a));
     }
 
     internal static unsafe int WriteBytes(CPdfWrite* a, void* p, int nbytes)
     {
-        var pVal = wwv(a, p, nbytes);
-        return pVal;
+        return wwv(a, p, nbytes);
     }
 
     internal static unsafe int WriteCallback(void* p, int nb, void* pThis)
     {
-        var pVal = wwv((CPdfWrite*)pThis, p, nb);
-        return pVal;
+        return wwv((CPdfWrite*)pThis, p, nb);
     }
 
     internal static unsafe int f_ustream_pass(void* p, int nb, void* pThis)
     {
-        var pVal = wwy((CPdfWrite*)pThis, p, nb);
-        return pVal;
+        return wwy((CPdfWrite*)pThis, p, nb);
     }
 
     internal static unsafe int WritePageContent(CPdfWrite* a, sbyte* pszName, void* pStrm, int nStrm, void* pGlob, int nGlob)
@@ -1296,8 +1215,7 @@ internal partial class Module1
             nRet = statusX;
         }
 
-        var retVal = nRet;
-        return retVal;
+        return nRet;
     }
 
 
@@ -1305,106 +1223,91 @@ internal partial class Module1
     internal static unsafe std.ios_base* dec(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 512, 3584);
-        std.ios_base* retVal = _Iosbase;
-        return retVal;
+        return _Iosbase;
     }
 
     internal static unsafe std.ios_base* hex(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 2048, 3584);
-        std.ios_base* retVal = _Iosbase;
-        return retVal;
+        return _Iosbase;
     }
 
     internal static unsafe Bool* SetBoolValueReturn(Bool* a, byte cNewValue)
     {
 
         *(byte*)a = cNewValue;
-        Bool* retVal = a;
-        return retVal;
+        return a;
     }
 
     internal static unsafe std.cf* ReadSignedByteStream(std.cf* istr, SignedByte* iSignedByte)
     {
         afgg(istr, (sbyte*)iSignedByte);
-        std.cf* retVal = istr;
-        return retVal;
+        return istr;
     }
 
     internal static unsafe std.cy* normal(std.cy* ostr)
     {
         streamFormat = (stream_format)0;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* SetSwapFormat(std.cy* ostr)
     {
         streamFormat = (stream_format)1;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* dec_hex(std.cy* ostr)
     {
         streamFormat = (stream_format)2;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* hex_dec(std.cy* ostr)
     {
         streamFormat = (stream_format)3;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* dec_only(std.cy* ostr)
     {
         streamFormat = (stream_format)4;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* hex_only(std.cy* ostr)
     {
         streamFormat = (stream_format)5;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* bool_int(std.cy* ostr)
     {
         boolFormat = (bool_format)0;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     internal static unsafe std.cy* bool_text(std.cy* ostr)
     {
         boolFormat = (bool_format)1;
-        std.cy* retVal = ostr;
-        return retVal;
+        return ostr;
     }
 
     #endregion
 
     internal static unsafe uint GetPrivateProfileInt(sbyte* lpAppName, sbyte* lpKeyName, int nDefault, sbyte* lpFileName)
     {
-        var pV1 = GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
-        return pV1;
+        return GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
     }
 
     internal static unsafe uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
     {
-        var r = GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
-        return r;
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
 
     internal static unsafe int MessageBox(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
     {
-        var retVal = MessageBoxA(hWnd, lpText, lpCaption, uType);
-        return retVal;
+        return MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
 
     internal static unsafe void netnameReportError(sbyte* pMsg, sbyte* pHdr)
