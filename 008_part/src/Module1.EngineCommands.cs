@@ -656,7 +656,6 @@ internal unsafe partial class Module1
 		yto(hpem);
 
 		aaan(hpem);
-		return;
 
 	}
 	internal static void FinishJobState(CHpem* hpem)
@@ -678,18 +677,15 @@ internal unsafe partial class Module1
 
 		xpz(hpem);
 
-		return;
 
 	}
 	internal static void ClearPageJob(CHpem* hpem, pageJobR* pPageJob)
 	{
 		xqa(hpem, 0);
-		return;
 	}
 	internal static void CloseFrame(CHpem* hpem)
 	{
 		xqf(hpem);
-		return;
 	}
 	internal static int TransformPoint(CHpem* hpem, int x, int y, int* rx, int* ry)
 	{
@@ -792,7 +788,6 @@ internal unsafe partial class Module1
 			CloseHandle(*pH);
 			*pH = null;
 		}
-		return;
 	}
 	internal static void WriteProfileEntry(ProfileCls* THIS, sbyte* szSection, sbyte* szKey, sbyte* szValue)
 	{
@@ -1007,7 +1002,6 @@ internal unsafe partial class Module1
 		*palign = 1; /* each "byte" is individual pixel */
 		*pcopies = 1; /* always 1... */
 
-		return;
 
 	}
 	internal static void SetMultiplePages(CHpem* hpem, int bMult)
@@ -1169,7 +1163,6 @@ internal unsafe partial class Module1
 	internal static void CloseRegistryKey(HKEY__* hKey)
 	{
 		RegCloseKey(hKey);
-		return;
 	}
 	internal static int SetRegistryString(HKEY__* hKey, sbyte* pName, sbyte* pVal)
 	{

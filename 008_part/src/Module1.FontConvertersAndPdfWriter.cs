@@ -1315,7 +1315,6 @@ internal partial class Module1
         if (netnameErrorsSilent() != 0)
             return;
         MessageBox(null, pMsg, pHdr, 0);
-        return;
     }
 
     internal static unsafe void netnameGetName(sbyte* pszExe, sbyte* pszIn, sbyte* pszOut, int* rbNet)
