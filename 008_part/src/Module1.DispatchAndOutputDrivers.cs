@@ -391,7 +391,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePclmDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPclmDriver((CPclmDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPclmDriver((CPclmDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPclmDriver(CPclmDrv* a, uint b)
@@ -418,7 +418,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePwgDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPwgDriver((CPwgDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPwgDriver((CPwgDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPwgDriver(CPwgDrv* a, uint b)
@@ -452,7 +452,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeJpgDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyJpgDriver((CJpgDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyJpgDriver((CJpgDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyJpgDriver(CJpgDrv* a, uint b)
@@ -491,7 +491,7 @@ internal unsafe partial class Module1
 
 	internal static void pfDispose(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyEpsDriver((CEpsDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyEpsDriver((CEpsDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyEpsDriver(CEpsDrv* a, uint b)
@@ -518,7 +518,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeBmpDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyBmpDriver((CBmpDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyBmpDriver((CBmpDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyBmpDriver(CBmpDrv* a, uint b)
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePcxDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPcxDriver((CPcxDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPcxDriver((CPcxDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPcxDriver(CPcxDrv* a, uint b)
@@ -561,7 +561,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeXpsDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyXpsDriver((CXpsDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyXpsDriver((CXpsDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyXpsDriver(CXpsDrv* a, uint b)
@@ -587,7 +587,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePngDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPngDriver((CPngDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPngDriver((CPngDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPngDriver(CPngDrv* a, uint b)
@@ -623,7 +623,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeMemDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyMemDriver((CMemDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyMemDriver((CMemDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyMemDriver(CMemDrv* a, uint b)
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePdfDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPdfDriver((CPdfDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPdfDriver((CPdfDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPdfDriver(CPdfDrv* a, uint b)
@@ -1101,7 +1101,7 @@ internal unsafe partial class Module1
 		if (pMgr != null)
 		{
 			CHixManager* a = (CHixManager*)pMgr;
-			void* result = a != null ? (void*)DestroyHixManager(a, 1u) : null;
+			if (a != null) DestroyHixManager(a, 1u);
 		}
 	}
 
