@@ -387,9 +387,7 @@ partial class Module1
 
     unsafe static Int16 MetaObjectHeader(MetaObject* a)
     {
-        Int16 ans;
-        ans = *((Int16*)a);
-        return ans;
+        return *((Int16*)a);
     }
 
     unsafe static void DeleteWmfDriver(COMDriver* pDrv)

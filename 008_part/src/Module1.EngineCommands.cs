@@ -256,11 +256,7 @@ internal unsafe partial class Module1
 	}
 	internal static int ValidateFileName(CHpem* hpem, sbyte* pszFileName)
 	{
-		int iRv;
-		int afile = 1;
-
-		iRv = afile;
-		return iRv;
+		return 1;
 	}
 	internal static int ProcessPclFile(CHpem* hpem, sbyte* szPclFile, int bAppendLog)
 	{
@@ -646,9 +642,7 @@ internal unsafe partial class Module1
 	}
 	internal static int ConvertDimension(int dim)
 	{
-		int mdim;
-		mdim = ((dim * 1800) + 3600) / 7200;
-		return mdim;
+		return ((dim * 1800) + 3600) / 7200;
 	}
 	internal static void InitializeJob(CHpem* hpem)
 	{

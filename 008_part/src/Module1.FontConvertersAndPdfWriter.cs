@@ -128,9 +128,7 @@ internal partial class Module1
 
     internal unsafe static int pcl32GetLongPathName(sbyte* pShort, sbyte* pDst, int dlen)
     {
-        int retval = 0;
-        retval = ptcobjGetLongPathName(pShort, pDst, dlen);
-        return retval;
+        return ptcobjGetLongPathName(pShort, pDst, dlen);
 
     }
 
@@ -192,7 +190,6 @@ internal partial class Module1
 
     internal static unsafe sbyte* CopyStringToBuffer(sbyte* pd, string pS, int nmax)
     {
-        sbyte* pRet;
         if (pS is null)
             *pd = 0;
         else
@@ -205,8 +202,7 @@ internal partial class Module1
         }
 
 
-        pRet = pd;
-        return pRet;
+        return pd;
     }
 
 
@@ -514,7 +510,6 @@ internal partial class Module1
 
     internal static double F26Dot6ToDouble(int n)
     {
-      double retVal;
       double num3 = n >> 6;
       int num2;
       if (num3 < 0)
@@ -522,22 +517,19 @@ internal partial class Module1
       else
         num2 = 1;
       num3 = num3 + (double)num2 * (double)(n & 63) / 63;
-      retVal = num3;
-      return retVal;
+      return num3;
     }
     internal static int dtof26(double n)
     {
 
         int r;
         int num3;
-        int ret_val;
 
         r = (int)(n);
         float frac = (float)(n - r);
         num3 = (int)(frac * 63d) & 63;
         r = r << 6 | num3;
-        ret_val = r;
-        return ret_val;
+        return r;
     }
 
     internal static short dtof214(double n)
@@ -545,23 +537,18 @@ internal partial class Module1
 
         int r;
         int num3;
-        short ret_val_s;
 
         r = (int)(n);
         double frac = n - r;
         num3 = (int)(frac * 16383);
         r = r << 14 | num3;
-        ret_val_s = (short)r;
-        return ret_val_s;
+        return (short)r;
     }
 
     internal static double F2Dot14ToDouble(short n)
     {
 
-        double retVal;
-
-        retVal = (n >> 14) + ((n & 16383) / 16383.0);
-        return retVal;
+        return (n >> 14) + ((n & 16383) / 16383.0);
     }
 
     internal static uint ConvertUnicodeChar(uint uc)

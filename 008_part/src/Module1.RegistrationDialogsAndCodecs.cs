@@ -758,10 +758,7 @@ internal partial class Module1
 
     internal static unsafe void* _TIFFrealloc(void* p, int s)
     {
-        void* result;
-        void* block = realloc(p, (ulong)s);
-        result = block;
-        return result;
+        return realloc(p, (ulong)s);
     }
 
     internal static unsafe void _TIFFfree(void* p)

@@ -706,10 +706,8 @@ internal partial class Module1
     internal unsafe static void ComputeBezierCoefficients(double p0, double p1, double p2, double p3, double* ra, double* rb, double* rc)
     {
         *ra = p3 - p2 * 3.0 + p1 * 3.0 - p0;
-        double num10 = (p2 - p1 * 2.0 + p0) * 3.0;
-        *rb = num10;
-        double num = (p1 - p0) * 3.0;
-        *rc = num;
+        *rb = (p2 - p1 * 2.0 + p0) * 3.0;
+        *rc = (p1 - p0) * 3.0;
     }
 
     internal unsafe static double EvaluateBezier(double t, double p0, double p1, double p2, double p3, double a, double b, double c)
