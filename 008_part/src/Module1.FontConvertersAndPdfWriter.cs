@@ -814,7 +814,6 @@ internal partial class Module1
 
     internal static unsafe int IsClockwiseTurn(CFConvSFS* a, int x1, int y1, int x2, int y2, int x3, int y3)
     {
-        int num10;
         int ret_val;
         double num9, num8;
         if (x1 == x2 && y1 == y2)
@@ -841,14 +840,12 @@ internal partial class Module1
 
             if (num8 < num9)
             {
-                num10 = 1;
+                ret_val = 1;
             }
             else
             {
-                num10 = 0;
+                ret_val = 0;
             }
-
-            ret_val = num10;
         }
 
         return ret_val;
@@ -1189,17 +1186,14 @@ internal partial class Module1
         wtm(a);
         if (nRet != 0)
         {
-            int statusX;
             if (wth(a, 612, 792) == 0 || wto(a, pStrm, nStrm, 2550, 3300, 0, 0, 300, 300) == 0 || wti(a) == 0 || wts(a, pGlob, nGlob) == 0 || wtd(a) == 0)
             {
-                statusX = 0;
+                nRet = 0;
             }
             else
             {
-                statusX = 1;
+                nRet = 1;
             }
-
-            nRet = statusX;
         }
 
         return nRet;

@@ -352,21 +352,17 @@ internal partial class Module1
         int num2;
         if (dv >= 0.0)
         {
-            int num3;
             if (dv - num >= 0.5)
-                num3 = (int)num + 1;
+                num2 = (int)num + 1;
             else
-                num3 = (int)num;
-            num2 = num3;
+                num2 = (int)num;
         }
         else
         {
-            int num4;
             if (num - dv >= 0.5)
-                num4 = (int)num - 1;
+                num2 = (int)num - 1;
             else
-                num4 = (int)num;
-            num2 = num4;
+                num2 = (int)num;
         }
         return num2;
     }
@@ -983,13 +979,12 @@ internal partial class Module1
             num = 1;
         else
             num = 0;
-        int num2 = num;
-        if (num2 != 0)
+        if (num != 0)
             *rVal = 0;
         else
-            num2 = ParseInt(pStr, rVal, 1);
+            num = ParseInt(pStr, rVal, 1);
 
-        return num2;
+        return num;
 
     }
 
