@@ -807,35 +807,27 @@ internal partial class Module1
         int num9;
         if (num2 == 0 || num3 == 0)
         {
-            int num;
-            int num10;
             if (0 == num2)
-                num10 = 0;
+                *px = 0;
             else
-                num10 = 1;
-            *px = num10;
+                *px = 1;
             if (0 == num3)
-                num = 0;
+                *py = 0;
             else
-                num = 1;
-            *py = num;
-            int num11;
+                *py = 1;
             if (num2 + num3 > 1)
-                num11 = 1;
+                num9 = 1;
             else
-                num11 = 0;
-            num9 = num11;
+                num9 = 0;
         }
         else if (num2 == num3)
         {
             *px = 1;
             *py = 1;
-            int num12;
             if (num2 > 1)
-                num12 = 1;
+                num9 = 1;
             else
-                num12 = 0;
-            num9 = num12;
+                num9 = 0;
         }
         else
         {
@@ -876,12 +868,10 @@ internal partial class Module1
             }
             *px = num2;
             *py = num3;
-            int num15;
             if (num7 > 0)
-                num15 = 1;
+                num9 = 1;
             else
-                num15 = 0;
-            num9 = num15;
+                num9 = 0;
         }
         return num9;
     }
