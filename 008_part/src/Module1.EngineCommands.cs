@@ -1086,10 +1086,9 @@ internal unsafe partial class Module1
 	}
 	internal static void DisposeTifDrv(TiffDriver* pT)
 	{
-		TiffDriver* driver = pT;
-		if (null != driver)
+		if (null != pT)
 		{
-			DisposeTiffDriverMemory(driver, 1u);
+			DisposeTiffDriverMemory(pT, 1u);
 		}
 	}
 	internal static void* DisposeTiffDriverMemory(TiffDriver* THIS, uint deleteFlags)
