@@ -190,7 +190,7 @@ partial class Module1
 
     unsafe static UInt32 vftell(_iobuf* f)
     {
-        return (UInt32)ftelli64(f);
+        return ftelli64(f);
     }
 
     unsafe static int vsfseek(_iobuf* f, UInt32 oset, int whence)
@@ -231,11 +231,6 @@ partial class Module1
         if (n < 0) { ans++; n = -n; }
         while (n > 9) { ans++; n /= 10; }
         return ans;
-    }
-
-    unsafe static sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
-    {
-        return FindSubstring(_Str, _SubStr);
     }
 
     unsafe static void DeleteEmfDriver(COMDriver* pDrv)
@@ -392,9 +387,7 @@ partial class Module1
 
     unsafe static Int16 MetaObjectHeader(MetaObject* a)
     {
-        Int16 ans;
-        ans = *((Int16*)a);
-        return ans;
+        return *((Int16*)a);
     }
 
     unsafe static void DeleteWmfDriver(COMDriver* pDrv)

@@ -99,12 +99,12 @@ internal partial class Module1
 			newlen = 129600;
 		}
 		int num = newlen - *pPhys;
-		if (newlen <= 0 || *(int*)pPrint + num <= 0)
+		if (newlen <= 0 || *pPrint + num <= 0)
 		{
 			return 0;
 		}
-		*(int*)pPhys = newlen;
-		*(int*)pPrint = *(int*)pPrint + num;
+		*pPhys = newlen;
+		*pPrint = *pPrint + num;
 		return 1;
 	}
 
@@ -114,10 +114,10 @@ internal partial class Module1
 		{
 			return;
 		}
-		int num = *(int*)pamax - amin;
+		int num = *pamax - amin;
 		num *= 100;
 		num /= pct;
-		*(int*)pamax = amin + num;
+		*pamax = amin + num;
 	}
 
 	internal unsafe static void SetPageFont2(CHpem* hp, pgfontR* pf)
@@ -267,68 +267,57 @@ internal partial class Module1
 
 	internal unsafe static int SaveTextFile(CTnx* tnx, sbyte* szName, sbyte* szTemp, int bFontAlso)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int CloseTextContext(CTnx* tnx)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int AddFontToText(CTnx* tnx, FontStrT* pFont, sbyte* name)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int AddTextObject(CTnx* tnx, TextObjT* pText, int page)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int AddSetObject(CTnx* tnx, SSetObjT* pSSet)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int SetTextPosition(CTnx* tnx, int iNewPosn)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int FindCharacter(CTnx* tnx, sbyte cc, int iNewPosn)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int ReadTextString(CTnx* tnx, sbyte** ppStr)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int ResetTextPosition(CTnx* tnx)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int FindTextRegion(CTnx* tnx, int* r_bFound, int* rX, int* rY, int* rWidth, int* rHeight)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int ReleaseSearchCommon(CTnxSrchCommon* common)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 
 	internal unsafe static void* DisposeTnxFile(CTnxFile* file, uint flags)
@@ -343,8 +332,7 @@ internal partial class Module1
 
 	internal unsafe static int IsSearchEnabled(CTnxSearch* search)
 	{
-		int result = 1;
-		return result;
+		return 1;
 	}
 
 	internal unsafe static sbyte* GetIndexedString(CHpem* hp, int inx)
@@ -392,7 +380,7 @@ internal partial class Module1
 				{
 					num = ain - 32768 + 128;
 				}
-				*(int*)rout = num;
+				*rout = num;
 			}
 			result = 1;
 		}
@@ -1288,16 +1276,16 @@ internal partial class Module1
 		n_cw %= 4;
 		while (n_cw >= 2)
 		{
-			int num = *(int*)px;
-			*(int*)px = w - num;
-			*(int*)py = h - *(int*)py;
+			int num = *px;
+			*px = w - num;
+			*py = h - *py;
 			n_cw -= 2;
 		}
 		while (n_cw != 0)
 		{
-			int num = *(int*)px;
-			*(int*)px = h - *(int*)py;
-			*(int*)py = num;
+			int num = *px;
+			*px = h - *py;
+			*py = num;
 			n_cw--;
 		}
 	}

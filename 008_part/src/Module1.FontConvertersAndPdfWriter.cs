@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    #region extern
-
     internal unsafe static sbyte* FindLastChar(sbyte* _Str, int _Ch)
     {
         return (sbyte*)ahqt(_Str, _Ch);
@@ -50,8 +48,6 @@ internal partial class Module1
         return *(byte*)a;
     }
 
-    #endregion
-
 
     internal static unsafe SignedByte* InitSignedByteValue(SignedByte* _Mysrc)
     {
@@ -77,7 +73,7 @@ internal partial class Module1
     {
         // Store the instance handle
 
-        cig = hInst;
+        dllInstance = hInst;
 
         return 1;
     }
@@ -94,9 +90,9 @@ internal partial class Module1
     internal static unsafe void mtdlloutThreadDetach(HINSTANCE__* hInst, long pLocal)
     {
 
-        var pPtc = (PclConverterHandle*)(sbyte*)pLocal;
+        var pPtc = (PclConverterHandle*)pLocal;
         if (pPtc != null)
-            DestroyThreadContext((PclConverterHandle*)pPtc, 0b1);
+            DestroyThreadContext(pPtc, 0b1);
 
     }
 
@@ -121,22 +117,18 @@ internal partial class Module1
         //
         // Get our PTC class associated with this thread.
         //
-        var pPtc = (PclConverterHandle*)(sbyte*)(mtdllGetLocal());
-
-        return pPtc;
+        return (PclConverterHandle*)mtdllGetLocal();
     }
 
     internal unsafe static void PutPtcLocal(PclConverterHandle* pPtc)
     {
-        mtdllPutLocalInit(cig, (long)((sbyte*)pPtc));
+        mtdllPutLocalInit(dllInstance, (long)pPtc);
     }
 
 
     internal unsafe static int pcl32GetLongPathName(sbyte* pShort, sbyte* pDst, int dlen)
     {
-        int retval = 0;
-        retval = ptcobjGetLongPathName(pShort, pDst, dlen);
-        return retval;
+        return ptcobjGetLongPathName(pShort, pDst, dlen);
 
     }
 
@@ -144,13 +136,13 @@ internal partial class Module1
 
     internal unsafe static int mtdllPutLocal(long pLocal)
     {
-        if (0 == cqh)
+        if (0 == tlsAllocated)
         {
-            cqg = (uint)TlsAlloc();
-            cqh = (int)(cqg != uint.MaxValue ? 1 : 0);
+            tlsSlot = TlsAlloc();
+            tlsAllocated = tlsSlot != uint.MaxValue ? 1 : 0;
         }
 
-        return (int)((cqh != 0) ? TlsSetValue((uint)(cqg), (void*)(sbyte*)(pLocal)) : 0);
+        return (tlsAllocated != 0) ? TlsSetValue(tlsSlot, (void*)pLocal) : 0;
 
     }
 
@@ -163,18 +155,16 @@ internal partial class Module1
     {
 
 
-        if (0 == cqh)
+        if (0 == tlsAllocated)
         {
-            cqg = (uint)TlsAlloc();
-            cqh = (int)(cqg != uint.MaxValue ? 1 : 0);
-            cqi = hI;
+            tlsSlot = TlsAlloc();
+            tlsAllocated = tlsSlot != uint.MaxValue ? 1 : 0;
+            tlsInstance = hI;
         }
 
-        return (int)((cqh != 0) ? TlsSetValue((uint)(cqg), (void*)(sbyte*)(pLocal)) : 0);
+        return (tlsAllocated != 0) ? TlsSetValue(tlsSlot, (void*)pLocal) : 0;
     }
 
-
-    #region Our Functions
 
 
     internal static unsafe sbyte* CopyToUnmanagedString(string pS)
@@ -189,9 +179,9 @@ internal partial class Module1
         {
             var ps = Marshal.StringToHGlobalAnsi(pS);
             var p = (sbyte*)ps.ToPointer();
-            var n = (int)strlen((sbyte*)p) + 1;
+            var n = (int)strlen(p) + 1;
             pd = (sbyte*)affr((ulong)n);
-            strcpy_s(pd, (ulong)n, (sbyte*)(p));
+            strcpy_s(pd, (ulong)n, p);
             Marshal.FreeHGlobal(ps);
         }
 
@@ -200,7 +190,6 @@ internal partial class Module1
 
     internal static unsafe sbyte* CopyStringToBuffer(sbyte* pd, string pS, int nmax)
     {
-        sbyte* pRet;
         if (pS is null)
             *pd = 0;
         else
@@ -208,13 +197,12 @@ internal partial class Module1
             var ps = Marshal.StringToHGlobalAnsi(pS);
             sbyte* p = (sbyte*)ps.ToPointer();
 
-            strcpy_s(pd, (ulong)nmax, (sbyte*)(p));
+            strcpy_s(pd, (ulong)nmax, p);
             Marshal.FreeHGlobal(ps);
         }
 
 
-        pRet = pd;
-        return pRet;
+        return pd;
     }
 
 
@@ -255,9 +243,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyHpgl(HpglContext* a, uint b)
@@ -268,9 +254,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFont(CFont* a, uint b)
@@ -281,9 +265,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyTiffRd(CTiffRd* a, uint b)
@@ -294,9 +276,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyOverlayDib(COverlayDib* a, uint b)
@@ -307,9 +287,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPclTfPdf(PclTfPdfWriter* a, uint b)
@@ -320,9 +298,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPtcGui(PtcGui* a, uint b)
@@ -333,9 +309,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPdfMgr(PdfManager* a, uint b)
@@ -346,9 +320,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void* DestroyFsdBase(CFSDBase* a, uint b)
@@ -359,9 +331,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void* DestroyRCode(CRCode* a, uint b)
@@ -385,9 +355,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void* DestroyFontConv(CFontConv* a, uint b)
@@ -398,9 +366,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void ReleaseHgObject(HashGroup* a)
@@ -410,44 +376,37 @@ internal partial class Module1
 
     internal static unsafe int ConvertFontStringList(CFontConverter* a, StringList* s, sbyte* path)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontStringListAlt(CFontConverter* a, StringList* s, sbyte* path)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontFileFace(CFontConverter* a, sbyte* iFilename, sbyte* oFilename, uint faceId)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontFile(CFontConverter* a, sbyte* iFilename, sbyte* oFilename)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontProps(CFontConverter* a, ATCFontProperties* props)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontPropsAlt(CFontConverter* a, ATCFontProperties* props)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe int ConvertFontFileToDest(CFontConverter* a, sbyte* iFilename, ATCFontProperties* dest)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static int IsCommandFive(int cmd, long p1, long p2)
@@ -484,9 +443,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFConvSFS(CFConvSFS* a, uint b)
@@ -497,9 +454,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyBmp2Ttf(Bitmap2TtfConverter* a, uint b)
@@ -510,64 +465,51 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe int ConvertTTStringList(CFConvTT* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-
-
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTStringListAlt(CFConvTT* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTFile(CFConvTT* a, sbyte* iFilename, sbyte* oFilename)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTProps(CFConvTT* a, ATCFontProperties* props)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertSfsStringList(CFConvSFS* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertSfsStringListAlt(CFConvSFS* a, StringList* s, sbyte* path)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertSfsFile(CFConvSFS* a, sbyte* iFilename, sbyte* oFilename)
     {
-        int retVal = -1;
-        return retVal;
+        return -1;
     }
 
     internal static unsafe int ConvertTTDefault(CFConvTT* a)
     {
-        var pVar2 = wfu(a, 0);
-        return pVar2;
+        return wfu(a, 0);
     }
 
     internal static double F26Dot6ToDouble(int n)
     {
-      double retVal;
       double num3 = n >> 6;
       int num2;
       if (num3 < 0)
@@ -575,22 +517,19 @@ internal partial class Module1
       else
         num2 = 1;
       num3 = num3 + (double)num2 * (double)(n & 63) / 63;
-      retVal = num3;
-      return retVal;
+      return num3;
     }
     internal static int dtof26(double n)
     {
 
         int r;
         int num3;
-        int ret_val;
 
         r = (int)(n);
         float frac = (float)(n - r);
         num3 = (int)(frac * 63d) & 63;
         r = r << 6 | num3;
-        ret_val = r;
-        return ret_val;
+        return r;
     }
 
     internal static short dtof214(double n)
@@ -598,23 +537,18 @@ internal partial class Module1
 
         int r;
         int num3;
-        short ret_val_s;
 
         r = (int)(n);
         double frac = n - r;
         num3 = (int)(frac * 16383);
         r = r << 14 | num3;
-        ret_val_s = (short)r;
-        return ret_val_s;
+        return (short)r;
     }
 
     internal static double F2Dot14ToDouble(short n)
     {
 
-        double retVal;
-
-        retVal = (n >> 14) + ((n & 16383) / 16383.0);
-        return retVal;
+        return (n >> 14) + ((n & 16383) / 16383.0);
     }
 
     internal static uint ConvertUnicodeChar(uint uc)
@@ -630,8 +564,7 @@ internal partial class Module1
             num2 = (int)uc;
         }
 
-        uint r = (uint)num2;
-        return r;
+        return (uint)num2;
     }
 
     internal static unsafe sbyte* FindFirstChar(sbyte* _Str, int _Ch)
@@ -644,14 +577,12 @@ internal partial class Module1
         whk(a);
         whl(a);
         whe(a);
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal unsafe static int GetFileStatus(vv_FILE* pF)
     {
-        int retVal = 0;
-        return retVal;
+        return 0;
     }
 
     internal static unsafe void ApplyFontError(CFontConv* a, int errSel)
@@ -669,7 +600,7 @@ internal partial class Module1
 
     internal static unsafe FF1CodeStr* getFf1Codes()
     {
-        return dwo;
+        return ff1Codes;
     }
 
     internal static int getNFf1Codes()
@@ -804,8 +735,7 @@ internal partial class Module1
       
         }
 
-        var ret_val = value;
-        return ret_val;
+        return value;
     }
 
     internal static unsafe int ComputeCubicCurveAlt(CFConvSFS* a, double x1, double y1, double x2, double y2, double x3, double y3, double* px1p, double* py1p, double* px2p, double* py2p)
@@ -884,7 +814,6 @@ internal partial class Module1
 
     internal static unsafe int IsClockwiseTurn(CFConvSFS* a, int x1, int y1, int x2, int y2, int x3, int y3)
     {
-        int num10;
         int ret_val;
         double num9, num8;
         if (x1 == x2 && y1 == y2)
@@ -911,14 +840,12 @@ internal partial class Module1
 
             if (num8 < num9)
             {
-                num10 = 1;
+                ret_val = 1;
             }
             else
             {
-                num10 = 0;
+                ret_val = 0;
             }
-
-            ret_val = num10;
         }
 
         return ret_val;
@@ -935,9 +862,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFntCsMgr(FntCsManager* a, uint b)
@@ -948,9 +873,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyPdfCrypt(CPdfCrypt* a, uint b)
@@ -961,9 +884,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal unsafe static void ReleasePdfWriter(CPdfWrite* a)
@@ -978,8 +899,7 @@ internal partial class Module1
 
     internal static unsafe uint FormatMessage(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId, sbyte* lpBuffer, uint nSize, sbyte** Arguments)
     {
-        var pVar2 = FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
-        return pVar2;
+        return FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
     }
 
 
@@ -1080,9 +1000,7 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe void* DestroyFntHead(FntHead* a, uint b)
@@ -1093,15 +1011,12 @@ internal partial class Module1
             delete(a);
         }
 
-        var pV1 = (void*)a;
-
-        return pV1;
+        return (void*)a;
     }
 
     internal static unsafe int GetFntCsMgrStatus(FntCsManager* a)
     {
-        int retVal = 1;
-        return retVal;
+        return 1;
     }
 
     internal static unsafe int WriteString(CPdfWrite* a, sbyte* p)
@@ -1122,26 +1037,22 @@ internal partial class Module1
 
     internal static unsafe int WriteRefId(CPdfWrite* a, int* rId)
     {
-        var pVal = wso(a, rId, null);
-        return pVal;
+        return wso(a, rId, null);
     }
 
     internal static unsafe int WriteKeyValue(CPdfWrite* a, sbyte* pszKey, sbyte* pszValue)
     {
-        var pVal = wrm(a, pszKey, null, pszValue);
-        return pVal;
+        return wrm(a, pszKey, null, pszValue);
     }
 
     internal static unsafe int FlushPdfWriter(CPdfWrite* a)
     {
-        var pVar2 = wsm(a);
-        return pVar2;
+        return wsm(a);
     }
 
     internal static unsafe int GetPdfWriterStatus(CPdfWrite* a)
     {
-        int retVal = 1;
-        return retVal;
+        return 1;
     }
 
     internal static unsafe int IsNonEmptyString(sbyte* p)
@@ -1169,56 +1080,47 @@ internal partial class Module1
             j++;
         }
 
-        var retVal = statusX;
-        return retVal;
+        return statusX;
     }
 
     internal static unsafe int CloseStream(CPdfWrite* a)
     {
-        var retVal = wmp(a);
-        return retVal;
+        return wmp(a);
     }
 
     internal static unsafe int WriteImageAtPoint(CPdfWrite* a, void* p, int nBytes, int width, int height, int ptX100, int ptY100)
     {
-        var pVar2 = wto(a, p, nBytes, width, height, ptX100, ptY100, 300, 300);
-        return pVar2;
+        return wto(a, p, nBytes, width, height, ptX100, ptY100, 300, 300);
     }
 
     internal static unsafe int WriteImageHeader(CPdfWrite* a, int width, int height, int length, int K)
     {
-        var pVal = wtt(a, width, height, K, 0);
-        return pVal;
+        return wtt(a, width, height, K, 0);
     }
 
     internal static unsafe int BeginPage(CPdfWrite* a)
     {
-        var pVal = wtu(a, 0, 1, null);
-        return pVal;
+        return wtu(a, 0, 1, null);
     }
 
     internal static unsafe int WriteImageColor(CPdfWrite* a, int width, int height, int K, int bColor)
     {
-        var pVal = wtt(a, width, height, K, bColor);
-        return pVal;
+        return wtt(a, width, height, K, bColor);
     }
 
     internal static unsafe int BeginObject(CPdfWrite* a, int* rId)
     {
-        var pVal = wtu(a, 1, 0, rId);
-        return pVal;
+        return wtu(a, 1, 0, rId);
     }
 
     internal static unsafe int BeginPermanentObject(CPdfWrite* a, int* rId, int bPerm)
     {
-        var pVal = wtu(a, bPerm, 0, rId);
-        return pVal;
+        return wtu(a, bPerm, 0, rId);
     }
 
     internal static unsafe int WriteTextAtPoint(CPdfWrite* a, int ptX, int ptY, sbyte* pText)
     {
-        var pVal = wuq(a, ptX * 100, ptY * 100, pText);
-        return pVal;
+        return wuq(a, ptX * 100, ptY * 100, pText);
     }
 
     internal static unsafe int WriteFontWidths(CPdfWrite* a, pdfwFontR* pF, ushort* pWid, int* rInx)
@@ -1239,8 +1141,7 @@ internal partial class Module1
 
     internal static unsafe int WriteObjectRef(CPdfWrite* a, int refid)
     {
-        var pVal = wvz(a, refid, null);
-        return pVal;
+        return wvz(a, refid, null);
     }
 
     internal static unsafe int WriteTrailer(CPdfWrite* a, int lenId)
@@ -1260,26 +1161,22 @@ internal partial class Module1
 
     internal static unsafe int WriteFinalStream(CPdfWrite* a)
     {
-        var pVal = wwk(a, wsh(a));
-        return pVal;
+        return wwk(a, wsh(a));
     }
 
     internal static unsafe int WriteBytes(CPdfWrite* a, void* p, int nbytes)
     {
-        var pVal = wwv(a, p, nbytes);
-        return pVal;
+        return wwv(a, p, nbytes);
     }
 
     internal static unsafe int WriteCallback(void* p, int nb, void* pThis)
     {
-        var pVal = wwv((CPdfWrite*)pThis, p, nb);
-        return pVal;
+        return wwv((CPdfWrite*)pThis, p, nb);
     }
 
     internal static unsafe int f_ustream_pass(void* p, int nb, void* pThis)
     {
-        var pVal = wwy((CPdfWrite*)pThis, p, nb);
-        return pVal;
+        return wwy((CPdfWrite*)pThis, p, nb);
     }
 
     internal static unsafe int WritePageContent(CPdfWrite* a, sbyte* pszName, void* pStrm, int nStrm, void* pGlob, int nGlob)
@@ -1289,128 +1186,109 @@ internal partial class Module1
         wtm(a);
         if (nRet != 0)
         {
-            int statusX;
             if (wth(a, 612, 792) == 0 || wto(a, pStrm, nStrm, 2550, 3300, 0, 0, 300, 300) == 0 || wti(a) == 0 || wts(a, pGlob, nGlob) == 0 || wtd(a) == 0)
             {
-                statusX = 0;
+                nRet = 0;
             }
             else
             {
-                statusX = 1;
+                nRet = 1;
             }
-
-            nRet = statusX;
         }
 
-        var retVal = nRet;
-        return retVal;
+        return nRet;
     }
 
 
-    #region Cout and supporting functions based on SD
-    internal static unsafe std.ios_base* SetIosBaseFlags512(std.ios_base* _Iosbase)
+    #region Cout and supporting functions
+    internal static unsafe std.ios_base* dec(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 512, 3584);
-        std.ios_base* retVal = _Iosbase;
-        return retVal;
+        return _Iosbase;
     }
 
-    internal static unsafe std.ios_base* SetIosBaseFlags2048(std.ios_base* _Iosbase)
+    internal static unsafe std.ios_base* hex(std.ios_base* _Iosbase)
     {
         affz(_Iosbase, 2048, 3584);
-        std.ios_base* retVal = _Iosbase;
-        return retVal;
+        return _Iosbase;
     }
 
     internal static unsafe Bool* SetBoolValueReturn(Bool* a, byte cNewValue)
     {
 
         *(byte*)a = cNewValue;
-        Bool* retVal = a;
-        return retVal;
+        return a;
     }
 
     internal static unsafe std.cf* ReadSignedByteStream(std.cf* istr, SignedByte* iSignedByte)
     {
         afgg(istr, (sbyte*)iSignedByte);
-        std.cf* retVal = istr;
-        return retVal;
+        return istr;
     }
 
     internal static unsafe std.cy* normal(std.cy* ostr)
     {
-        gci = (stream_format)0;
-        std.cy* retVal = ostr;
-        return retVal;
+        streamFormat = (stream_format)0;
+        return ostr;
     }
 
     internal static unsafe std.cy* SetSwapFormat(std.cy* ostr)
     {
-        gci = (stream_format)1;
-        std.cy* retVal = ostr;
-        return retVal;
+        streamFormat = (stream_format)1;
+        return ostr;
     }
 
     internal static unsafe std.cy* dec_hex(std.cy* ostr)
     {
-        gci = (stream_format)2;
-        std.cy* retVal = ostr;
-        return retVal;
+        streamFormat = (stream_format)2;
+        return ostr;
     }
 
     internal static unsafe std.cy* hex_dec(std.cy* ostr)
     {
-        gci = (stream_format)3;
-        std.cy* retVal = ostr;
-        return retVal;
+        streamFormat = (stream_format)3;
+        return ostr;
     }
 
     internal static unsafe std.cy* dec_only(std.cy* ostr)
     {
-        gci = (stream_format)4;
-        std.cy* retVal = ostr;
-        return retVal;
+        streamFormat = (stream_format)4;
+        return ostr;
     }
 
     internal static unsafe std.cy* hex_only(std.cy* ostr)
     {
-        gci = (stream_format)5;
-        std.cy* retVal = ostr;
-        return retVal;
+        streamFormat = (stream_format)5;
+        return ostr;
     }
 
     internal static unsafe std.cy* bool_int(std.cy* ostr)
     {
-        gcj = (bool_format)0;
-        std.cy* retVal = ostr;
-        return retVal;
+        boolFormat = (bool_format)0;
+        return ostr;
     }
 
     internal static unsafe std.cy* bool_text(std.cy* ostr)
     {
-        gcj = (bool_format)1;
-        std.cy* retVal = ostr;
-        return retVal;
+        boolFormat = (bool_format)1;
+        return ostr;
     }
 
     #endregion
 
     internal static unsafe uint GetPrivateProfileInt(sbyte* lpAppName, sbyte* lpKeyName, int nDefault, sbyte* lpFileName)
     {
-        var pV1 = GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
-        return pV1;
+        return GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
     }
 
     internal static unsafe uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
     {
-        var r = GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
-        return r;
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
 
     internal static unsafe int MessageBox(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
     {
-        var retVal = MessageBoxA(hWnd, lpText, lpCaption, uType);
-        return retVal;
+        return MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
 
     internal static unsafe void netnameReportError(sbyte* pMsg, sbyte* pHdr)
@@ -1418,14 +1296,11 @@ internal partial class Module1
         if (netnameErrorsSilent() != 0)
             return;
         MessageBox(null, pMsg, pHdr, 0);
-        return;
     }
 
     internal static unsafe void netnameGetName(sbyte* pszExe, sbyte* pszIn, sbyte* pszOut, int* rbNet)
     {
         netnameGetNameCPP(pszExe, pszIn, pszOut, rbNet);
     }
-
-    #endregion
 
 }

@@ -186,36 +186,30 @@ internal partial class Module1
 
     internal unsafe static short ReadFontAt(CAvailFont* a, uint lFilePos)
     {
-        short ret = 1;
-        return ret;
+        return 1;
 
     }
 
     internal unsafe static short HasFontData(CAvailFont* a)
     {
 
-        short ret = 0;
-
-        return ret;
+        return 0;
 
     }
 
     internal unsafe static short IsFontUsable(CAvailFont* a)
     {
-        short ret = 1;
-        return ret;
+        return 1;
     }
 
     internal unsafe static int GetFontStatus(CAvailFont* a)
     {
-        int ret = 0;
-        return ret;
+        return 0;
     }
 
     internal unsafe static int IsDownloadFontUsable(CAvailDlFont* a)
     {
-        int ret = 1;
-        return ret;
+        return 1;
     }
 
     internal unsafe static uint GetHpemStatus(CHpem* a)
@@ -278,8 +272,7 @@ internal partial class Module1
 
     internal static int ScaleFrom1800(int in1800, int dpi)
     {
-        int num2 = in1800 * dpi / 1800;
-        return num2;
+        return in1800 * dpi / 1800;
     }
 
     internal unsafe static void FlushFileBuf(CFileBuf* a)
@@ -299,8 +292,7 @@ internal partial class Module1
     internal unsafe static int FlushFileBufChecked(CFileBuf* a)
     {
         FlushFileBufCore(a);
-        int ret = 1;
-        return ret;
+        return 1;
 
     }
 
@@ -340,8 +332,7 @@ internal partial class Module1
             num2 &= -5;
         if ((num & 8) != 0)
             num2 &= -9;
-        int num3 = (num2 != 0) ? 1 : 0;
-        return num3;
+        return (num2 != 0) ? 1 : 0;
     }
 
     internal unsafe static void ScaleAndOffset(int* px, int* py, int dx, int dy, int sx, int sy)
@@ -361,21 +352,17 @@ internal partial class Module1
         int num2;
         if (dv >= 0.0)
         {
-            int num3;
             if (dv - num >= 0.5)
-                num3 = (int)num + 1;
+                num2 = (int)num + 1;
             else
-                num3 = (int)num;
-            num2 = num3;
+                num2 = (int)num;
         }
         else
         {
-            int num4;
             if (num - dv >= 0.5)
-                num4 = (int)num - 1;
+                num2 = (int)num - 1;
             else
-                num4 = (int)num;
-            num2 = num4;
+                num2 = (int)num;
         }
         return num2;
     }
@@ -715,10 +702,8 @@ internal partial class Module1
     internal unsafe static void ComputeBezierCoefficients(double p0, double p1, double p2, double p3, double* ra, double* rb, double* rc)
     {
         *ra = p3 - p2 * 3.0 + p1 * 3.0 - p0;
-        double num10 = (p2 - p1 * 2.0 + p0) * 3.0;
-        *rb = num10;
-        double num = (p1 - p0) * 3.0;
-        *rc = num;
+        *rb = (p2 - p1 * 2.0 + p0) * 3.0;
+        *rc = (p1 - p0) * 3.0;
     }
 
     internal unsafe static double EvaluateBezier(double t, double p0, double p1, double p2, double p3, double a, double b, double c)
@@ -808,8 +793,7 @@ internal partial class Module1
     internal unsafe static double FractionalPart(double f)
     {
         int num = (int)f;
-        double num2 = f - (double)num;
-        return num2;
+        return f - (double)num;
     }
 
     internal unsafe static int ReduceRatio(int* px, int* py)
@@ -823,35 +807,27 @@ internal partial class Module1
         int num9;
         if (num2 == 0 || num3 == 0)
         {
-            int num;
-            int num10;
             if (0 == num2)
-                num10 = 0;
+                *px = 0;
             else
-                num10 = 1;
-            *px = num10;
+                *px = 1;
             if (0 == num3)
-                num = 0;
+                *py = 0;
             else
-                num = 1;
-            *py = num;
-            int num11;
+                *py = 1;
             if (num2 + num3 > 1)
-                num11 = 1;
+                num9 = 1;
             else
-                num11 = 0;
-            num9 = num11;
+                num9 = 0;
         }
         else if (num2 == num3)
         {
             *px = 1;
             *py = 1;
-            int num12;
             if (num2 > 1)
-                num12 = 1;
+                num9 = 1;
             else
-                num12 = 0;
-            num9 = num12;
+                num9 = 0;
         }
         else
         {
@@ -892,28 +868,24 @@ internal partial class Module1
             }
             *px = num2;
             *py = num3;
-            int num15;
             if (num7 > 0)
-                num15 = 1;
+                num9 = 1;
             else
-                num15 = 0;
-            num9 = num15;
+                num9 = 0;
         }
         return num9;
     }
 
     internal static int PlotterUnitsTo7200(double splu)
     {
-        int num = (int)(splu * 7200.0 / 1016.0);
-        return num;
+        return (int)(splu * 7200.0 / 1016.0);
     }
 
     internal static int SegmentCount(double splu)
     {
         if (splu < 1.0)
             splu = 1.0;
-        int num = (int)(101600.0 / (1.5 * splu));
-        return num;
+        return (int)(101600.0 / (1.5 * splu));
     }
 
     internal unsafe static void ReleaseHpgl(HpglContext* a)
@@ -925,14 +897,12 @@ internal partial class Module1
     internal static int RgbToGrayPercent(int r, int g, int b)
     {
         int num3 = (r * 3 + g * 2 + b) / 6;
-        int num2 = (255 - num3) * 100 / 255;
-        return num2;
+        return (255 - num3) * 100 / 255;
     }
 
     internal static int MakeRgb(int r, int g, int b)
     {
-        int num = (b << 16) + (g << 8) + r;
-        return num;
+        return (b << 16) + (g << 8) + r;
     }
 
     internal unsafe static void PlotDot(HpglContext* a, FixedPointRecord* pDot)
@@ -999,13 +969,12 @@ internal partial class Module1
             num = 1;
         else
             num = 0;
-        int num2 = num;
-        if (num2 != 0)
+        if (num != 0)
             *rVal = 0;
         else
-            num2 = ParseInt(pStr, rVal, 1);
+            num = ParseInt(pStr, rVal, 1);
 
-        return num2;
+        return num;
 
     }
 
@@ -1057,8 +1026,7 @@ internal partial class Module1
 
     internal static int GetDefaultStatus()
     {
-        int result = 0;
-        return result;
+        return 0;
     }
 
     internal unsafe static void FreeMemory(void* p)
@@ -1436,18 +1404,18 @@ internal partial class Module1
         PclAction37(pHpem);
     }
 
-    internal unsafe static void HandleEnableFontStyle5(CHpem* pHpem)
+    internal unsafe static void HandleEnableUnderlining(CHpem* pHpem)
     {
-        EnableFontStyle5(pHpem);
+        EnableUnderlining(pHpem);
     }
 
-    internal unsafe static void HandleEnableFontStyle2(CHpem* pHpem)
+    internal unsafe static void HandleEnableStrokeWeight(CHpem* pHpem)
     {
-        EnableFontStyle2(pHpem);
+        EnableStrokeWeight(pHpem);
     }
 
-    internal unsafe static void HandleEnableFontStyle1(CHpem* pHpem)
+    internal unsafe static void HandleEnablePropSpacing(CHpem* pHpem)
     {
-        EnableFontStyle1(pHpem);
+        EnablePropSpacing(pHpem);
     }
 }

@@ -95,11 +95,11 @@ internal unsafe partial class Module1
 
 	internal static void htmlhelpUtilClose()
 	{
-		if (gfq != 0)
+		if (winHelpActive != 0)
 		{
 			WinHelpA(null, null, 2u, 0ul);
 		}
-		gfq = 0;
+		winHelpActive = 0;
 	}
 
 	internal static long GetTimeStamp(long* _Time)
@@ -256,11 +256,7 @@ internal unsafe partial class Module1
 	}
 	internal static int ValidateFileName(CHpem* hpem, sbyte* pszFileName)
 	{
-		int iRv;
-		int afile = 1;
-
-		iRv = afile;
-		return iRv;
+		return 1;
 	}
 	internal static int ProcessPclFile(CHpem* hpem, sbyte* szPclFile, int bAppendLog)
 	{
@@ -370,27 +366,27 @@ internal unsafe partial class Module1
 	internal static void OnReset(CHpem* hpem)
 	{
 	}
-	internal static void EnableFontStyle5(CHpem* hpem)
+	internal static void EnableUnderlining(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_CHAR_UNDERLINING, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle2(CHpem* hpem)
+	internal static void EnableStrokeWeight(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_STROKE_WEIGHT, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle1(CHpem* hpem)
+	internal static void EnablePropSpacing(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PROP_SPACING, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle4(CHpem* hpem)
+	internal static void EnableRenderingMode(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_RENDERING_MODE, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle6(CHpem* hpem)
+	internal static void EnableFontVariant(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_FONTVARIANT, xlb(hpem), 1);
 	}
-	internal static void EnableFontStyle3(CHpem* hpem)
+	internal static void EnablePitchScale(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PITCH_SCALE, xlb(hpem), 1);
 	}
@@ -398,27 +394,27 @@ internal unsafe partial class Module1
 	{
 		yfr(hpem, 1);
 	}
-	internal static void DisableFontStyle5(CHpem* hpem)
+	internal static void DisableUnderlining(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_CHAR_UNDERLINING, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle2(CHpem* hpem)
+	internal static void DisableStrokeWeight(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_STROKE_WEIGHT, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle1(CHpem* hpem)
+	internal static void DisablePropSpacing(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PROP_SPACING, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle4(CHpem* hpem)
+	internal static void DisableRenderingMode(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_RENDERING_MODE, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle6(CHpem* hpem)
+	internal static void DisableFontVariant(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_FONTVARIANT, xlb(hpem), 0);
 	}
-	internal static void DisableFontStyle3(CHpem* hpem)
+	internal static void DisablePitchScale(CHpem* hpem)
 	{
 		yfs(hpem, eFontAttr.PEN_PITCH_SCALE, xlb(hpem), 0);
 	}
@@ -642,14 +638,11 @@ internal unsafe partial class Module1
 	internal static int rgb_to_rgb(int r, int g, int b)
 	{
 		/* DIB colors are stored in BGR order */
-		int color = (((b) << 16) + ((g) << 8) + (r));
-		return color;
+		return (((b) << 16) + ((g) << 8) + (r));
 	}
 	internal static int ConvertDimension(int dim)
 	{
-		int mdim;
-		mdim = ((dim * 1800) + 3600) / 7200;
-		return mdim;
+		return ((dim * 1800) + 3600) / 7200;
 	}
 	internal static void InitializeJob(CHpem* hpem)
 	{
@@ -657,7 +650,6 @@ internal unsafe partial class Module1
 		yto(hpem);
 
 		aaan(hpem);
-		return;
 
 	}
 	internal static void FinishJobState(CHpem* hpem)
@@ -679,18 +671,15 @@ internal unsafe partial class Module1
 
 		xpz(hpem);
 
-		return;
 
 	}
 	internal static void ClearPageJob(CHpem* hpem, pageJobR* pPageJob)
 	{
 		xqa(hpem, 0);
-		return;
 	}
 	internal static void CloseFrame(CHpem* hpem)
 	{
 		xqf(hpem);
-		return;
 	}
 	internal static int TransformPoint(CHpem* hpem, int x, int y, int* rx, int* ry)
 	{
@@ -769,13 +758,11 @@ internal unsafe partial class Module1
 	}
 	internal static int GetReaderCode(CTiffRd* self)
 	{
-		int ret = 11;
-		return ret;
+		return 11;
 	}
 	internal static int GetTiffError(CTiffRd* self, sbyte* msg)
 	{
-		int ret = 0;
-		return ret;
+		return 0;
 	}
 	internal static void ResetPdfManager(PdfManager* THIS)
 	{
@@ -795,7 +782,6 @@ internal unsafe partial class Module1
 			CloseHandle(*pH);
 			*pH = null;
 		}
-		return;
 	}
 	internal static void WriteProfileEntry(ProfileCls* THIS, sbyte* szSection, sbyte* szKey, sbyte* szValue)
 	{
@@ -873,7 +859,7 @@ internal unsafe partial class Module1
 		{
 			hyplength = xdelta;
 
-			cpwidth = (int) ((((double) (linewidth) * (double) (hyplength)) / sqrt(hyplength * hyplength + (double) (ydelta) * ((double) ydelta))) + .5);
+			cpwidth = (int) ((((double) (linewidth) * hyplength) / sqrt(hyplength * hyplength + (double) (ydelta) * ((double) ydelta))) + .5);
 		}
 
 		return cpwidth;
@@ -918,105 +904,73 @@ internal unsafe partial class Module1
 	}
 	internal static int InitComDriver(COMDriver* THIS, int xres, int yres, int pixwid, int ht, uint flags, int bcolor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int GetComMemory(COMDriver* THIS, void** rpMem)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int OpenComPage(COMDriver* THIS, sbyte* pszName, int xres, int yres, uint flags)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int SetComPageSize(COMDriver* THIS, int pixwid, int ht, int bColor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int CloseComDriver(COMDriver* THIS)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int StartComPage(COMDriver* THIS)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int WriteComBitmap(COMDriver* THIS, int y, byte* pbm, int w, int h, int planes)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int ScrollComRows(COMDriver* THIS, int nrows)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComRect(COMDriver* THIS, int iHorz, int iVert, int iWidth, int iHeight, int iColor, int iFill, sbyte* pPattern)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int SelectComFont(COMDriver* THIS, int iId, int iPtSize, int iStyle, int bFixed, int iAngle, sbyte bWinFont)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComText(COMDriver* THIS, sbyte* pText, int iXPos, int iYPos, int iLeftMar, int iRightMar, short* pDX, int iCount, int iColor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComBitmap(COMDriver* THIS, byte* pbm, int iHorz, int iVert, int iWidth, int iHeight, int iColor, int iTrans, int iRes, int bitsPerPix, int iDstWidth, int iDstHeight, int palref)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComTextUnicode(COMDriver* THIS, ushort* pTx, int iXPos, int iYPos, int iLeftMar, int iRightMar, short* pDX, int iCount, int iColor)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int DrawComDib(COMDriver* THIS, void* hbm, int iHorz, int iVert, int iColor, int iTrans, int iRes)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void SetComFillState(COMDriver* THIS, int refid, fillStateR* pF, int patid)
 	{
 	}
 	internal static int DefineComFont(COMDriver* THIS, uint os_ref, int masterinx, int pts100, int bMod, int iDLoadId)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void SetComTiffName(COMDriver* THIS, sbyte* pTiffName)
 	{
 	}
 	internal static int RotateComText(COMDriver* THIS, int iXPos, int iYPos, int degCCW)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void FillComPolygon(COMDriver* THIS, void* pPolyObj, uint rgb_fill, uint rgb_line)
 	{
@@ -1029,15 +983,11 @@ internal unsafe partial class Module1
 	}
 	internal static int DrawComImage(COMDriver* THIS, byte* pbm, int iWidth, int iHeight, int iColor, int iTrans, int iRes, int bitsPerPix, int iDstWidth, int iDstHeight, int palref, int* rId)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static int PlaceComImage(COMDriver* THIS, int id, int x, int y, int ires)
 	{
-		int Rv = 0;
-
-		return Rv;
+		return 0;
 	}
 	internal static void ResetPrintDefaults(CHpem* hpem, int pixwd, int nrows, int* pcopies, int* palign, int* rmxrpb)
 	{
@@ -1046,7 +996,6 @@ internal unsafe partial class Module1
 		*palign = 1; /* each "byte" is individual pixel */
 		*pcopies = 1; /* always 1... */
 
-		return;
 
 	}
 	internal static void SetMultiplePages(CHpem* hpem, int bMult)
@@ -1137,10 +1086,9 @@ internal unsafe partial class Module1
 	}
 	internal static void DisposeTifDrv(TiffDriver* pT)
 	{
-		TiffDriver* driver = pT;
-		if (null != driver)
+		if (null != pT)
 		{
-			DisposeTiffDriverMemory(driver, 1u);
+			DisposeTiffDriverMemory(pT, 1u);
 		}
 	}
 	internal static void* DisposeTiffDriverMemory(TiffDriver* THIS, uint deleteFlags)
@@ -1208,7 +1156,6 @@ internal unsafe partial class Module1
 	internal static void CloseRegistryKey(HKEY__* hKey)
 	{
 		RegCloseKey(hKey);
-		return;
 	}
 	internal static int SetRegistryString(HKEY__* hKey, sbyte* pName, sbyte* pVal)
 	{

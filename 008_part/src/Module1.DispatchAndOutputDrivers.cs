@@ -2,19 +2,19 @@ using System.Runtime.CompilerServices;
 
 internal unsafe partial class Module1
 {
-	internal static void DispatchEnableFontStyle4(CHpem* pHpem)
+	internal static void DispatchEnableRenderingMode(CHpem* pHpem)
 	{
-		EnableFontStyle4(pHpem);
+		EnableRenderingMode(pHpem);
 	}
 
-	internal static void DispatchEnableFontStyle6(CHpem* pHpem)
+	internal static void DispatchEnableFontVariant(CHpem* pHpem)
 	{
-		EnableFontStyle6(pHpem);
+		EnableFontVariant(pHpem);
 	}
 
-	internal static void DispatchEnableFontStyle3(CHpem* pHpem)
+	internal static void DispatchEnablePitchScale(CHpem* pHpem)
 	{
-		EnableFontStyle3(pHpem);
+		EnablePitchScale(pHpem);
 	}
 
 	internal static void DispatchAction04(CHpem* pHpem)
@@ -47,34 +47,34 @@ internal unsafe partial class Module1
 		EnableFontScaling(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle5(CHpem* pHpem)
+	internal static void DispatchDisableUnderlining(CHpem* pHpem)
 	{
-		DisableFontStyle5(pHpem);
+		DisableUnderlining(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle2(CHpem* pHpem)
+	internal static void DispatchDisableStrokeWeight(CHpem* pHpem)
 	{
-		DisableFontStyle2(pHpem);
+		DisableStrokeWeight(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle1(CHpem* pHpem)
+	internal static void DispatchDisablePropSpacing(CHpem* pHpem)
 	{
-		DisableFontStyle1(pHpem);
+		DisablePropSpacing(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle4(CHpem* pHpem)
+	internal static void DispatchDisableRenderingMode(CHpem* pHpem)
 	{
-		DisableFontStyle4(pHpem);
+		DisableRenderingMode(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle6(CHpem* pHpem)
+	internal static void DispatchDisableFontVariant(CHpem* pHpem)
 	{
-		DisableFontStyle6(pHpem);
+		DisableFontVariant(pHpem);
 	}
 
-	internal static void DispatchDisableFontStyle3(CHpem* pHpem)
+	internal static void DispatchDisablePitchScale(CHpem* pHpem)
 	{
-		DisableFontStyle3(pHpem);
+		DisablePitchScale(pHpem);
 	}
 
 	internal static void DispatchAction16(CHpem* pHpem)
@@ -391,7 +391,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePclmDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPclmDriver((CPclmDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPclmDriver((CPclmDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPclmDriver(CPclmDrv* a, uint b)
@@ -418,7 +418,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePwgDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPwgDriver((CPwgDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPwgDriver((CPwgDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPwgDriver(CPwgDrv* a, uint b)
@@ -452,7 +452,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeJpgDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyJpgDriver((CJpgDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyJpgDriver((CJpgDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyJpgDriver(CJpgDrv* a, uint b)
@@ -491,7 +491,7 @@ internal unsafe partial class Module1
 
 	internal static void pfDispose(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyEpsDriver((CEpsDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyEpsDriver((CEpsDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyEpsDriver(CEpsDrv* a, uint b)
@@ -518,7 +518,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeBmpDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyBmpDriver((CBmpDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyBmpDriver((CBmpDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyBmpDriver(CBmpDrv* a, uint b)
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePcxDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPcxDriver((CPcxDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPcxDriver((CPcxDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPcxDriver(CPcxDrv* a, uint b)
@@ -561,7 +561,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeXpsDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyXpsDriver((CXpsDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyXpsDriver((CXpsDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyXpsDriver(CXpsDrv* a, uint b)
@@ -587,7 +587,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePngDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPngDriver((CPngDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPngDriver((CPngDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPngDriver(CPngDrv* a, uint b)
@@ -623,7 +623,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposeMemDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyMemDriver((CMemDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyMemDriver((CMemDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyMemDriver(CMemDrv* a, uint b)
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
 
 	internal static void DisposePdfDriver(COMDriver* pDrv)
 	{
-		void* result = pDrv == null ? null : (void*)DestroyPdfDriver((CPdfDrv*)pDrv, 1u);
+		if (pDrv != null) DestroyPdfDriver((CPdfDrv*)pDrv, 1u);
 	}
 
 	internal static void* DestroyPdfDriver(CPdfDrv* a, uint b)
@@ -1101,7 +1101,7 @@ internal unsafe partial class Module1
 		if (pMgr != null)
 		{
 			CHixManager* a = (CHixManager*)pMgr;
-			void* result = a != null ? (void*)DestroyHixManager(a, 1u) : null;
+			if (a != null) DestroyHixManager(a, 1u);
 		}
 	}
 
