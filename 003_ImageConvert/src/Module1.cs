@@ -120,7 +120,7 @@ internal unsafe partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.SByte* strcat(System.SByte* dest, System.SByte* src);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern System.SByte* strrchrNative(System.SByte* str, System.Int32 ch);
+    public static extern System.SByte* strrchr(System.SByte* str, System.Int32 ch);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void GetLocalTime(_SYSTEMTIME* time);
     [DllImport("user32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -264,7 +264,7 @@ internal unsafe partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int32 atoi(System.SByte* str);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern System.SByte* strchrNative(System.SByte* str, System.Int32 ch);
+    public static extern System.SByte* strchr(System.SByte* str, System.Int32 ch);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void* GlobalReAlloc(void* mem, System.UInt64 bytes, System.UInt32 flags);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -506,11 +506,6 @@ internal unsafe partial class Module1 {
         System.Int32 result;
         pszDest[ 0 ] = 0;
         result = 0;
-        return result;
-    }
-    internal static System.SByte* strrchr(System.SByte* _Str, System.Int32 _Ch) {
-        System.SByte* result;
-        result = strrchrNative(_Str, _Ch);
         return result;
     }
     internal static void netnameReportError(System.SByte* pMsg, System.SByte* pHdr) {
@@ -1360,11 +1355,6 @@ internal unsafe partial class Module1 {
     internal static System.Int32 PtRegCreateKeyA(HKEY__* hKey, System.SByte* pKey, HKEY__** rKey) {
         System.Int32 result;
         result = PtRegCreateKeyExA(hKey, pKey, rKey, null);
-        return result;
-    }
-    internal static System.SByte* strchr(System.SByte* _Str, System.Int32 _Ch) {
-        System.SByte* result;
-        result = strchrNative(_Str, _Ch);
         return result;
     }
     internal static void startEncrypt(System.UInt16 wKey) {
