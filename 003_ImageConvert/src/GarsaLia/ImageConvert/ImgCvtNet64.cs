@@ -175,9 +175,7 @@ namespace GarsaLia.ImageConvert
 		// see imgcvt.h
 		public int Init ()
 		{
-			int n = (int)Module1.imgcvtInit();
-
-			return ( n );
+			return ( Module1.imgcvtInit() );
 		}
 
 
@@ -220,7 +218,7 @@ namespace GarsaLia.ImageConvert
 
 			psz_Src = get_charstr( szSrc );	// caller must dispose
 
-			ret = (int)Module1.imgcvtTest( psz_Src, r_intype, r_bpresent );
+			ret = Module1.imgcvtTest( psz_Src, r_intype, r_bpresent );
 
 			Module1.disposeChrBuf( psz_Src );
 
@@ -248,27 +246,21 @@ namespace GarsaLia.ImageConvert
 		// deprecated, use just in/out variant for new code
 		public int SetConvertTypes ( eInType intype, eOutType outtype )
 		{
-			int n = (int)Module1.imgcvtSetConvertTypes( (global::eInType)intype, (global::eOutType)outtype );
-
-			return ( n );
+			return ( Module1.imgcvtSetConvertTypes( (global::eInType)intype, (global::eOutType)outtype ) );
 		}
 
 
 		// see imgcvt.h
 		public int SetInputType ( eInType intype )
 		{
-			int n = (int)Module1.imgcvtSetInputType( (global::eInType)intype );
-
-			return ( n );
+			return ( Module1.imgcvtSetInputType( (global::eInType)intype ) );
 		}
 
 
 		// see imgcvt.h
 		public int SetOutputType ( eOutType outtype )
 		{
-			int n = (int)Module1.imgcvtSetOutputType( (global::eOutType)outtype );
-
-			return ( n );
+			return ( Module1.imgcvtSetOutputType( (global::eOutType)outtype ) );
 		}
 
 
@@ -293,7 +285,7 @@ namespace GarsaLia.ImageConvert
 			psz_Src = get_charstr( szSrc );	// caller must dispose
 			psz_Dst = get_charstr( szDst );	// caller must dispose
 
-			ret = (int)Module1.imgcvtConvert( psz_Src, psz_Dst, flags );
+			ret = Module1.imgcvtConvert( psz_Src, psz_Dst, flags );
 
 			Module1.disposeChrBuf( psz_Dst );
 			Module1.disposeChrBuf( psz_Src );
@@ -312,7 +304,7 @@ namespace GarsaLia.ImageConvert
 
 			psz_Dst = get_charstr( szDst );	// caller must dispose
 
-			ret = (int)Module1.imgcvtConvertBegin( psz_Dst, flags );
+			ret = Module1.imgcvtConvertBegin( psz_Dst, flags );
 
 			Module1.disposeChrBuf( psz_Dst );
 
@@ -331,7 +323,7 @@ namespace GarsaLia.ImageConvert
 
 			psz_Src = get_charstr( szSrc );	// caller must dispose
 
-			ret = (int)Module1.imgcvtConvertNext( psz_Src );
+			ret = Module1.imgcvtConvertNext( psz_Src );
 
 			Module1.disposeChrBuf( psz_Src );
 
@@ -343,9 +335,7 @@ namespace GarsaLia.ImageConvert
 		// convert multiple images to multi-page document
 		public int ConvertFinish ()
 		{
-			int n = (int)Module1.imgcvtConvertFinish();
-
-			return ( n );
+			return ( Module1.imgcvtConvertFinish() );
 		}
 #endif //#ifndef RESPECT_CAPS_DECLARES
 
