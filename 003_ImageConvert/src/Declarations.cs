@@ -14,8 +14,8 @@ internal unsafe partial class Module1 {
     // preferences, source offsets, help state, reader error buffer
     internal static System.Int32 ho;
     internal static System.Int32 hp;
-    internal static System.Int32 hq;
-    internal static System.Int32 ij;
+    internal static System.Int32 srcOffsetX100;
+    internal static System.Int32 srcOffsetY100;
     internal static System.Int32 me;
     internal static System.SByte* oc;
     internal static System.UInt32 TlsIndex;

@@ -31,7 +31,7 @@ internal unsafe partial class Module1 {
     internal static delegate*<void*, void> writerClose;
     internal static void* cvtContext;
 
-    // a source offset (hq, ij: hundredths of an inch) in the output's units per inch
+    // a source offset (srcOffsetX100, srcOffsetY100: hundredths of an inch) in the output's units per inch
     internal static System.String offsetIn(System.Int32 offset100, System.Int32 unitsPerInch) {
         return (offset100 * unitsPerInch / 100.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -327,7 +327,7 @@ internal unsafe partial class Module1 {
     internal static System.Int32 pclStartPage(void* pContext, imgWritePageInfoR* pInfo) {
         // resolution, raster size, configure image data (RGB, direct by pixel, 8 bits each), cursor at the source offsets, start raster, no compression
         return pclPuts((ctxR*)pContext, "\u001b*t" + pInfo->xres + "R\u001b*r" + pInfo->width + "S\u001b*r" + pInfo->height
-            + "T\u001b*v6W\u0000\u0003\u0008\u0008\u0008\u0008\u001b*p" + offsetIn(hq, 300) + "x" + offsetIn(ij, 300) + "Y\u001b*r1A\u001b*b0M");
+            + "T\u001b*v6W\u0000\u0003\u0008\u0008\u0008\u0008\u001b*p" + offsetIn(srcOffsetX100, 300) + "x" + offsetIn(srcOffsetY100, 300) + "Y\u001b*r1A\u001b*b0M");
     }
     internal static System.Int32 pclWriteRow(void* pContext, System.Byte* pbuf, System.Int32 nbytes) {
         if (pclPuts((ctxR*)pContext, "\u001b*b" + nbytes + "W") == 0) {
@@ -431,7 +431,7 @@ internal unsafe partial class Module1 {
                 + " /Length " + pdfwData.Length + " >>\nstream\n");
             pdfwData.WriteTo(pdfwFile);
             pdfwPuts("\nendstream\nendobj\n");
-            content = "q " + w + " 0 0 " + h + " " + offsetIn(hq, 72) + " " + offsetIn(-ij, 72) + " cm /Im0 Do Q\n";
+            content = "q " + w + " 0 0 " + h + " " + offsetIn(srcOffsetX100, 72) + " " + offsetIn(-srcOffsetY100, 72) + " cm /Im0 Do Q\n";
             cnt = pdfwBeginObj(0);
             pdfwPuts("<< /Length " + content.Length + " >>\nstream\n" + content + "endstream\nendobj\n");
             pdfwKids.Add(pdfwBeginObj(0));
@@ -536,7 +536,7 @@ internal unsafe partial class Module1 {
             xpswPart(pkg, "Documents/1/Pages/" + n + ".fpage",
                 "<FixedPage xmlns=\"http://schemas.microsoft.com/xps/2005/06\" Width=\"" + w + "\" Height=\"" + h + "\" xml:lang=\"und\">"
                 + "<Path Data=\"M 0,0 L " + w + ",0 " + w + "," + h + " 0," + h + " Z\"><Path.Fill><ImageBrush ImageSource=\"" + img
-                + "\" Viewbox=\"0,0," + w + "," + h + "\" ViewboxUnits=\"Absolute\" Viewport=\"" + offsetIn(hq, 96) + "," + offsetIn(ij, 96) + "," + w + "," + h
+                + "\" Viewbox=\"0,0," + w + "," + h + "\" ViewboxUnits=\"Absolute\" Viewport=\"" + offsetIn(srcOffsetX100, 96) + "," + offsetIn(srcOffsetY100, 96) + "," + w + "," + h
                 + "\" ViewportUnits=\"Absolute\"/></Path.Fill></Path></FixedPage>");
             xpswPart(pkg, "Documents/1/Pages/_rels/" + n + ".fpage.rels",
                 "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"

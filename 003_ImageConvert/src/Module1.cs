@@ -441,8 +441,8 @@ internal unsafe partial class Module1 {
         return result;
     }
     internal static void imgcvtSetSrcOffsets(System.Int32 offsetX100, System.Int32 offsetY100) {
-        hq = offsetX100;
-        ij = offsetY100;
+        srcOffsetX100 = offsetX100;
+        srcOffsetY100 = offsetY100;
     }
     internal static System.Int32 imgcvtSetConvertTypes(eInType intype, eOutType outtype) {
         System.Int32 result;
