@@ -34,7 +34,7 @@ internal unsafe partial class Module1 {
     internal static void* tn, su, sl, sp, ss, tf, tp, td, sm, sq, sr, sx, tu, so, sy, tq, tr, te, st, ta, sw, th, to, tj, tk, tg, sv, tc, tl, tb, ti;
     internal static System.Int32 vt;
     // xps package
-    internal static void* bbg;
+    internal static void* xpsPackage;
     // run-code service and its pipe
     internal static void* aky;
     internal static System.Int32 alb, alt, alw, alx, alz, amb;

@@ -292,10 +292,10 @@ internal unsafe partial class Module1 {
     }
 
     // PCL writer: 24-bit direct RGB raster pages between printer resets, on a ctxR over a C stream
-    internal static System.Int32 bkn(ctxR* p, System.SByte* pmsg, System.Int32 n) {
+    internal static System.Int32 ctxWrite(ctxR* p, System.SByte* pmsg, System.Int32 n) {
         return fwrite(pmsg, 1, (System.UInt64)n, p->fp) == (System.UInt64)n ? 1 : 0;
     }
-    internal static void bkh(void* pContext) {
+    internal static void ctxClose(void* pContext) {
         ctxR* p;
         p = (ctxR*)pContext;
         if (p != null) {
@@ -306,7 +306,7 @@ internal unsafe partial class Module1 {
     internal static System.Int32 pclPuts(ctxR* p, System.String s) {
         System.Byte[] b = Encoding.ASCII.GetBytes(s);
         fixed (System.Byte* pb = b) {
-            return bkn(p, (System.SByte*)pb, b.Length);
+            return ctxWrite(p, (System.SByte*)pb, b.Length);
         }
     }
     internal static System.Int32 pclOpen(System.SByte* pszDst, System.UInt32 flags, void** rpContext) {
@@ -333,7 +333,7 @@ internal unsafe partial class Module1 {
         if (pclPuts((ctxR*)pContext, "\u001b*b" + nbytes + "W") == 0) {
             return 0;
         }
-        return bkn((ctxR*)pContext, (System.SByte*)pbuf, nbytes);
+        return ctxWrite((ctxR*)pContext, (System.SByte*)pbuf, nbytes);
     }
     internal static System.Int32 pclEndPage(void* pContext) {
         return pclPuts((ctxR*)pContext, "\u001b*rC\f");
@@ -580,9 +580,9 @@ internal unsafe partial class Module1 {
         handle.Free();
     }
     internal static System.Int32 xpsOpen(System.SByte* pszDst, System.UInt32 flags, void** rpContext) {
-        bbg = xpswBeginPackage(pszDst);
-        *rpContext = bbg;
-        return bbg != null ? 1 : 0;
+        xpsPackage = xpswBeginPackage(pszDst);
+        *rpContext = xpsPackage;
+        return xpsPackage != null ? 1 : 0;
     }
     internal static System.Int32 xpsPageReady(void* pContext) {
         return 1;
@@ -604,7 +604,7 @@ internal unsafe partial class Module1 {
     internal static System.Int32 xpsEndPage(void* pContext) {
         System.Int32 result;
         fixed (imgWritePageInfoR* p = &xpswPage) {
-            result = xpswAddPage(bbg, p, xpswPixels);
+            result = xpswAddPage(xpsPackage, p, xpswPixels);
         }
         xpswPixels = null;
         return result;

@@ -1128,7 +1128,7 @@ internal unsafe partial class Module1 {
         return result;
     }
     internal static void pclClose(void* pContext) {
-        bkh(pContext);
+        ctxClose(pContext);
     }
     internal static void rotationOffset(System.Int32 nccw, System.Int32 dw, System.Int32 dh, System.Int32* rdx, System.Int32* rdy) {
         System.Int32 dx;
@@ -1156,7 +1156,7 @@ internal unsafe partial class Module1 {
     }
     internal static System.Int32 ctxWriteString(ctxR* p, System.SByte* pmsg) {
         System.Int32 result;
-        result = bkn(p, pmsg, (System.Int32)strlen(pmsg));
+        result = ctxWrite(p, pmsg, (System.Int32)strlen(pmsg));
         return result;
     }
     internal static System.Int32 pdfSupportsColorType(System.Int32 ctype) {
@@ -1542,12 +1542,12 @@ internal unsafe partial class Module1 {
         return 1;
     }
     internal static void xpsEndDoc(void* pContext) {
-        xpswEndPackage(bbg);
+        xpswEndPackage(xpsPackage);
     }
     internal static void xpsClose(void* pContext) {
-        if (bbg != null) {
-            xpswQuit(bbg);
-            bbg = null;
+        if (xpsPackage != null) {
+            xpswQuit(xpsPackage);
+            xpsPackage = null;
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
