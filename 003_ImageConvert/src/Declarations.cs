@@ -16,8 +16,8 @@ internal unsafe partial class Module1 {
     internal static System.Int32 hp;
     internal static System.Int32 srcOffsetX100;
     internal static System.Int32 srcOffsetY100;
-    internal static System.Int32 me;
-    internal static System.SByte* oc;
+    internal static System.Int32 helpOpen;
+    internal static System.SByte* tiffErrBuf;
     internal static System.UInt32 TlsIndex;
     // demo overlay and its bit writer
     internal static void* pe;
@@ -29,10 +29,10 @@ internal unsafe partial class Module1 {
     internal static System.Byte* qm;
     internal static System.Int32* qx;
     // viewer link
-    internal static HINSTANCE__* tt;
-    internal static System.Int32 sn;
+    internal static HINSTANCE__* ptViewerModule;
+    internal static System.Int32 ptViewerLinked;
     internal static void* tn, su, sl, sp, ss, tf, tp, td, sm, sq, sr, sx, tu, so, sy, tq, tr, te, st, ta, sw, th, to, tj, tk, tg, sv, tc, tl, tb, ti;
-    internal static System.Int32 vt;
+    internal static System.Int32 pclMacroId;
     // xps package
     internal static void* xpsPackage;
     // run-code service and its pipe

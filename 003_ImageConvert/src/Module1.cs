@@ -673,9 +673,9 @@ internal unsafe partial class Module1 {
         return result;
     }
     internal static void htmlhelpUtilClose() {
-        if (me != 0) {
+        if (helpOpen != 0) {
             WinHelpA(null, null, 2, 0);
-            me = 0;
+            helpOpen = 0;
         }
     }
     internal static System.SByte* copyManagedString(System.SByte* pd, System.String pS, System.Int32 nmax) {
@@ -802,7 +802,7 @@ internal unsafe partial class Module1 {
         return changed;
     }
     internal static System.Int32 tiffOpenDoc(System.SByte* pszSrcImg, System.Int32* rnpages, System.Int32 dcbits, void** rpContext, System.SByte* perrbuf) {
-        oc = perrbuf;
+        tiffErrBuf = perrbuf;
         if (tiffreadOpenDoc(pszSrcImg, rnpages) == 0) {
             return bib();
         }
@@ -816,7 +816,7 @@ internal unsafe partial class Module1 {
     }
     internal static void tiffClose(void* pContext) {
         tiffreadClose();
-        oc = null;
+        tiffErrBuf = null;
     }
     internal static System.Int32 IMDLset_row(void* hFile, System.UInt32 row) {
         System.Int32 result;
@@ -1049,11 +1049,11 @@ internal unsafe partial class Module1 {
     internal static void ovdibClose() {
     }
     internal static void UnlinkFromPtViewer() {
-        if (tt != null) {
-            FreeLibrary(tt);
-            tt = null;
+        if (ptViewerModule != null) {
+            FreeLibrary(ptViewerModule);
+            ptViewerModule = null;
         }
-        sn = 0;
+        ptViewerLinked = 0;
         tn = null;
         su = null;
         sl = null;
@@ -1088,7 +1088,7 @@ internal unsafe partial class Module1 {
     }
     internal static System.Int32 VerifyLinkPtViewer() {
         System.Int32 result;
-        if (sn == 0 && LinkToPtViewer() == 0) {
+        if (ptViewerLinked == 0 && LinkToPtViewer() == 0) {
             result = 0;
         } else {
             result = 1;
@@ -1106,7 +1106,7 @@ internal unsafe partial class Module1 {
         return null;
     }
     internal static void set_pcl_macro_id(System.Int32 id) {
-        vt = id;
+        pclMacroId = id;
     }
     internal static System.Int32 pclSupportsColorType(System.Int32 ctype) {
         System.Int32 result;
