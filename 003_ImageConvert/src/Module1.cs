@@ -1688,7 +1688,7 @@ internal unsafe partial class Module1 {
             if (counted) {
                 cleanup(support, null);
             }
-            throwModuleLoadException(handleGetString((ge*)support), (System.Exception)null);
+            throwModuleLoadException(handleGetString((ge*)support), null);
         }
     }
     internal static e.LanguageSupport* languageSupportCreate(e.LanguageSupport* support) {

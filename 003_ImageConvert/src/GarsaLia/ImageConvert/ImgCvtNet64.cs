@@ -194,7 +194,7 @@ namespace GarsaLia.ImageConvert
 		unsafe private sbyte* get_charstr ( string pS )
 		{
 			int size;
-			sbyte *pC, pR;
+			sbyte *pC;
 
 
 			if ( pS != null )
@@ -203,9 +203,7 @@ namespace GarsaLia.ImageConvert
 				size = 0;
 
 			pC = (sbyte *)Module1.allocChrBuf( (ulong)( size + 1 ) );	// always make room for NULL
-			pR = Module1.copyManagedString( pC, pS, size + 1 );
-
-			return ( pR );
+			return ( Module1.copyManagedString( pC, pS, size + 1 ) );
 		}
 
 
