@@ -317,14 +317,10 @@ internal unsafe partial class Module1 {
     public static extern void* _encoded_null();
 
     internal static System.UInt32 GetPrivateProfileInt(System.SByte* lpAppName, System.SByte* lpKeyName, System.Int32 nDefault, System.SByte* lpFileName) {
-        System.UInt32 num;
-        num = GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
-        return num;
+        return GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
     }
     internal static System.UInt32 GetPrivateProfileString(System.SByte* lpAppName, System.SByte* lpKeyName, System.SByte* lpDefault, System.SByte* lpReturnedString, System.UInt32 nSize, System.SByte* lpFileName) {
-        System.UInt32 num;
-        num = GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
-        return num;
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
     internal static System.UInt32 appdataDataPathFromExePath(System.SByte* lpOutDataDir, System.UInt32 nSize, System.SByte* lpInExeDir) {
         System.UInt32 num;
@@ -364,25 +360,19 @@ internal unsafe partial class Module1 {
         return obj;
     }
     internal static System.Int32 MessageBox(HWND__* hWnd, System.SByte* lpText, System.SByte* lpCaption, System.UInt32 uType) {
-        System.Int32 num;
-        num = MessageBoxA(hWnd, lpText, lpCaption, uType);
-        return num;
+        return MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
     internal static void gdipDelete(void* in_pVoid) {
         GdipFree(in_pVoid);
     }
     internal static void* gdipNew(System.UInt64 in_size) {
-        void* result;
-        result = GdipAlloc(in_size);
-        return result;
+        return GdipAlloc(in_size);
     }
     internal static void gdipDeleteArray(void* in_pVoid) {
         GdipFree(in_pVoid);
     }
     internal static System.UInt32 pixelFormatBits(System.Int32 pixfmt) {
-        System.UInt32 result;
-        result = (System.UInt32)((pixfmt >> 8) & 255);
-        return result;
+        return (System.UInt32)((pixfmt >> 8) & 255);
     }
     internal static System.Int32 pixelFormatHasAlpha(System.Int32 pixfmt) {
         System.Int32 result;
@@ -398,47 +388,31 @@ internal unsafe partial class Module1 {
         return color;
     }
     internal static System.Byte colorGetRed(Gdiplus.Color* color) {
-        System.Byte result;
-        result = (System.Byte)(*(System.Int32*)color >> 16);
-        return result;
+        return (System.Byte)(*(System.Int32*)color >> 16);
     }
     internal static System.Byte colorGetR(Gdiplus.Color* color) {
-        System.Byte result;
-        result = colorGetRed(color);
-        return result;
+        return colorGetRed(color);
     }
     internal static System.Byte colorGetGreen(Gdiplus.Color* color) {
-        System.Byte result;
-        result = (System.Byte)(*(System.Int32*)color >> 8);
-        return result;
+        return (System.Byte)(*(System.Int32*)color >> 8);
     }
     internal static System.Byte colorGetG(Gdiplus.Color* color) {
-        System.Byte result;
-        result = colorGetGreen(color);
-        return result;
+        return colorGetGreen(color);
     }
     internal static System.Byte colorGetBlue(Gdiplus.Color* color) {
-        System.Byte result;
-        result = (System.Byte)(*(System.Int32*)color);
-        return result;
+        return (System.Byte)(*(System.Int32*)color);
     }
     internal static System.Byte colorGetB(Gdiplus.Color* color) {
-        System.Byte result;
-        result = colorGetBlue(color);
-        return result;
+        return colorGetBlue(color);
     }
     internal static void bitmapDispose(Gdiplus.Bitmap* bitmap) {
         bgc((Gdiplus.Image*)bitmap);
     }
     internal static Gdiplus.Status getImageEncodersSize(System.UInt32* numEncoders, System.UInt32* size) {
-        Gdiplus.Status result;
-        result = GdipGetImageEncodersSize(numEncoders, size);
-        return result;
+        return GdipGetImageEncodersSize(numEncoders, size);
     }
     internal static Gdiplus.Status getImageEncoders(System.UInt32 numEncoders, System.UInt32 size, Gdiplus.ImageCodecInfo* encoders) {
-        Gdiplus.Status result;
-        result = GdipGetImageEncoders(numEncoders, size, encoders);
-        return result;
+        return GdipGetImageEncoders(numEncoders, size, encoders);
     }
     internal static void imgcvtSetSrcOffsets(System.Int32 offsetX100, System.Int32 offsetY100) {
         srcOffsetX100 = offsetX100;
@@ -692,14 +666,10 @@ internal unsafe partial class Module1 {
         return pd;
     }
     internal static tm* localTime(System.Int64* _Time) {
-        tm* result;
-        result = _localtime64(_Time);
-        return result;
+        return _localtime64(_Time);
     }
     internal static System.Int64 currentTime(System.Int64* _Time) {
-        System.Int64 result;
-        result = _time64(_Time);
-        return result;
+        return _time64(_Time);
     }
     internal static System.Int32 resolutionMatches(System.Int32 resx, System.Int32 resy, System.Int32 res) {
         System.Int32 result;
