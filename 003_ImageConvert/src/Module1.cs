@@ -323,9 +323,7 @@ internal unsafe partial class Module1 {
         return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
     internal static System.UInt32 appdataDataPathFromExePath(System.SByte* lpOutDataDir, System.UInt32 nSize, System.SByte* lpInExeDir) {
-        System.UInt32 num;
-        num = appdataDataPathFromExePathEx(lpOutDataDir, nSize, lpInExeDir, 1, null);
-        return num;
+        return appdataDataPathFromExePathEx(lpOutDataDir, nSize, lpInExeDir, 1, null);
     }
     internal static System.UInt32 appdataGetDataPathFileName(HINSTANCE__* hModule, System.SByte* lpFilename, System.UInt32 nSize, System.Int32 bAsUser) {
         System.UInt32 num;
@@ -337,14 +335,10 @@ internal unsafe partial class Module1 {
         return num;
     }
     internal static System.Int32 appdataDataPathAsUser() {
-        System.Int32 result;
-        result = 1;
-        return result;
+        return 1;
     }
     internal static System.UInt32 appdataGetAppDataFileName(HINSTANCE__* hModule, System.SByte* lpFilename, System.UInt32 nSize) {
-        System.UInt32 num;
-        num = appdataGetDataPathFileName(hModule, lpFilename, nSize, appdataDataPathAsUser());
-        return num;
+        return appdataGetDataPathFileName(hModule, lpFilename, nSize, appdataDataPathAsUser());
     }
     internal static System.SByte* strDuplicate(System.SByte* p) {
         System.SByte* copy;
@@ -804,9 +798,7 @@ internal unsafe partial class Module1 {
         return (pelspermeter * 100 + 1968) / 3937;
     }
     internal static System.Int32 tiffreadLastError(System.SByte** rstr) {
-        System.Int32 result;
-        result = bit(rstr);
-        return result;
+        return bit(rstr);
     }
     internal static System.Int32 LZWCloseContext(tagLZWCONTEXT* lpLZW) {
         GlobalUnlock(GlobalHandle(lpLZW));
@@ -1088,14 +1080,10 @@ internal unsafe partial class Module1 {
         return result;
     }
     internal static System.Int32 pclGetPageDpi(System.Int32 ctype, imgWritePageInfoR* pInfo, System.Int32* rxdpi, System.Int32* rydpi) {
-        System.Int32 result;
-        result = 1;
-        return result;
+        return 1;
     }
     internal static System.Int32 pclPageReady(void* pContext) {
-        System.Int32 result;
-        result = 1;
-        return result;
+        return 1;
     }
     internal static void pclClose(void* pContext) {
         ctxClose(pContext);
@@ -1125,9 +1113,7 @@ internal unsafe partial class Module1 {
         rdy[ 0 ] = dy;
     }
     internal static System.Int32 ctxWriteString(ctxR* p, System.SByte* pmsg) {
-        System.Int32 result;
-        result = ctxWrite(p, pmsg, (System.Int32)strlen(pmsg));
-        return result;
+        return ctxWrite(p, pmsg, (System.Int32)strlen(pmsg));
     }
     internal static System.Int32 pdfSupportsColorType(System.Int32 ctype) {
         System.Int32 result;
@@ -1323,9 +1309,7 @@ internal unsafe partial class Module1 {
         bor((System.Byte)(val & 255));
     }
     internal static System.Int32 PtRegCreateKeyA(HKEY__* hKey, System.SByte* pKey, HKEY__** rKey) {
-        System.Int32 result;
-        result = PtRegCreateKeyExA(hKey, pKey, rKey, null);
-        return result;
+        return PtRegCreateKeyExA(hKey, pKey, rKey, null);
     }
     internal static void startEncrypt(System.UInt16 wKey) {
         aml = (System.UInt16)(wKey + 55511u);
@@ -1389,34 +1373,22 @@ internal unsafe partial class Module1 {
         }
     }
     internal static void* inmemdlgGetHandle(void* pHandle) {
-        void* result;
-        result = bpf((privR*)pHandle);
-        return result;
+        return bpf((privR*)pHandle);
     }
     internal static System.Int32 inmemdlgSetFont(void* pHandle, System.Int32 ptsize, System.SByte* pszFont) {
-        System.Int32 result;
-        result = 0;
-        return result;
+        return 0;
     }
     internal static System.Int32 inmemdlgAddButton(void* pHandle, tagRECT* pR, System.SByte* pszTitle, System.Int32 id) {
-        System.Int32 result;
-        result = bpj(pHandle, pR, pszTitle, id, 128, 0);
-        return result;
+        return bpj(pHandle, pR, pszTitle, id, 128, 0);
     }
     internal static System.Int32 inmemdlgAddCheckBox(void* pHandle, tagRECT* pR, System.SByte* pszTitle, System.Int32 id) {
-        System.Int32 result;
-        result = bpj(pHandle, pR, pszTitle, id, 128, 3);
-        return result;
+        return bpj(pHandle, pR, pszTitle, id, 128, 3);
     }
     internal static System.Int32 inmemdlgAddStatic(void* pHandle, tagRECT* pR, System.SByte* pszTitle) {
-        System.Int32 result;
-        result = bpj(pHandle, pR, pszTitle, -1, 130, 0);
-        return result;
+        return bpj(pHandle, pR, pszTitle, -1, 130, 0);
     }
     internal static System.Int32 dialogUnitsHalf(System.Int32 dim) {
-        System.Int32 result;
-        result = dim * 2 / 4;
-        return result;
+        return dim * 2 / 4;
     }
     internal static System.Int64 choiceDialogProc(HWND__* hDlg, System.UInt32 message, System.UInt64 wParam, System.Int64 lParam) {
         System.Int64 result;
