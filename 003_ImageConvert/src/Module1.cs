@@ -33,7 +33,7 @@ internal unsafe partial class Module1 {
 
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.SByte* lstrcpyA(System.SByte* dest, System.SByte* src);
-    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", EntryPoint = "??2@YAPEAX_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void* @new(System.UInt64 size);
     [DllImport("shell32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int32 SHGetFolderPathA(HWND__* hwnd, System.Int32 folder, void* token, System.UInt32 flags, System.SByte* path);
@@ -43,7 +43,7 @@ internal unsafe partial class Module1 {
     public static extern System.Int32 mbstowcs_s(System.UInt64* converted, System.Char* dest, System.UInt64 destSize, System.SByte* src, System.UInt64 count);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.UInt32 GetPrivateProfileStringA(System.SByte* appName, System.SByte* keyName, System.SByte* defaultValue, System.SByte* returned, System.UInt32 size, System.SByte* fileName);
-    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", EntryPoint = "??3@YAXPEAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void delete(void* block);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.UInt32 GetLongPathNameA(System.SByte* shortPath, System.SByte* longPath, System.UInt32 size);
@@ -120,7 +120,7 @@ internal unsafe partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.SByte* strcat(System.SByte* dest, System.SByte* src);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern System.SByte* strrchrNative(System.SByte* str, System.Int32 ch);
+    public static extern System.SByte* strrchr(System.SByte* str, System.Int32 ch);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void GetLocalTime(_SYSTEMTIME* time);
     [DllImport("user32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -129,9 +129,9 @@ internal unsafe partial class Module1 {
     public static extern System.SByte* lstrcatA(System.SByte* dest, System.SByte* src);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int32 strcpy_s(System.SByte* dest, System.UInt64 size, System.SByte* src);
-    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", EntryPoint = "??_V@YAXPEAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void operatorDeleteArray(void* block);
-    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", EntryPoint = "??_U@YAPEAX_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void* operatorNewArray(System.UInt64 size);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int64 _time64(System.Int64* time);
@@ -264,7 +264,7 @@ internal unsafe partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int32 atoi(System.SByte* str);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern System.SByte* strchrNative(System.SByte* str, System.Int32 ch);
+    public static extern System.SByte* strchr(System.SByte* str, System.Int32 ch);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void* GlobalReAlloc(void* mem, System.UInt64 bytes, System.UInt32 flags);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -317,19 +317,13 @@ internal unsafe partial class Module1 {
     public static extern void* _encoded_null();
 
     internal static System.UInt32 GetPrivateProfileInt(System.SByte* lpAppName, System.SByte* lpKeyName, System.Int32 nDefault, System.SByte* lpFileName) {
-        System.UInt32 num;
-        num = GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
-        return num;
+        return GetPrivateProfileIntA(lpAppName, lpKeyName, nDefault, lpFileName);
     }
     internal static System.UInt32 GetPrivateProfileString(System.SByte* lpAppName, System.SByte* lpKeyName, System.SByte* lpDefault, System.SByte* lpReturnedString, System.UInt32 nSize, System.SByte* lpFileName) {
-        System.UInt32 num;
-        num = GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
-        return num;
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
     internal static System.UInt32 appdataDataPathFromExePath(System.SByte* lpOutDataDir, System.UInt32 nSize, System.SByte* lpInExeDir) {
-        System.UInt32 num;
-        num = appdataDataPathFromExePathEx(lpOutDataDir, nSize, lpInExeDir, 1, null);
-        return num;
+        return appdataDataPathFromExePathEx(lpOutDataDir, nSize, lpInExeDir, 1, null);
     }
     internal static System.UInt32 appdataGetDataPathFileName(HINSTANCE__* hModule, System.SByte* lpFilename, System.UInt32 nSize, System.Int32 bAsUser) {
         System.UInt32 num;
@@ -341,14 +335,10 @@ internal unsafe partial class Module1 {
         return num;
     }
     internal static System.Int32 appdataDataPathAsUser() {
-        System.Int32 result;
-        result = 1;
-        return result;
+        return 1;
     }
     internal static System.UInt32 appdataGetAppDataFileName(HINSTANCE__* hModule, System.SByte* lpFilename, System.UInt32 nSize) {
-        System.UInt32 num;
-        num = appdataGetDataPathFileName(hModule, lpFilename, nSize, appdataDataPathAsUser());
-        return num;
+        return appdataGetDataPathFileName(hModule, lpFilename, nSize, appdataDataPathAsUser());
     }
     internal static System.SByte* strDuplicate(System.SByte* p) {
         System.SByte* copy;
@@ -364,25 +354,19 @@ internal unsafe partial class Module1 {
         return obj;
     }
     internal static System.Int32 MessageBox(HWND__* hWnd, System.SByte* lpText, System.SByte* lpCaption, System.UInt32 uType) {
-        System.Int32 num;
-        num = MessageBoxA(hWnd, lpText, lpCaption, uType);
-        return num;
+        return MessageBoxA(hWnd, lpText, lpCaption, uType);
     }
     internal static void gdipDelete(void* in_pVoid) {
         GdipFree(in_pVoid);
     }
     internal static void* gdipNew(System.UInt64 in_size) {
-        void* result;
-        result = GdipAlloc(in_size);
-        return result;
+        return GdipAlloc(in_size);
     }
     internal static void gdipDeleteArray(void* in_pVoid) {
         GdipFree(in_pVoid);
     }
     internal static System.UInt32 pixelFormatBits(System.Int32 pixfmt) {
-        System.UInt32 result;
-        result = (System.UInt32)((pixfmt >> 8) & 255);
-        return result;
+        return (System.UInt32)((pixfmt >> 8) & 255);
     }
     internal static System.Int32 pixelFormatHasAlpha(System.Int32 pixfmt) {
         System.Int32 result;
@@ -398,51 +382,35 @@ internal unsafe partial class Module1 {
         return color;
     }
     internal static System.Byte colorGetRed(Gdiplus.Color* color) {
-        System.Byte result;
-        result = (System.Byte)(*(System.Int32*)color >> 16);
-        return result;
+        return (System.Byte)(*(System.Int32*)color >> 16);
     }
     internal static System.Byte colorGetR(Gdiplus.Color* color) {
-        System.Byte result;
-        result = colorGetRed(color);
-        return result;
+        return colorGetRed(color);
     }
     internal static System.Byte colorGetGreen(Gdiplus.Color* color) {
-        System.Byte result;
-        result = (System.Byte)(*(System.Int32*)color >> 8);
-        return result;
+        return (System.Byte)(*(System.Int32*)color >> 8);
     }
     internal static System.Byte colorGetG(Gdiplus.Color* color) {
-        System.Byte result;
-        result = colorGetGreen(color);
-        return result;
+        return colorGetGreen(color);
     }
     internal static System.Byte colorGetBlue(Gdiplus.Color* color) {
-        System.Byte result;
-        result = (System.Byte)(*(System.Int32*)color);
-        return result;
+        return (System.Byte)(*(System.Int32*)color);
     }
     internal static System.Byte colorGetB(Gdiplus.Color* color) {
-        System.Byte result;
-        result = colorGetBlue(color);
-        return result;
+        return colorGetBlue(color);
     }
     internal static void bitmapDispose(Gdiplus.Bitmap* bitmap) {
         bgc((Gdiplus.Image*)bitmap);
     }
     internal static Gdiplus.Status getImageEncodersSize(System.UInt32* numEncoders, System.UInt32* size) {
-        Gdiplus.Status result;
-        result = GdipGetImageEncodersSize(numEncoders, size);
-        return result;
+        return GdipGetImageEncodersSize(numEncoders, size);
     }
     internal static Gdiplus.Status getImageEncoders(System.UInt32 numEncoders, System.UInt32 size, Gdiplus.ImageCodecInfo* encoders) {
-        Gdiplus.Status result;
-        result = GdipGetImageEncoders(numEncoders, size, encoders);
-        return result;
+        return GdipGetImageEncoders(numEncoders, size, encoders);
     }
     internal static void imgcvtSetSrcOffsets(System.Int32 offsetX100, System.Int32 offsetY100) {
-        hq = offsetX100;
-        ij = offsetY100;
+        srcOffsetX100 = offsetX100;
+        srcOffsetY100 = offsetY100;
     }
     internal static System.Int32 imgcvtSetConvertTypes(eInType intype, eOutType outtype) {
         System.Int32 result;
@@ -506,11 +474,6 @@ internal unsafe partial class Module1 {
         System.Int32 result;
         pszDest[ 0 ] = 0;
         result = 0;
-        return result;
-    }
-    internal static System.SByte* strrchr(System.SByte* _Str, System.Int32 _Ch) {
-        System.SByte* result;
-        result = strrchrNative(_Str, _Ch);
         return result;
     }
     internal static void netnameReportError(System.SByte* pMsg, System.SByte* pHdr) {
@@ -678,9 +641,9 @@ internal unsafe partial class Module1 {
         return result;
     }
     internal static void htmlhelpUtilClose() {
-        if (me != 0) {
+        if (helpOpen != 0) {
             WinHelpA(null, null, 2, 0);
-            me = 0;
+            helpOpen = 0;
         }
     }
     internal static System.SByte* copyManagedString(System.SByte* pd, System.String pS, System.Int32 nmax) {
@@ -697,14 +660,10 @@ internal unsafe partial class Module1 {
         return pd;
     }
     internal static tm* localTime(System.Int64* _Time) {
-        tm* result;
-        result = _localtime64(_Time);
-        return result;
+        return _localtime64(_Time);
     }
     internal static System.Int64 currentTime(System.Int64* _Time) {
-        System.Int64 result;
-        result = _time64(_Time);
-        return result;
+        return _time64(_Time);
     }
     internal static System.Int32 resolutionMatches(System.Int32 resx, System.Int32 resy, System.Int32 res) {
         System.Int32 result;
@@ -807,7 +766,7 @@ internal unsafe partial class Module1 {
         return changed;
     }
     internal static System.Int32 tiffOpenDoc(System.SByte* pszSrcImg, System.Int32* rnpages, System.Int32 dcbits, void** rpContext, System.SByte* perrbuf) {
-        oc = perrbuf;
+        tiffErrBuf = perrbuf;
         if (tiffreadOpenDoc(pszSrcImg, rnpages) == 0) {
             return bib();
         }
@@ -821,7 +780,7 @@ internal unsafe partial class Module1 {
     }
     internal static void tiffClose(void* pContext) {
         tiffreadClose();
-        oc = null;
+        tiffErrBuf = null;
     }
     internal static System.Int32 IMDLset_row(void* hFile, System.UInt32 row) {
         System.Int32 result;
@@ -839,9 +798,7 @@ internal unsafe partial class Module1 {
         return (pelspermeter * 100 + 1968) / 3937;
     }
     internal static System.Int32 tiffreadLastError(System.SByte** rstr) {
-        System.Int32 result;
-        result = bit(rstr);
-        return result;
+        return bit(rstr);
     }
     internal static System.Int32 LZWCloseContext(tagLZWCONTEXT* lpLZW) {
         GlobalUnlock(GlobalHandle(lpLZW));
@@ -1054,11 +1011,11 @@ internal unsafe partial class Module1 {
     internal static void ovdibClose() {
     }
     internal static void UnlinkFromPtViewer() {
-        if (tt != null) {
-            FreeLibrary(tt);
-            tt = null;
+        if (ptViewerModule != null) {
+            FreeLibrary(ptViewerModule);
+            ptViewerModule = null;
         }
-        sn = 0;
+        ptViewerLinked = 0;
         tn = null;
         su = null;
         sl = null;
@@ -1093,7 +1050,7 @@ internal unsafe partial class Module1 {
     }
     internal static System.Int32 VerifyLinkPtViewer() {
         System.Int32 result;
-        if (sn == 0 && LinkToPtViewer() == 0) {
+        if (ptViewerLinked == 0 && LinkToPtViewer() == 0) {
             result = 0;
         } else {
             result = 1;
@@ -1111,7 +1068,7 @@ internal unsafe partial class Module1 {
         return null;
     }
     internal static void set_pcl_macro_id(System.Int32 id) {
-        vt = id;
+        pclMacroId = id;
     }
     internal static System.Int32 pclSupportsColorType(System.Int32 ctype) {
         System.Int32 result;
@@ -1123,17 +1080,13 @@ internal unsafe partial class Module1 {
         return result;
     }
     internal static System.Int32 pclGetPageDpi(System.Int32 ctype, imgWritePageInfoR* pInfo, System.Int32* rxdpi, System.Int32* rydpi) {
-        System.Int32 result;
-        result = 1;
-        return result;
+        return 1;
     }
     internal static System.Int32 pclPageReady(void* pContext) {
-        System.Int32 result;
-        result = 1;
-        return result;
+        return 1;
     }
     internal static void pclClose(void* pContext) {
-        bkh(pContext);
+        ctxClose(pContext);
     }
     internal static void rotationOffset(System.Int32 nccw, System.Int32 dw, System.Int32 dh, System.Int32* rdx, System.Int32* rdy) {
         System.Int32 dx;
@@ -1160,9 +1113,7 @@ internal unsafe partial class Module1 {
         rdy[ 0 ] = dy;
     }
     internal static System.Int32 ctxWriteString(ctxR* p, System.SByte* pmsg) {
-        System.Int32 result;
-        result = bkn(p, pmsg, (System.Int32)strlen(pmsg));
-        return result;
+        return ctxWrite(p, pmsg, (System.Int32)strlen(pmsg));
     }
     internal static System.Int32 pdfSupportsColorType(System.Int32 ctype) {
         System.Int32 result;
@@ -1358,14 +1309,7 @@ internal unsafe partial class Module1 {
         bor((System.Byte)(val & 255));
     }
     internal static System.Int32 PtRegCreateKeyA(HKEY__* hKey, System.SByte* pKey, HKEY__** rKey) {
-        System.Int32 result;
-        result = PtRegCreateKeyExA(hKey, pKey, rKey, null);
-        return result;
-    }
-    internal static System.SByte* strchr(System.SByte* _Str, System.Int32 _Ch) {
-        System.SByte* result;
-        result = strchrNative(_Str, _Ch);
-        return result;
+        return PtRegCreateKeyExA(hKey, pKey, rKey, null);
     }
     internal static void startEncrypt(System.UInt16 wKey) {
         aml = (System.UInt16)(wKey + 55511u);
@@ -1429,34 +1373,22 @@ internal unsafe partial class Module1 {
         }
     }
     internal static void* inmemdlgGetHandle(void* pHandle) {
-        void* result;
-        result = bpf((privR*)pHandle);
-        return result;
+        return bpf((privR*)pHandle);
     }
     internal static System.Int32 inmemdlgSetFont(void* pHandle, System.Int32 ptsize, System.SByte* pszFont) {
-        System.Int32 result;
-        result = 0;
-        return result;
+        return 0;
     }
     internal static System.Int32 inmemdlgAddButton(void* pHandle, tagRECT* pR, System.SByte* pszTitle, System.Int32 id) {
-        System.Int32 result;
-        result = bpj(pHandle, pR, pszTitle, id, 128, 0);
-        return result;
+        return bpj(pHandle, pR, pszTitle, id, 128, 0);
     }
     internal static System.Int32 inmemdlgAddCheckBox(void* pHandle, tagRECT* pR, System.SByte* pszTitle, System.Int32 id) {
-        System.Int32 result;
-        result = bpj(pHandle, pR, pszTitle, id, 128, 3);
-        return result;
+        return bpj(pHandle, pR, pszTitle, id, 128, 3);
     }
     internal static System.Int32 inmemdlgAddStatic(void* pHandle, tagRECT* pR, System.SByte* pszTitle) {
-        System.Int32 result;
-        result = bpj(pHandle, pR, pszTitle, -1, 130, 0);
-        return result;
+        return bpj(pHandle, pR, pszTitle, -1, 130, 0);
     }
     internal static System.Int32 dialogUnitsHalf(System.Int32 dim) {
-        System.Int32 result;
-        result = dim * 2 / 4;
-        return result;
+        return dim * 2 / 4;
     }
     internal static System.Int64 choiceDialogProc(HWND__* hDlg, System.UInt32 message, System.UInt64 wParam, System.Int64 lParam) {
         System.Int64 result;
@@ -1552,12 +1484,12 @@ internal unsafe partial class Module1 {
         return 1;
     }
     internal static void xpsEndDoc(void* pContext) {
-        xpswEndPackage(bbg);
+        xpswEndPackage(xpsPackage);
     }
     internal static void xpsClose(void* pContext) {
-        if (bbg != null) {
-            xpswQuit(bbg);
-            bbg = null;
+        if (xpsPackage != null) {
+            xpswQuit(xpsPackage);
+            xpsPackage = null;
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1698,7 +1630,7 @@ internal unsafe partial class Module1 {
             if (counted) {
                 cleanup(support, null);
             }
-            throwModuleLoadException(handleGetString((ge*)support), (System.Exception)null);
+            throwModuleLoadException(handleGetString((ge*)support), null);
         }
     }
     internal static e.LanguageSupport* languageSupportCreate(e.LanguageSupport* support) {
