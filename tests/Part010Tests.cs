@@ -66,7 +66,7 @@ public unsafe class Part010Tests
         Assert.True(copy != null && copy != s);
         Marshal.FreeHGlobal((IntPtr)s);
         Assert.Equal("page 1.xml", Str(copy));
-        M.FreeMemory(copy);
+        M.free(copy);
         Assert.True(M.newStr(null) == null);
     }
 

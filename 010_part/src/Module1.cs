@@ -127,6 +127,10 @@ internal partial class Module1
     long* p0
     );
 
+    /// <summary>
+    /// Allocator paired with free; newStr and SetZipEntryName get their copies here, and
+    /// ClearZipEntry and FreeXpsError free them with free.
+    /// </summary>
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -390,13 +394,6 @@ internal partial class Module1
     _iobuf* p3
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "free", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe void FreeMemory( 
-    void* p0
-    );
-
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -522,17 +519,6 @@ internal partial class Module1
     int p0
     ,
     _stat64i32* p1
-    );
-
-    /// <summary>
-    /// Allocator paired with FreeMemory; newStr and SetZipEntryName get their copies here, and
-    /// ClearZipEntry and FreeXpsError free them with FreeMemory.
-    /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "malloc", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe void* AllocateMemory( 
-    ulong p0
     );
 
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
@@ -971,15 +957,15 @@ internal partial class Module1
     {}
 
     /// <summary>
-    /// Returns a heap copy of the string, terminator included, from AllocateMemory; null in gives
+    /// Returns a heap copy of the string, terminator included, from malloc; null in gives
     /// null out, and so does a failed allocation, and the caller must free the copy with
-    /// FreeMemory.
+    /// free.
     /// </summary>
     internal static unsafe sbyte* newStr(sbyte* szOldStr)
     {
         if (szOldStr != null)
           {
-            sbyte* return_value = (sbyte*)AllocateMemory((ulong)(strlen((sbyte*)szOldStr) + 1)) ;
+            sbyte* return_value = (sbyte*)malloc((ulong)(strlen((sbyte*)szOldStr) + 1)) ;
             if (return_value != null)
               {
                 strcpy(return_value , (sbyte*)szOldStr);
@@ -1080,7 +1066,7 @@ internal partial class Module1
     {
         if (*(long*) this_ptr != (long)(0))
           {
-            FreeMemory((void*)*(long*) this_ptr);
+            free((void*)*(long*) this_ptr);
             *(long*) this_ptr = 0;
           }
     }
@@ -1114,11 +1100,11 @@ internal partial class Module1
     {
         if (*(long*) this_ptr != (long)(0))
           {
-            FreeMemory((void*)*(long*) this_ptr);
+            free((void*)*(long*) this_ptr);
           }
         if (szFile != null)
           {
-            sbyte* return_value = (sbyte*)AllocateMemory((ulong)(strlen(szFile) + 1)) ;
+            sbyte* return_value = (sbyte*)malloc((ulong)(strlen(szFile) + 1)) ;
             *(long*) this_ptr = (long)(return_value);
             strcpy(*(sbyte**)(long*) this_ptr , szFile);
           }
@@ -1760,7 +1746,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         ulong pszErrMsg = (ulong)(*(long*) this_ptr) ;
         if (pszErrMsg != 0)
           {
-            FreeMemory((void*)pszErrMsg);
+            free((void*)pszErrMsg);
             *(long*) this_ptr = 0;
           }
     }
