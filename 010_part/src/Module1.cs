@@ -462,12 +462,12 @@ internal partial class Module1
     );
 
     /// <summary>
-    /// Backs strchr below; returns a pointer to the first p1 in p0, or null.
+    /// Returns a pointer into p0, not a copy: to the first p1 in p0, or null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "strchr", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe sbyte* FindFirstChar( 
+    public extern static unsafe sbyte* strchr( 
     sbyte* p0
     ,
     int p1
@@ -492,12 +492,12 @@ internal partial class Module1
     );
 
     /// <summary>
-    /// Backs strstr below; returns a pointer to the first occurrence of p1 in p0, or null.
+    /// Returns a pointer to the first occurrence of p1 in p0, or null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "strstr", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe sbyte* FindSubstring( 
+    public extern static unsafe sbyte* strstr( 
     sbyte* p0
     ,
     sbyte* p1
@@ -856,24 +856,6 @@ internal partial class Module1
             png_calculate_crc(png_ptr, data, length);
             png_write_data(png_ptr, data, length);
           }
-    }
-
-    /// <summary>
-    /// Forwards to FindFirstChar; returns a pointer into _Str, not a copy.
-    /// </summary>
-    internal static unsafe sbyte* strchr(sbyte* @_Str, int @_Ch)
-    {
-        sbyte* return_value = FindFirstChar(@_Str , @_Ch) ;
-        return return_value;
-    }
-
-    /// <summary>
-    /// Forwards to FindSubstring; the result points into _Str or is null.
-    /// </summary>
-    internal static unsafe sbyte* strstr(sbyte* @_Str, sbyte* @_SubStr)
-    {
-        sbyte* return_value = FindSubstring(@_Str , @_SubStr) ;
-        return return_value;
     }
 
     /// <summary>
