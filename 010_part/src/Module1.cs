@@ -697,7 +697,7 @@ internal partial class Module1
     /// <summary>
     /// Gives the UTC breakdown of a seconds count from _gmtime64.
     /// </summary>
-    internal static unsafe tm* ConvertGmTime(long* @_Time)
+    internal static unsafe tm* gmtime(long* @_Time)
     {
         tm* return_value = _gmtime64(@_Time) ;
         return return_value;
@@ -862,13 +862,13 @@ internal partial class Module1
     /// Passes the time buffer straight on as a 64-bit one, so the caller's struct must have the
     /// 64-bit layout.
     /// </summary>
-    internal static unsafe int SetFileTimes(int @_Desc, _utimbuf* @_Utimbuf)
+    internal static unsafe int _futime(int @_Desc, _utimbuf* @_Utimbuf)
     {
         int return_value = _futime64(@_Desc , (__utimbuf64*)@_Utimbuf) ;
         return return_value;
     }
 
-    internal static unsafe long ReadTime64(long* @_Time)
+    internal static unsafe long time(long* @_Time)
     {
         long return_value = _time64(@_Time) ;
         return (long)return_value;
@@ -1013,9 +1013,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Gives the local-time breakdown from _localtime64, which ToTime64 turns back into seconds.
+    /// Gives the local-time breakdown from _localtime64, which mktime turns back into seconds.
     /// </summary>
-    internal static unsafe tm* GetLocalTime(long* @_Time)
+    internal static unsafe tm* localtime(long* @_Time)
     {
         tm* return_value = _localtime64(@_Time) ;
         return return_value;
@@ -1024,7 +1024,7 @@ internal partial class Module1
     /// <summary>
     /// Turns a broken-down time back into seconds; _mktime64 reads the tm fields as local time.
     /// </summary>
-    internal static unsafe long ToTime64(tm* @_Tm)
+    internal static unsafe long mktime(tm* @_Tm)
     {
         long return_value = _mktime64(@_Tm) ;
         return (long)return_value;
