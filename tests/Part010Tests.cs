@@ -11,12 +11,12 @@ public unsafe class Part010Tests
     static string Str(sbyte* s) => Marshal.PtrToStringAnsi((IntPtr)s);
 
     [Fact]
-    public void ReverseBitsReversesTheLowBits()
+    public void BiReverseReversesTheLowBits()
     {
-        Assert.Equal(3u, M.ReverseBits(6, 3));
-        Assert.Equal(0b1101u, M.ReverseBits(0b1011, 4));
-        Assert.Equal(16u, M.ReverseBits(1, 5));
-        Assert.Equal(1u, M.ReverseBits(0b1110, 2));
+        Assert.Equal(3u, M.bi_reverse(6, 3));
+        Assert.Equal(0b1101u, M.bi_reverse(0b1011, 4));
+        Assert.Equal(16u, M.bi_reverse(1, 5));
+        Assert.Equal(1u, M.bi_reverse(0b1110, 2));
     }
 
     [Fact]

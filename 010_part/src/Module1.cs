@@ -1178,7 +1178,7 @@ internal partial class Module1
     /// Reverses the low len bits of code: for code 6 (110) and len 3 the loop builds 110 in res,
     /// and the final shift gives 3 (011).
     /// </summary>
-    internal static uint ReverseBits(uint code, int len)
+    internal static uint bi_reverse(uint code, int len)
     {
         uint res = 0 ;
         do
