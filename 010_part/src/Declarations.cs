@@ -34,9 +34,9 @@ internal partial class Module1
     /// <summary>
     /// Capacity, start and end of the module exit list that _initatexit_m builds.
     /// </summary>
-    internal static ulong qy;
-    internal static unsafe delegate*<void>* qz;
-    internal static unsafe delegate*<void>* ra;
+    internal static ulong __exit_list_size;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
     [System.Runtime.InteropServices.DllImportAttribute("libpng16.so.16", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

@@ -1649,10 +1649,10 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         if (TryEnsureHandle() == o)
           {
             IntPtr allocatedMemoryBuffer = (IntPtr)(System.Runtime.InteropServices.Marshal.AllocHGlobal(256)) ;
-            qz = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
-            ra = qz;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
+            __onexitend_m = __onexitbegin_m;
             // 32 entries of 8-byte function pointers fill the 256 bytes exactly.
-            qy = 32;
+            __exit_list_size = 32;
             return_value = 1 ;
           }
         return (int)return_value;
