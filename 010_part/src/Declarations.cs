@@ -27,9 +27,10 @@ internal partial class Module1
     internal static bool qi, ql, qp;
 
     /// <summary>
-    /// Module reference count: InitializeModule adds one, the unload and failure paths take it away.
+    /// Count of app domains the module is started in: InitializeModule adds one, each app-domain
+    /// unload and the failure path take one away.
     /// </summary>
-    internal static int qm;
+    internal static int DomainCount;
 
     /// <summary>
     /// Capacity, start and end of the module exit list that _initatexit_m builds.

@@ -4,7 +4,7 @@
  * and the start-up and shutdown logic that ties the native module to the managed host. Native
  * structs are reached through raw pointers, and each helper reads or writes their leading int or
  * 8-byte slot directly. Start-up keeps a GCHandle-backed failure message and an interlocked
- * reference count (qm), which the unload and failure paths decrement, calling aba when the count
+ * reference count (DomainCount), which the unload and failure paths decrement, calling aba when the count
  * reaches zero. The exit-list setup, handle nesting and progress-state resets all act on the
  * fixed-address statics declared at the top, so the order of init and release calls matters.
  */
@@ -1409,8 +1409,8 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
         if (AppExitRegistered != (int)(0) && System.Threading.Interlocked.Exchange(ref ExitHandled, (int)(1)) == (int)(0))
           {
             // The decrement is read before the callback runs, and aba runs only when this release
-            // took qm to zero.
-            bool unloadStops = System.Threading.Interlocked.Decrement(ref qm) == (int)(0);
+            // took DomainCount to zero.
+            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == (int)(0);
             _app_exit_callback();
             if ((bool)unloadStops)
               {
@@ -1420,7 +1420,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     }
 
     /// <summary>
-    /// Undoes the qm increment from InitializeModule after a failed start; any exception it raises
+    /// Undoes the DomainCount increment from InitializeModule after a failed start; any exception it raises
     /// is joined to innerException through ChainExceptions and not thrown.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1429,7 +1429,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     {
         try
           {
-            bool unloadStops = System.Threading.Interlocked.Decrement(ref qm) == (int)(0);
+            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == (int)(0);
             RunAppExitCallback();
             if ((bool)unloadStops)
               {
@@ -1448,7 +1448,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     }
 
     /// <summary>
-    /// Starts the module: sets the default failure message, increments qm inside a constrained
+    /// Starts the module: sets the default failure message, increments DomainCount inside a constrained
     /// finally, then runs aax; on any failure it releases the count if it was taken and throws a
     /// module-load exception.
     /// </summary>
@@ -1470,12 +1470,12 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load.
             try
               {
               }
-            finally {System.Threading.Interlocked.Increment(ref qm);incremented = true;}
+            finally {System.Threading.Interlocked.Increment(ref DomainCount);incremented = true;}
             aax(this_ptr);
           }
         catch (Exception _ex)
           {
-            // ReleaseOnFailure decrements qm, so it runs only when the increment above actually
+            // ReleaseOnFailure decrements DomainCount, so it runs only when the increment above actually
             // happened.
             if (incremented)
               {
