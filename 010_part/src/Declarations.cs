@@ -24,7 +24,7 @@ internal partial class Module1
     /// <summary>
     /// Start-up flags that RunExitCallback clears.
     /// </summary>
-    internal static bool qi, ql, qp;
+    internal static bool InitializedPerProcess, InitializedNative, InitializedNativeFromCctor;
 
     /// <summary>
     /// Count of app domains the module is started in: InitializeModule adds one, each app-domain

@@ -1294,15 +1294,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// True when aag holds and qi is false, or when aah holds, ql is false and
-    /// __native_startup_state is 0; &amp;&amp; binds tighter than ||, so the two cases are
+    /// True when aag holds and InitializedPerProcess is false, or when aah holds, InitializedNative
+    /// is false and __native_startup_state is 0; &amp;&amp; binds tighter than ||, so the two cases are
     /// separate.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool ShouldAbortStartup()
+    internal static bool NeedsInitialization()
     {
         int return_value ;
-        if (aag() && !qi || aah() && !ql && __native_startup_state == 0)
+        if (aag() && !InitializedPerProcess || aah() && !InitializedNative && __native_startup_state == 0)
           {
             return_value = 1 ;
           }
@@ -1381,20 +1381,21 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     }
 
     /// <summary>
-    /// Runs _exit_callback and clears qi; if qp is set it also runs _cexit, resets
-    /// __native_startup_state to 0 and clears qp; ql is always cleared, and 0 is returned.
+    /// Runs _exit_callback and clears InitializedPerProcess; if InitializedNativeFromCctor is set it
+    /// also runs _cexit, resets __native_startup_state to 0 and clears InitializedNativeFromCctor;
+    /// InitializedNative is always cleared, and 0 is returned.
     /// </summary>
     internal static unsafe int RunExitCallback(void* cookie)
     {
         _exit_callback();
-        qi = (bool)(false);
-        if (qp)
+        InitializedPerProcess = (bool)(false);
+        if (InitializedNativeFromCctor)
           {
             _cexit();
             __native_startup_state = 0;
-            qp = (bool)(false);
+            InitializedNativeFromCctor = (bool)(false);
           }
-        ql = (bool)(false);
+        InitializedNative = (bool)(false);
         return (int)0;
     }
 
