@@ -1240,7 +1240,7 @@ internal partial class Module1
     /// still holds the all-ones value; every other mix returns true.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool CheckDllMainState()
+    internal static bool IsSafeForManagedCode()
     {
         int return_value ;
         if (__native_dllmain_reason == 0xffffffff)
@@ -1287,7 +1287,7 @@ internal partial class Module1
     /// <summary>
     /// Keeps a boxed int alive and returns 0; the cookie is not read.
     /// </summary>
-    internal static unsafe int KeepAliveCookie(void* cookie)
+    internal static unsafe int DoNothing(void* cookie)
     {
         System.GC.KeepAlive((object)int.MaxValue);
         return (int)0;
@@ -1352,7 +1352,7 @@ internal partial class Module1
     /// Stores the default-domain failure message in the handle before calling aaj, so a failure
     /// inside aaj reports that message.
     /// </summary>
-    internal static unsafe void ReportDefaultDomainFailure(g.LanguageSupport* this_ptr)
+    internal static unsafe void InitializeDefaultAppDomain(g.LanguageSupport* this_ptr)
     {
         unsafe {
 // The GCHandle lives in the first 8 bytes of the language-support object; the handle must already
@@ -1367,7 +1367,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     /// registration reports the message set here.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void ReportUnloadRegistrationFailure(g.LanguageSupport* this_ptr)
+    internal static unsafe void InitializeUninitializer(g.LanguageSupport* this_ptr)
     {
         unsafe {
 SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load during registration for the unload events.\n");
@@ -1483,7 +1483,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load.
                 ReleaseOnFailure(this_ptr , _ex);
               }
             // The message is read back at failure time, so a later SetHandleTarget on the same
-            // slot, as the Report methods do, decides the text of this exception.
+            // slot, as the other Initialize methods do, decides the text of this exception.
             ThrowModuleLoadException(GetHandleTarget((Block8*)((long*)this_ptr + 0)) , _ex);
           }
         catch
@@ -1498,7 +1498,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load.
 
     /// <summary>
     /// Allocates the message GCHandle in the object's first 8 bytes; this must come before
-    /// InitializeModule or any Report method sets a message.
+    /// InitializeModule or any other Initialize method sets a message.
     /// </summary>
     internal static unsafe g.LanguageSupport* AllocHandle(g.LanguageSupport* this_ptr)
     {
