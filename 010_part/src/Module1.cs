@@ -905,10 +905,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ReadArchiveBlocks(Archive* this_ptr, void* p, int blksize, int nblks, _iobuf* f)
     {
-        int return_value ;
-        int return_value2 = (int)fread((void*)p, (ulong)(blksize), (ulong)(nblks), (_iobuf *)f) ;
-        return_value = (int)return_value2;
-        return (int)return_value;
+        return (int)fread(p, (ulong)(blksize), (ulong)(nblks), f);
     }
 
     /// <summary>
@@ -916,8 +913,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int WriteArchiveBlocks(Archive* this_ptr, void* p, int blksize, int nblks, _iobuf* f)
     {
-        int return_value = (int)fwrite((void*)p, (ulong)(blksize), (ulong)(nblks), (_iobuf *)f) ;
-        return (int)return_value;
+        return (int)fwrite(p, (ulong)(blksize), (ulong)(nblks), f);
     }
 
     /// <summary>
@@ -1138,10 +1134,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int WriteChunk(_iobuf* f, void* p, int len)
     {
-        int return_value ;
-        int return_value2 = (int)fwrite((void*)p, (ulong)(len), (ulong)(1), (_iobuf *)f) ;
-        return_value = (int)return_value2;
-        return (int)return_value;
+        return (int)fwrite(p, (ulong)(len), (ulong)(1), f);
     }
 
     /// <summary>
@@ -1150,10 +1143,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ReadChunk(_iobuf* f, void* p, int len)
     {
-        int return_value ;
-        int return_value2 = (int)fread((void*)p, (ulong)(len), (ulong)(1), (_iobuf *)f) ;
-        return_value = (int)return_value2;
-        return (int)return_value;
+        return (int)fread(p, (ulong)(len), (ulong)(1), f);
     }
 
     /// <summary>
@@ -1162,10 +1152,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* AllocBytes(int nbytes)
     {
-        void* return_value ;
-        void* return_value2 = malloc((ulong)(nbytes)) ;
-        return_value = (void *)return_value2;
-        return (void*)return_value;
+        return malloc((ulong)(nbytes));
     }
 
     /// <summary>
