@@ -732,7 +732,7 @@ internal partial class Module1
           {
             return ;
           }
-        free((void*)ptr);
+        free(ptr);
     }
 
     /// <summary>
@@ -780,7 +780,7 @@ internal partial class Module1
     internal static unsafe int png_check_sig(byte* sig, int num)
     {
         int return_value ;
-        if ((int)png_sig_cmp(sig, (ulong)(0), (ulong)(num)) == 0)
+        if (png_sig_cmp(sig, (ulong)(0), (ulong)(num)) == 0)
           {
             return_value = 1 ;
           }
@@ -943,10 +943,10 @@ internal partial class Module1
     {
         if (szOldStr != null)
           {
-            sbyte* return_value = (sbyte*)malloc((ulong)(strlen((sbyte*)szOldStr) + 1)) ;
+            sbyte* return_value = (sbyte*)malloc((ulong)(strlen(szOldStr) + 1)) ;
             if (return_value != null)
               {
-                strcpy(return_value , (sbyte*)szOldStr);
+                strcpy(return_value , szOldStr);
                 return return_value;
               }
           }
@@ -986,7 +986,7 @@ internal partial class Module1
                 n = n + 1;
               }
           }
-        return (uint)n;
+        return n;
     }
 
     /// <summary>
@@ -1057,7 +1057,7 @@ internal partial class Module1
     {
         *(long*) this_ptr = (long)(0);
         yv(this_ptr , dir);
-        return (ZipDirEntry*)this_ptr;
+        return this_ptr;
     }
 
     /// <summary>
@@ -1202,7 +1202,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void zcfree(void* opaque, void* ptr)
     {
-        free((void*)ptr);
+        free(ptr);
     }
 
     /// <summary>
@@ -1375,14 +1375,14 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     internal static unsafe int RunExitCallback(void* cookie)
     {
         _exit_callback();
-        InitializedPerProcess = (bool)(false);
+        InitializedPerProcess = false;
         if (InitializedNativeFromCctor)
           {
             _cexit();
             __native_startup_state = 0;
-            InitializedNativeFromCctor = (bool)(false);
+            InitializedNativeFromCctor = false;
           }
-        InitializedNative = (bool)(false);
+        InitializedNative = false;
         return (int)0;
     }
 
@@ -1398,9 +1398,9 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
           {
             // The decrement is read before the callback runs, and aba runs only when this release
             // took DomainCount to zero.
-            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == (int)(0);
+            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
-            if ((bool)unloadStops)
+            if (unloadStops)
               {
                 aba();
               }
@@ -1417,9 +1417,9 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     {
         try
           {
-            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == (int)(0);
+            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == 0;
             RunAppExitCallback();
-            if ((bool)unloadStops)
+            if (unloadStops)
               {
                 aba();
               }
@@ -1550,7 +1550,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
     {
         IntPtr handle2 = (IntPtr)(*(long*) this_ptr) ;
         GCHandle handle = (GCHandle)handle2 ;
-        return (string)((object)handle.Target);
+        return (string)handle.Target;
     }
 
     /// <summary>
@@ -1608,7 +1608,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
     internal static bool TryEnsureHandle()
     {
         EnsureHandle();
-        return (bool)HasHandleValue();
+        return HasHandleValue();
     }
 
     /// <summary>
@@ -1636,7 +1636,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         int return_value = 0 ;
         if (TryEnsureHandle() == o)
           {
-            IntPtr allocatedMemoryBuffer = (IntPtr)(System.Runtime.InteropServices.Marshal.AllocHGlobal(256)) ;
+            IntPtr allocatedMemoryBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256) ;
             __onexitbegin_m = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
             __onexitend_m = __onexitbegin_m;
             // 32 entries of 8-byte function pointers fill the 256 bytes exactly.
@@ -1656,7 +1656,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         bool o = (bool)(true) ;
         if (TryEnsureHandle() == o)
           {
-            IntPtr allocatedMemoryBuffer = (IntPtr)(System.Runtime.InteropServices.Marshal.AllocHGlobal(256)) ;
+            IntPtr allocatedMemoryBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256) ;
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
             // Start equals end, so the list begins empty.
             __onexitend_app_domain = __onexitbegin_app_domain;
