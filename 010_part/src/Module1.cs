@@ -699,8 +699,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe tm* gmtime(long* @_Time)
     {
-        tm* return_value = _gmtime64(@_Time) ;
-        return return_value;
+        return _gmtime64(@_Time);
     }
 
     /// <summary>
@@ -870,8 +869,7 @@ internal partial class Module1
 
     internal static unsafe long time(long* @_Time)
     {
-        long return_value = _time64(@_Time) ;
-        return (long)return_value;
+        return _time64(@_Time);
     }
 
     /// <summary>
@@ -995,8 +993,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int deflateInit_(z_stream_s* strm, int level, sbyte* version, int stream_size)
     {
-        int return_value = deflateInit2_(strm , level , 8 , 15 , 8 , 0 , version , stream_size) ;
-        return (int)return_value;
+        return deflateInit2_(strm , level , 8 , 15 , 8 , 0 , version , stream_size);
     }
 
     /// <summary>
@@ -1004,8 +1001,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int inflateInit_(z_stream_s* z, sbyte* version, int stream_size)
     {
-        int return_value = inflateInit2_(z , 15 , version , stream_size) ;
-        return (int)return_value;
+        return inflateInit2_(z , 15 , version , stream_size);
     }
 
     /// <summary>
@@ -1013,8 +1009,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe tm* localtime(long* @_Time)
     {
-        tm* return_value = _localtime64(@_Time) ;
-        return return_value;
+        return _localtime64(@_Time);
     }
 
     /// <summary>
@@ -1022,8 +1017,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe long mktime(tm* @_Tm)
     {
-        long return_value = _mktime64(@_Tm) ;
-        return (long)return_value;
+        return _mktime64(@_Tm);
     }
 
     /// <summary>
