@@ -24,19 +24,20 @@ internal partial class Module1
     /// <summary>
     /// Start-up flags that RunExitCallback clears.
     /// </summary>
-    internal static bool qi, ql, qp;
+    internal static bool InitializedPerProcess, InitializedNative, InitializedNativeFromCctor;
 
     /// <summary>
-    /// Module reference count: InitializeModule adds one, the unload and failure paths take it away.
+    /// Count of app domains the module is started in: InitializeModule adds one, each app-domain
+    /// unload and the failure path take one away.
     /// </summary>
-    internal static int qm;
+    internal static int DomainCount;
 
     /// <summary>
     /// Capacity, start and end of the module exit list that _initatexit_m builds.
     /// </summary>
-    internal static ulong qy;
-    internal static unsafe delegate*<void>* qz;
-    internal static unsafe delegate*<void>* ra;
+    internal static ulong __exit_list_size;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
     [System.Runtime.InteropServices.DllImportAttribute("libpng16.so.16", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

@@ -4,7 +4,7 @@
  * and the start-up and shutdown logic that ties the native module to the managed host. Native
  * structs are reached through raw pointers, and each helper reads or writes their leading int or
  * 8-byte slot directly. Start-up keeps a GCHandle-backed failure message and an interlocked
- * reference count (qm), which the unload and failure paths decrement, calling aba when the count
+ * reference count (DomainCount), which the unload and failure paths decrement, calling aba when the count
  * reaches zero. The exit-list setup, handle nesting and progress-state resets all act on the
  * fixed-address statics declared at the top, so the order of init and release calls matters.
  */
@@ -127,6 +127,10 @@ internal partial class Module1
     long* p0
     );
 
+    /// <summary>
+    /// Allocator paired with free; newStr and SetZipEntryName get their copies here, and
+    /// ClearZipEntry and FreeXpsError free them with free.
+    /// </summary>
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -390,13 +394,6 @@ internal partial class Module1
     _iobuf* p3
     );
 
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "free", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe void FreeMemory( 
-    void* p0
-    );
-
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -465,12 +462,12 @@ internal partial class Module1
     );
 
     /// <summary>
-    /// Backs strchr below; returns a pointer to the first p1 in p0, or null.
+    /// Returns a pointer into p0, not a copy: to the first p1 in p0, or null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "strchr", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe sbyte* FindFirstChar( 
+    public extern static unsafe sbyte* strchr( 
     sbyte* p0
     ,
     int p1
@@ -495,12 +492,12 @@ internal partial class Module1
     );
 
     /// <summary>
-    /// Backs strstr below; returns a pointer to the first occurrence of p1 in p0, or null.
+    /// Returns a pointer to the first occurrence of p1 in p0, or null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "strstr", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe sbyte* FindSubstring( 
+    public extern static unsafe sbyte* strstr( 
     sbyte* p0
     ,
     sbyte* p1
@@ -522,17 +519,6 @@ internal partial class Module1
     int p0
     ,
     _stat64i32* p1
-    );
-
-    /// <summary>
-    /// Allocator paired with FreeMemory; newStr and SetZipEntryName get their copies here, and
-    /// ClearZipEntry and FreeXpsError free them with FreeMemory.
-    /// </summary>
-    [System.Runtime.InteropServices.DllImportAttribute("msvcrt", EntryPoint = "malloc", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static unsafe void* AllocateMemory( 
-    ulong p0
     );
 
     [System.Runtime.InteropServices.DllImportAttribute("msvcrt", CallingConvention =  System.Runtime.InteropServices.CallingConvention.Cdecl ,  SetLastError=true )]
@@ -711,10 +697,9 @@ internal partial class Module1
     /// <summary>
     /// Gives the UTC breakdown of a seconds count from _gmtime64.
     /// </summary>
-    internal static unsafe tm* ConvertGmTime(long* @_Time)
+    internal static unsafe tm* gmtime(long* @_Time)
     {
-        tm* return_value = _gmtime64(@_Time) ;
-        return return_value;
+        return _gmtime64(@_Time);
     }
 
     /// <summary>
@@ -746,7 +731,7 @@ internal partial class Module1
           {
             return ;
           }
-        free((void*)ptr);
+        free(ptr);
     }
 
     /// <summary>
@@ -794,7 +779,7 @@ internal partial class Module1
     internal static unsafe int png_check_sig(byte* sig, int num)
     {
         int return_value ;
-        if ((int)png_sig_cmp(sig, (ulong)(0), (ulong)(num)) == 0)
+        if (png_sig_cmp(sig, (ulong)(0), (ulong)(num)) == 0)
           {
             return_value = 1 ;
           }
@@ -873,37 +858,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Forwards to FindFirstChar; returns a pointer into _Str, not a copy.
-    /// </summary>
-    internal static unsafe sbyte* strchr(sbyte* @_Str, int @_Ch)
-    {
-        sbyte* return_value = FindFirstChar(@_Str , @_Ch) ;
-        return return_value;
-    }
-
-    /// <summary>
-    /// Forwards to FindSubstring; the result points into _Str or is null.
-    /// </summary>
-    internal static unsafe sbyte* strstr(sbyte* @_Str, sbyte* @_SubStr)
-    {
-        sbyte* return_value = FindSubstring(@_Str , @_SubStr) ;
-        return return_value;
-    }
-
-    /// <summary>
     /// Passes the time buffer straight on as a 64-bit one, so the caller's struct must have the
     /// 64-bit layout.
     /// </summary>
-    internal static unsafe int SetFileTimes(int @_Desc, _utimbuf* @_Utimbuf)
+    internal static unsafe int _futime(int @_Desc, _utimbuf* @_Utimbuf)
     {
         int return_value = _futime64(@_Desc , (__utimbuf64*)@_Utimbuf) ;
         return return_value;
     }
 
-    internal static unsafe long ReadTime64(long* @_Time)
+    internal static unsafe long time(long* @_Time)
     {
-        long return_value = _time64(@_Time) ;
-        return (long)return_value;
+        return _time64(@_Time);
     }
 
     /// <summary>
@@ -937,10 +903,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ReadArchiveBlocks(Archive* this_ptr, void* p, int blksize, int nblks, _iobuf* f)
     {
-        int return_value ;
-        int return_value2 = (int)fread((void*)p, (ulong)(blksize), (ulong)(nblks), (_iobuf *)f) ;
-        return_value = (int)return_value2;
-        return (int)return_value;
+        return (int)fread(p, (ulong)(blksize), (ulong)(nblks), f);
     }
 
     /// <summary>
@@ -948,8 +911,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int WriteArchiveBlocks(Archive* this_ptr, void* p, int blksize, int nblks, _iobuf* f)
     {
-        int return_value = (int)fwrite((void*)p, (ulong)(blksize), (ulong)(nblks), (_iobuf *)f) ;
-        return (int)return_value;
+        return (int)fwrite(p, (ulong)(blksize), (ulong)(nblks), f);
     }
 
     /// <summary>
@@ -971,18 +933,18 @@ internal partial class Module1
     {}
 
     /// <summary>
-    /// Returns a heap copy of the string, terminator included, from AllocateMemory; null in gives
+    /// Returns a heap copy of the string, terminator included, from malloc; null in gives
     /// null out, and so does a failed allocation, and the caller must free the copy with
-    /// FreeMemory.
+    /// free.
     /// </summary>
     internal static unsafe sbyte* newStr(sbyte* szOldStr)
     {
         if (szOldStr != null)
           {
-            sbyte* return_value = (sbyte*)AllocateMemory((ulong)(strlen((sbyte*)szOldStr) + 1)) ;
+            sbyte* return_value = (sbyte*)malloc((ulong)(strlen(szOldStr) + 1)) ;
             if (return_value != null)
               {
-                strcpy(return_value , (sbyte*)szOldStr);
+                strcpy(return_value , szOldStr);
                 return return_value;
               }
           }
@@ -1022,7 +984,7 @@ internal partial class Module1
                 n = n + 1;
               }
           }
-        return (uint)n;
+        return n;
     }
 
     /// <summary>
@@ -1031,8 +993,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int deflateInit_(z_stream_s* strm, int level, sbyte* version, int stream_size)
     {
-        int return_value = deflateInit2_(strm , level , 8 , 15 , 8 , 0 , version , stream_size) ;
-        return (int)return_value;
+        return deflateInit2_(strm , level , 8 , 15 , 8 , 0 , version , stream_size);
     }
 
     /// <summary>
@@ -1040,26 +1001,23 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int inflateInit_(z_stream_s* z, sbyte* version, int stream_size)
     {
-        int return_value = inflateInit2_(z , 15 , version , stream_size) ;
-        return (int)return_value;
+        return inflateInit2_(z , 15 , version , stream_size);
     }
 
     /// <summary>
-    /// Gives the local-time breakdown from _localtime64, which ToTime64 turns back into seconds.
+    /// Gives the local-time breakdown from _localtime64, which mktime turns back into seconds.
     /// </summary>
-    internal static unsafe tm* GetLocalTime(long* @_Time)
+    internal static unsafe tm* localtime(long* @_Time)
     {
-        tm* return_value = _localtime64(@_Time) ;
-        return return_value;
+        return _localtime64(@_Time);
     }
 
     /// <summary>
     /// Turns a broken-down time back into seconds; _mktime64 reads the tm fields as local time.
     /// </summary>
-    internal static unsafe long ToTime64(tm* @_Tm)
+    internal static unsafe long mktime(tm* @_Tm)
     {
-        long return_value = _mktime64(@_Tm) ;
-        return (long)return_value;
+        return _mktime64(@_Tm);
     }
 
     /// <summary>
@@ -1080,7 +1038,7 @@ internal partial class Module1
     {
         if (*(long*) this_ptr != (long)(0))
           {
-            FreeMemory((void*)*(long*) this_ptr);
+            free((void*)*(long*) this_ptr);
             *(long*) this_ptr = 0;
           }
     }
@@ -1093,7 +1051,7 @@ internal partial class Module1
     {
         *(long*) this_ptr = (long)(0);
         yv(this_ptr , dir);
-        return (ZipDirEntry*)this_ptr;
+        return this_ptr;
     }
 
     /// <summary>
@@ -1114,11 +1072,11 @@ internal partial class Module1
     {
         if (*(long*) this_ptr != (long)(0))
           {
-            FreeMemory((void*)*(long*) this_ptr);
+            free((void*)*(long*) this_ptr);
           }
         if (szFile != null)
           {
-            sbyte* return_value = (sbyte*)AllocateMemory((ulong)(strlen(szFile) + 1)) ;
+            sbyte* return_value = (sbyte*)malloc((ulong)(strlen(szFile) + 1)) ;
             *(long*) this_ptr = (long)(return_value);
             strcpy(*(sbyte**)(long*) this_ptr , szFile);
           }
@@ -1170,10 +1128,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int WriteChunk(_iobuf* f, void* p, int len)
     {
-        int return_value ;
-        int return_value2 = (int)fwrite((void*)p, (ulong)(len), (ulong)(1), (_iobuf *)f) ;
-        return_value = (int)return_value2;
-        return (int)return_value;
+        return (int)fwrite(p, (ulong)(len), (ulong)(1), f);
     }
 
     /// <summary>
@@ -1182,10 +1137,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ReadChunk(_iobuf* f, void* p, int len)
     {
-        int return_value ;
-        int return_value2 = (int)fread((void*)p, (ulong)(len), (ulong)(1), (_iobuf *)f) ;
-        return_value = (int)return_value2;
-        return (int)return_value;
+        return (int)fread(p, (ulong)(len), (ulong)(1), f);
     }
 
     /// <summary>
@@ -1194,10 +1146,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* AllocBytes(int nbytes)
     {
-        void* return_value ;
-        void* return_value2 = malloc((ulong)(nbytes)) ;
-        return_value = (void *)return_value2;
-        return (void*)return_value;
+        return malloc((ulong)(nbytes));
     }
 
     /// <summary>
@@ -1210,7 +1159,7 @@ internal partial class Module1
     /// Reverses the low len bits of code: for code 6 (110) and len 3 the loop builds 110 in res,
     /// and the final shift gives 3 (011).
     /// </summary>
-    internal static uint ReverseBits(uint code, int len)
+    internal static uint bi_reverse(uint code, int len)
     {
         uint res = 0 ;
         do
@@ -1247,7 +1196,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void zcfree(void* opaque, void* ptr)
     {
-        free((void*)ptr);
+        free(ptr);
     }
 
     /// <summary>
@@ -1272,7 +1221,7 @@ internal partial class Module1
     /// still holds the all-ones value; every other mix returns true.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool CheckDllMainState()
+    internal static bool IsSafeForManagedCode()
     {
         int return_value ;
         if (__native_dllmain_reason == 0xffffffff)
@@ -1319,22 +1268,22 @@ internal partial class Module1
     /// <summary>
     /// Keeps a boxed int alive and returns 0; the cookie is not read.
     /// </summary>
-    internal static unsafe int KeepAliveCookie(void* cookie)
+    internal static unsafe int DoNothing(void* cookie)
     {
         System.GC.KeepAlive((object)int.MaxValue);
         return (int)0;
     }
 
     /// <summary>
-    /// True when aag holds and qi is false, or when aah holds, ql is false and
-    /// __native_startup_state is 0; &amp;&amp; binds tighter than ||, so the two cases are
+    /// True when aag holds and InitializedPerProcess is false, or when aah holds, InitializedNative
+    /// is false and __native_startup_state is 0; &amp;&amp; binds tighter than ||, so the two cases are
     /// separate.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool ShouldAbortStartup()
+    internal static bool NeedsInitialization()
     {
         int return_value ;
-        if (aag() && !qi || aah() && !ql && __native_startup_state == 0)
+        if (aag() && !InitializedPerProcess || aah() && !InitializedNative && __native_startup_state == 0)
           {
             return_value = 1 ;
           }
@@ -1384,7 +1333,7 @@ internal partial class Module1
     /// Stores the default-domain failure message in the handle before calling aaj, so a failure
     /// inside aaj reports that message.
     /// </summary>
-    internal static unsafe void ReportDefaultDomainFailure(g.LanguageSupport* this_ptr)
+    internal static unsafe void InitializeDefaultAppDomain(g.LanguageSupport* this_ptr)
     {
         unsafe {
 // The GCHandle lives in the first 8 bytes of the language-support object; the handle must already
@@ -1399,7 +1348,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     /// registration reports the message set here.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void ReportUnloadRegistrationFailure(g.LanguageSupport* this_ptr)
+    internal static unsafe void InitializeUninitializer(g.LanguageSupport* this_ptr)
     {
         unsafe {
 SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load during registration for the unload events.\n");
@@ -1413,20 +1362,21 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     }
 
     /// <summary>
-    /// Runs _exit_callback and clears qi; if qp is set it also runs _cexit, resets
-    /// __native_startup_state to 0 and clears qp; ql is always cleared, and 0 is returned.
+    /// Runs _exit_callback and clears InitializedPerProcess; if InitializedNativeFromCctor is set it
+    /// also runs _cexit, resets __native_startup_state to 0 and clears InitializedNativeFromCctor;
+    /// InitializedNative is always cleared, and 0 is returned.
     /// </summary>
     internal static unsafe int RunExitCallback(void* cookie)
     {
         _exit_callback();
-        qi = (bool)(false);
-        if (qp)
+        InitializedPerProcess = false;
+        if (InitializedNativeFromCctor)
           {
             _cexit();
             __native_startup_state = 0;
-            qp = (bool)(false);
+            InitializedNativeFromCctor = false;
           }
-        ql = (bool)(false);
+        InitializedNative = false;
         return (int)0;
     }
 
@@ -1441,10 +1391,10 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
         if (AppExitRegistered != (int)(0) && System.Threading.Interlocked.Exchange(ref ExitHandled, (int)(1)) == (int)(0))
           {
             // The decrement is read before the callback runs, and aba runs only when this release
-            // took qm to zero.
-            bool unloadStops = System.Threading.Interlocked.Decrement(ref qm) == (int)(0);
+            // took DomainCount to zero.
+            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
-            if ((bool)unloadStops)
+            if (unloadStops)
               {
                 aba();
               }
@@ -1452,7 +1402,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     }
 
     /// <summary>
-    /// Undoes the qm increment from InitializeModule after a failed start; any exception it raises
+    /// Undoes the DomainCount increment from InitializeModule after a failed start; any exception it raises
     /// is joined to innerException through ChainExceptions and not thrown.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1461,9 +1411,9 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     {
         try
           {
-            bool unloadStops = System.Threading.Interlocked.Decrement(ref qm) == (int)(0);
+            bool unloadStops = System.Threading.Interlocked.Decrement(ref DomainCount) == 0;
             RunAppExitCallback();
-            if ((bool)unloadStops)
+            if (unloadStops)
               {
                 aba();
               }
@@ -1480,7 +1430,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load 
     }
 
     /// <summary>
-    /// Starts the module: sets the default failure message, increments qm inside a constrained
+    /// Starts the module: sets the default failure message, increments DomainCount inside a constrained
     /// finally, then runs aax; on any failure it releases the count if it was taken and throws a
     /// module-load exception.
     /// </summary>
@@ -1502,19 +1452,19 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load.
             try
               {
               }
-            finally {System.Threading.Interlocked.Increment(ref qm);incremented = true;}
+            finally {System.Threading.Interlocked.Increment(ref DomainCount);incremented = true;}
             aax(this_ptr);
           }
         catch (Exception _ex)
           {
-            // ReleaseOnFailure decrements qm, so it runs only when the increment above actually
+            // ReleaseOnFailure decrements DomainCount, so it runs only when the increment above actually
             // happened.
             if (incremented)
               {
                 ReleaseOnFailure(this_ptr , _ex);
               }
             // The message is read back at failure time, so a later SetHandleTarget on the same
-            // slot, as the Report methods do, decides the text of this exception.
+            // slot, as the other Initialize methods do, decides the text of this exception.
             ThrowModuleLoadException(GetHandleTarget((Block8*)((long*)this_ptr + 0)) , _ex);
           }
         catch
@@ -1529,7 +1479,7 @@ SetHandleTarget((Block8*)((long*)this_ptr + 0) , "The C++ module failed to load.
 
     /// <summary>
     /// Allocates the message GCHandle in the object's first 8 bytes; this must come before
-    /// InitializeModule or any Report method sets a message.
+    /// InitializeModule or any other Initialize method sets a message.
     /// </summary>
     internal static unsafe g.LanguageSupport* AllocHandle(g.LanguageSupport* this_ptr)
     {
@@ -1594,7 +1544,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
     {
         IntPtr handle2 = (IntPtr)(*(long*) this_ptr) ;
         GCHandle handle = (GCHandle)handle2 ;
-        return (string)((object)handle.Target);
+        return (string)handle.Target;
     }
 
     /// <summary>
@@ -1652,7 +1602,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
     internal static bool TryEnsureHandle()
     {
         EnsureHandle();
-        return (bool)HasHandleValue();
+        return HasHandleValue();
     }
 
     /// <summary>
@@ -1680,11 +1630,11 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         int return_value = 0 ;
         if (TryEnsureHandle() == o)
           {
-            IntPtr allocatedMemoryBuffer = (IntPtr)(System.Runtime.InteropServices.Marshal.AllocHGlobal(256)) ;
-            qz = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
-            ra = qz;
+            IntPtr allocatedMemoryBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256) ;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
+            __onexitend_m = __onexitbegin_m;
             // 32 entries of 8-byte function pointers fill the 256 bytes exactly.
-            qy = 32;
+            __exit_list_size = 32;
             return_value = 1 ;
           }
         return (int)return_value;
@@ -1700,7 +1650,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         bool o = (bool)(true) ;
         if (TryEnsureHandle() == o)
           {
-            IntPtr allocatedMemoryBuffer = (IntPtr)(System.Runtime.InteropServices.Marshal.AllocHGlobal(256)) ;
+            IntPtr allocatedMemoryBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256) ;
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(allocatedMemoryBuffer.ToPointer());
             // Start equals end, so the list begins empty.
             __onexitend_app_domain = __onexitbegin_app_domain;
@@ -1760,7 +1710,7 @@ FreeGcHandle((Block8*)((long*)this_ptr + 0));
         ulong pszErrMsg = (ulong)(*(long*) this_ptr) ;
         if (pszErrMsg != 0)
           {
-            FreeMemory((void*)pszErrMsg);
+            free((void*)pszErrMsg);
             *(long*) this_ptr = 0;
           }
     }
