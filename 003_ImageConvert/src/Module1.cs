@@ -33,7 +33,7 @@ internal unsafe partial class Module1 {
 
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.SByte* lstrcpyA(System.SByte* dest, System.SByte* src);
-    [DllImport("msvcrt", EntryPoint = "??2@YAPEAX_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void* @new(System.UInt64 size);
     [DllImport("shell32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int32 SHGetFolderPathA(HWND__* hwnd, System.Int32 folder, void* token, System.UInt32 flags, System.SByte* path);
@@ -43,7 +43,7 @@ internal unsafe partial class Module1 {
     public static extern System.Int32 mbstowcs_s(System.UInt64* converted, System.Char* dest, System.UInt64 destSize, System.SByte* src, System.UInt64 count);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.UInt32 GetPrivateProfileStringA(System.SByte* appName, System.SByte* keyName, System.SByte* defaultValue, System.SByte* returned, System.UInt32 size, System.SByte* fileName);
-    [DllImport("msvcrt", EntryPoint = "??3@YAXPEAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void delete(void* block);
     [DllImport("kernel32", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.UInt32 GetLongPathNameA(System.SByte* shortPath, System.SByte* longPath, System.UInt32 size);
@@ -129,9 +129,9 @@ internal unsafe partial class Module1 {
     public static extern System.SByte* lstrcatA(System.SByte* dest, System.SByte* src);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int32 strcpy_s(System.SByte* dest, System.UInt64 size, System.SByte* src);
-    [DllImport("msvcrt", EntryPoint = "??_V@YAXPEAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void operatorDeleteArray(void* block);
-    [DllImport("msvcrt", EntryPoint = "??_U@YAPEAX_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void* operatorNewArray(System.UInt64 size);
     [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern System.Int64 _time64(System.Int64* time);
